@@ -1,12 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Infragistics.Win.UltraWinGrid;
-using CrystalDecisions.CrystalReports.Engine;
 
-using ra.Library.DBComponents;
-using ra.ce.common;
-using ra.ce.fin.finLib;
 
 namespace ra.ce.fin.finMaster
 {

@@ -2,19 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 
-using Infragistics.Shared;
-using Infragistics.Win;
-using Infragistics.Win.Misc;
-using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinTabControl;
-using Infragistics.Win.UltraWinMaskedEdit;
-using Infragistics.Win.Printing;
-using CrystalDecisions.CrystalReports.Engine;
 
-using ra.Library.DBComponents;
-using ra.ce.common;
-using ra.ce.fin.finLib;
 
 namespace ra.ce.fin.finMaster
 {

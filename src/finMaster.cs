@@ -1,11 +1,6 @@
 using System.Windows.Forms;
 
-using DevExpress.XtraGrid.Views.Grid;
 
-using ra.Library.DBComponents;
-using ra.ce.common;
-using ra.ce.fin.finLib;
-using ra.ce.master;  
 
 namespace ra.ce.fin.finMaster
 {

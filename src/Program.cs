@@ -1,0 +1,25 @@
+using System;
+using System.Configuration;
+using System.Windows.Forms;
+
+using ra.ce.common;
+
+namespace ra.ce.fin.finMaster
+{
+	/// <summary>
+	/// The start of the module: the session from App.config, then the main window.
+	/// </summary>
+	public class Program
+	{
+		[STAThread]
+		public static void Main()
+		{
+			Profile.pBranch = ConfigurationManager.AppSettings["Branch"];
+			Profile.pUser = ConfigurationManager.AppSettings["User"];
+			Profile.pUserName = ConfigurationManager.AppSettings["UserName"];
+			Profile.pRights = ConfigurationManager.AppSettings["Rights"];
+			Application.EnableVisualStyles();
+			Application.Run(new frmMain());
+		}
+	}
+}

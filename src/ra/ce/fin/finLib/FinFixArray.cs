@@ -1,0 +1,45 @@
+using System.Data;
+using System.Windows.Forms;
+
+namespace ra.ce.fin.finLib
+{
+	/// <summary>
+	/// Fixed code/description lists, each a DataTable (code, descr) in the shared DataSet ds,
+	/// bound to combos and grids.
+	/// </summary>
+	public class FinFixArray
+	{
+		public static DataSet ds = new DataSet();
+
+		public FinFixArray()
+		{
+		}
+
+		/// <summary>
+		/// Creates the table with its code and descr columns, or empties it when it exists.
+		/// </summary>
+		public static void Add2DataColumnTb(string table)
+		{
+			if (ds.Tables.Contains(table))
+			{
+				ds.Tables[table].Clear();
+				return;
+			}
+			DataTable tb = ds.Tables.Add(table);
+			tb.Columns.Add("code", typeof(string));
+			tb.Columns.Add("descr", typeof(string));
+		}
+
+		public static void Set2ColData(string code, string descr, string table)
+		{
+			ds.Tables[table].Rows.Add(new object[] { code, descr });
+		}
+
+		public static void SetCBODataSource(ref ComboBox cbo, string table)
+		{
+			cbo.DataSource = ds.Tables[table];
+			cbo.DisplayMember = "descr";
+			cbo.ValueMember = "code";
+		}
+	}
+}
