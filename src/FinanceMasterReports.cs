@@ -221,8 +221,8 @@ namespace ra.ce.fin.finMaster
       {
           try
           {
-              // PrepareBankRpt fills the class field dsBank through LoadSqlTable, not the dsBank
-              // passed by ref, so the caller's dataset gets no bank rows from this call.
+              // LoadSqlTable fills the class field, so it is pointed at the caller's dataset.
+              this.dsBank = dsBank;
               if (!LoadSqlTable())
               {
                   return;

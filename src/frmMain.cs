@@ -22,23 +22,37 @@ namespace ra.ce.fin.finMaster
 			MainMenuStrip = menu;
 			IsMdiContainer = true;
 			Text = "Finance Master - " + Profile.pBranch + " - " + Profile.pUserName;
+			Size = new System.Drawing.Size(1024, 768);
 			WindowState = FormWindowState.Maximized;
+
+			foreach (string module in new string[] { "BL", "AR", "AP", "CBRC", "CBPV", "GL" })
+			{
+				string m = module;
+				AddItem("&Batch", "New Batch " + m, delegate
+				{
+					frmNewBatch frm = new frmNewBatch();
+					frm.sModule = m;
+					frm.ShowDialog(this);
+				});
+			}
+			AddItem("&Codes", "Sources", delegate { Open(new frmSource()); });
+		}
+
+		private void Open(Form frm)
+		{
+			UIUtility.OpenSingleForm(ref frm, this, true);
 		}
 
 		/// <summary>
-		/// Adds an item under the named top menu that opens the form made by create.
+		/// Adds an item under the named top menu.
 		/// </summary>
-		private void AddItem(string top, string text, Func<Form> create)
+		private void AddItem(string top, string text, EventHandler click)
 		{
 			ToolStripMenuItem parent = null;
 			foreach (ToolStripMenuItem item in menu.Items)
 				if (item.Text == top) parent = item;
 			if (parent == null) menu.Items.Add(parent = new ToolStripMenuItem(top));
-			parent.DropDownItems.Add(text, null, delegate
-			{
-				Form frm = create();
-				UIUtility.OpenSingleForm(ref frm, this, true);
-			});
+			parent.DropDownItems.Add(text, null, click);
 		}
 	}
 }

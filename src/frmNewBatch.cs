@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using Infragistics.Win.UltraWinGrid;
 
 using ra.ce.common;
-using ra.ce.CBLib;
 using ra.ce.fin.finMasterLib;
 
 namespace ra.ce.fin.finMaster

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 
 using ra.ce.common;
 using ra.ce.fin.finMasterLib;
-using SolvoRio.StdRef.RAMaster;
 
 
 namespace ra.ce.fin.finMaster

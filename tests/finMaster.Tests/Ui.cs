@@ -6,6 +6,9 @@ using System.Windows.Forms;
 using ra.ce.fin.finMaster;
 using Xunit;
 
+// The tests share the program's one UI thread and database.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// Runs the program as its start does (Program.Main on an STA thread, the main window as the
 /// message loop) and lets the tests act on that thread. Message boxes are answered from here.
@@ -20,6 +23,7 @@ public static class Ui
 	static void Start()
 	{
 		if (main != null) return;
+		Db.Start();
 		var shown = new ManualResetEvent(false);
 		var thread = new Thread(() =>
 		{
@@ -49,6 +53,40 @@ public static class Ui
 		if (error != null) throw new Exception("on the UI thread: " + error.Message, error);
 	}
 
+	/// <summary>Starts the action on the UI thread and returns at once (for what opens a modal dialog).</summary>
+	public static void Post(Action action)
+	{
+		Main.BeginInvoke(action);
+	}
+
+	/// <summary>Waits until a form of type T is open and visible, and returns it.</summary>
+	public static T WaitFor<T>() where T : Form
+	{
+		for (int i = 0; i < 200; i++)
+		{
+			T found = null;
+			Run(() => found = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible));
+			if (found != null) return found;
+			Thread.Sleep(50);
+		}
+		throw new Exception(typeof(T).Name + " did not open");
+	}
+
+	/// <summary>The control of the form with this name.</summary>
+	public static T Find<T>(Control form, string name) where T : Control
+	{
+		return (T)form.Controls.Find(name, true).Single();
+	}
+
+	/// <summary>Clicks the named button of the form.</summary>
+	public static void Click(Control form, string name)
+	{
+		Find<Button>(form, name).PerformClick();
+	}
+
+	/// <summary>The text of the last message box shown.</summary>
+	public static string LastMessage { get { return Messages.Count == 0 ? "" : Messages[Messages.Count - 1]; } }
+
 	/// <summary>The next message boxes are answered with these button texts, in order; the rest with OK/Yes.</summary>
 	public static void Answer(params string[] buttons)
 	{
@@ -63,7 +101,8 @@ public static class Ui
 			var buttons = Descendants(f).OfType<Button>().ToList();
 			string want;
 			lock (answers) want = answers.Count > 0 ? answers.Dequeue() : null;
-			Messages.Add(string.Join(" ", Descendants(f).Where(c => !(c is Button)).Select(c => c.Text)) + " " + f.Text);
+			var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			Messages.Add(f.Text + ": " + (text == null ? "" : text.GetValue(f)));
 			Button b = buttons.FirstOrDefault(x => want != null && x.Text.Replace("&", "") == want)
 				?? buttons.FirstOrDefault(x => x.Text.Replace("&", "") == "OK" || x.Text.Replace("&", "") == "Yes")
 				?? buttons.First();

@@ -1,0 +1,102 @@
+// Stands in for Microsoft SQL Server in tests (a test double: TDS front end over SQLite).
+// Program.cs: command line, the listener, and the catalogs (one SQLite file per catalog).
+//   dotnet SqlServer.dll --port 14330 --data <dataDir> --schema <schemaDir>
+using System.Net;
+using System.Net.Sockets;
+using Microsoft.Data.Sqlite;
+
+namespace SqlServerStub;
+
+static class Program
+{
+    static int Main(string[] args)
+    {
+        int port = 14330; string data = "data", schema = "schema";
+        for (int i = 0; i + 1 < args.Length; i += 2)
+            switch (args[i])
+            {
+                case "--port": port = int.Parse(args[i + 1]); break;
+                case "--data": data = args[i + 1]; break;
+                case "--schema": schema = args[i + 1]; break;
+                default: Console.Error.WriteLine($"unknown option {args[i]}"); return 2;
+            }
+        Catalogs.Init(data, schema);
+        var listener = new TcpListener(IPAddress.Loopback, port);
+        listener.Start();
+        Console.WriteLine($"SQL Server stand-in listening on 127.0.0.1:{port} (data {Path.GetFullPath(data)}, schema {Path.GetFullPath(schema)})");
+        int spid = 50;
+        while (true)
+        {
+            var client = listener.AcceptTcpClient();
+            var session = new Session(client, Interlocked.Increment(ref spid));
+            new Thread(session.Run) { IsBackground = true }.Start();
+        }
+    }
+}
+
+/// <summary>Catalog name -> SQLite file, created from schemaDir/Name.sql the first time it is used.</summary>
+static class Catalogs
+{
+    static string dataDir, schemaDir;
+    static readonly object createLock = new();
+
+    public static void Init(string data, string schema)
+    {
+        dataDir = Path.GetFullPath(data); schemaDir = Path.GetFullPath(schema);
+        Directory.CreateDirectory(dataDir);
+    }
+
+    /// <summary>Catalog names that have a schema file, spelled as the file is.</summary>
+    public static List<string> Names() =>
+        Directory.Exists(schemaDir) ? Directory.GetFiles(schemaDir, "*.sql").Select(Path.GetFileNameWithoutExtension).ToList() : new();
+
+    public static string Find(string name) => Names().FirstOrDefault(n => n.Equals(name, StringComparison.OrdinalIgnoreCase));
+
+    static string Ensure(string name)
+    {
+        var path = Path.Combine(dataDir, name + ".db");
+        lock (createLock)
+        {
+            if (File.Exists(path)) return path;
+            var tmp = path + ".tmp";
+            File.Delete(tmp);
+            using (var c = new SqliteConnection($"Data Source={tmp};Pooling=False"))
+            {
+                c.Open();
+                AddFunctions(c);
+                Exec(c, "PRAGMA journal_mode=WAL");
+                using var tx = c.BeginTransaction();
+                foreach (var sql in SqlTranslator.TranslateSchema(File.ReadAllText(Path.Combine(schemaDir, name + ".sql"))))
+                {
+                    try { Exec(c, sql, tx); }
+                    catch (SqliteException e) { Console.Error.WriteLine($"schema {name}: {e.Message}\n  in: {sql}"); }
+                }
+                tx.Commit();
+            }
+            File.Move(tmp, path);
+            return path;
+        }
+    }
+
+    static void Exec(SqliteConnection c, string sql, SqliteTransaction tx = null)
+    {
+        using var cmd = c.CreateCommand(); cmd.CommandText = sql; cmd.Transaction = tx; cmd.ExecuteNonQuery();
+    }
+
+    static void AddFunctions(SqliteConnection c) =>
+        c.CreateFunction("getdate", () => DateTime.Now.ToString(SqlTranslator.DateFormat), isDeterministic: false);
+
+    /// <summary>Opens the catalog's file as main with every other catalog attached under its own name; null if there is none.</summary>
+    public static SqliteConnection Open(string catalog, out string properName)
+    {
+        var own = properName = Find(catalog);
+        if (own == null) return null;
+        // Default Timeout: how long a statement waits for another connection's write lock, below the client's 30 s
+        var c = new SqliteConnection($"Data Source={Ensure(own)};Pooling=False;Default Timeout=20");
+        c.Open();
+        AddFunctions(c);
+        foreach (var other in Names().Where(n => n != own))
+            Exec(c, $"ATTACH DATABASE '{Ensure(other).Replace("'", "''")}' AS [{other}]");
+        return c;
+    }
+}

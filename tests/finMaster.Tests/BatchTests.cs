@@ -1,0 +1,43 @@
+using System.Windows.Forms;
+using ra.ce.fin.finMaster;
+using Xunit;
+
+public class BatchTests
+{
+	[Fact]
+	public void ANewARBatchIsSavedWithTheProposedNumberAndADuplicateOrEmptyNumberIsRefused()
+	{
+		Db.Exec("Finance", "DELETE FROM BatchSetting; DELETE FROM ARBatch");
+		Db.Exec("Finance", "INSERT INTO BatchSetting VALUES ('HQ', 'AR', 1, 7)");
+
+		Ui.Post(() => Ui.Menu("Batch", "New Batch AR"));
+		frmNewBatch frm = Ui.WaitFor<frmNewBatch>();
+		Ui.Run(() =>
+		{
+			Assert.Equal("    7", Ui.Find<TextBox>(frm, "txtBatchNo").Text);
+			Ui.Find<TextBox>(frm, "txtBatchDesc").Text = "December receipts";
+			Ui.Click(frm, "butSave");
+			Assert.True(frm.bSelect);
+		});
+		var batch = Db.Query("Finance", "SELECT descr, created_by FROM ARBatch WHERE branch = 'HQ' AND batch_no = '    7'");
+		Assert.Equal("December receipts", batch.Rows[0]["descr"]);
+		Assert.Equal("ADMIN", batch.Rows[0]["created_by"]);
+		Assert.Equal(8, Db.Query("Finance", "SELECT next_batch_no FROM BatchSetting WHERE module_id = 'AR'").Rows[0][0]);
+
+		Db.Exec("Finance", "UPDATE BatchSetting SET auto_batch_no = 0");
+		Ui.Post(() => Ui.Menu("Batch", "New Batch AR"));
+		frm = Ui.WaitFor<frmNewBatch>();
+		Ui.Run(() =>
+		{
+			Ui.Find<TextBox>(frm, "txtBatchDesc").Text = "Again";
+			Ui.Click(frm, "butSave");
+			Assert.Contains("Batch No is mandatory", Ui.LastMessage);
+			Ui.Find<TextBox>(frm, "txtBatchNo").Text = "    7";
+			Ui.Click(frm, "butSave");
+			Assert.Contains("This batch no has been used", Ui.LastMessage);
+			Assert.False(frm.bSelect);
+			Ui.Click(frm, "butExit");
+		});
+		Assert.Equal(1, Db.Query("Finance", "SELECT * FROM ARBatch").Rows.Count);
+	}
+}
