@@ -182,3 +182,8 @@ CREATE TABLE dbo.DraftBillTemplate (
 	sales_descr varchar(30) NULL,
 	PRIMARY KEY (branch, line_no)
 );
+CREATE TABLE dbo.vendor_service_code (
+	code varchar(10) NOT NULL,
+	descr varchar(50) NULL,
+	PRIMARY KEY (code)
+);

@@ -36,6 +36,7 @@ namespace ra.ce.fin.finMaster
 				});
 			}
 			AddItem("&Codes", "Sources", delegate { Open(new frmSource()); });
+			AddItem("&Codes", "Vendor Service Codes", delegate { Open(new frmVendServiceCode()); });
 		}
 
 		private void Open(Form frm)

@@ -52,14 +52,18 @@ static class Catalogs
 
     public static string Find(string name) => Names().FirstOrDefault(n => n.Equals(name, StringComparison.OrdinalIgnoreCase));
 
+    static readonly HashSet<string> ensured = new();
+
+    /// <summary>The catalog's file, made from its schema when missing; once a run, tables the schema gained since are added.</summary>
     static string Ensure(string name)
     {
         var path = Path.Combine(dataDir, name + ".db");
         lock (createLock)
         {
-            if (File.Exists(path)) return path;
-            var tmp = path + ".tmp";
-            File.Delete(tmp);
+            if (!ensured.Add(name)) return path;
+            bool exists = File.Exists(path);
+            var tmp = exists ? path : path + ".tmp";
+            if (!exists) File.Delete(tmp);
             using (var c = new SqliteConnection($"Data Source={tmp};Pooling=False"))
             {
                 c.Open();
@@ -68,12 +72,12 @@ static class Catalogs
                 using var tx = c.BeginTransaction();
                 foreach (var sql in SqlTranslator.TranslateSchema(File.ReadAllText(Path.Combine(schemaDir, name + ".sql"))))
                 {
-                    try { Exec(c, sql, tx); }
+                    try { Exec(c, exists ? System.Text.RegularExpressions.Regex.Replace(sql, @"^\s*CREATE\s+TABLE\s", "CREATE TABLE IF NOT EXISTS ", System.Text.RegularExpressions.RegexOptions.IgnoreCase) : sql, tx); }
                     catch (SqliteException e) { Console.Error.WriteLine($"schema {name}: {e.Message}\n  in: {sql}"); }
                 }
                 tx.Commit();
             }
-            File.Move(tmp, path);
+            if (!exists) File.Move(tmp, path);
             return path;
         }
     }

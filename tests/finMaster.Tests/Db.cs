@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 
@@ -29,10 +30,14 @@ public static class Db
 	{
 		if (server != null) return;
 		string data = Path.Combine(Path.GetTempPath(), "finMaster-tests-" + Guid.NewGuid().ToString("N"));
-		string[] builds = Directory.GetFiles(Path.Combine(Root, "stubs", "SqlServer", "bin"), "SqlServer.dll", SearchOption.AllDirectories);
+		// The newest build, which the test build has just made.
+		string[] builds = Directory.GetFiles(Path.Combine(Root, "stubs", "SqlServer", "bin"), "SqlServer.dll", SearchOption.AllDirectories)
+			.OrderByDescending(File.GetLastWriteTime).ToArray();
 		server = Process.Start(new ProcessStartInfo("dotnet", string.Format("\"{0}\" --port {1} --data \"{2}\" --schema \"{3}\"",
 			builds[0], Port, data, Path.Combine(Root, "db"))) { UseShellExecute = false });
-		AppDomain.CurrentDomain.ProcessExit += delegate { try { server.Kill(); } catch { } };
+		EventHandler stop = delegate { try { server.Kill(); } catch { } };
+		AppDomain.CurrentDomain.ProcessExit += stop;
+		AppDomain.CurrentDomain.DomainUnload += stop;
 		for (int i = 0; i < 100; i++)
 		{
 			try { using (new TcpClient("127.0.0.1", Port)) return; }

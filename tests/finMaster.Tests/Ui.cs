@@ -84,6 +84,27 @@ public static class Ui
 		Find<Button>(form, name).PerformClick();
 	}
 
+	/// <summary>
+	/// Presses the left mouse button on the row of the grid, as a user does, through the
+	/// grid's MouseDown.
+	/// </summary>
+	public static void ClickRow(Infragistics.Win.UltraWinGrid.UltraGrid grid, Infragistics.Win.UltraWinGrid.UltraGridRow row, int clicks = 1)
+	{
+		for (int y = 0; y < grid.Height; y += 3)
+			for (int x = 5; x < grid.Width; x += 40)
+			{
+				var at = grid.DisplayLayout.UIElement.ElementFromPoint(new System.Drawing.Point(x, y));
+				if (at != null && at.GetContext(typeof(Infragistics.Win.UltraWinGrid.UltraGridRow)) == row)
+				{
+					grid.ActiveRow = row;
+					typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+						.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, clicks, x, y, 0) });
+					return;
+				}
+			}
+		throw new Exception("the row is not shown");
+	}
+
 	/// <summary>The text of the last message box shown.</summary>
 	public static string LastMessage { get { return Messages.Count == 0 ? "" : Messages[Messages.Count - 1]; } }
 

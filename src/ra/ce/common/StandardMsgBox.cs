@@ -1,5 +1,7 @@
 using System.Windows.Forms;
 
+using Infragistics.Win.UltraWinMaskedEdit;
+
 namespace ra.ce.common
 {
 	/// <summary>
@@ -15,6 +17,7 @@ namespace ra.ce.common
 		public static bool MandatoryFail(ref ComboBox ctl, string name) { return StdMsgBox.MandatoryFail(ref ctl, name); }
 		public static bool MandatoryFail(ref RadioButton ctl, string name) { return StdMsgBox.MandatoryFail(ref ctl, name); }
 		public static bool MandatoryFail(ref CheckedListBox ctl, string name) { return StdMsgBox.MandatoryFail(ref ctl, name); }
+		public static bool MandatoryFail(ref UltraMaskedEdit ctl, string name) { return StdMsgBox.MandatoryFail(ref ctl, name); }
 
 		public static bool SaveConfirmation()
 		{

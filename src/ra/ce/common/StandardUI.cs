@@ -1,6 +1,8 @@
 using System.Drawing;
 using System.Windows.Forms;
 
+using Infragistics.Win.UltraWinGrid;
+
 namespace ra.ce.common
 {
 	/// <summary>
@@ -28,6 +30,22 @@ namespace ra.ce.common
 		public static Font KeyFont = new Font(FontFamily.GenericSansSerif, 8.25f, FontStyle.Bold);
 		public static Size LargeBtnSize = new Size(75, 60);
 		public static Size SmallBtnSize = new Size(24, 22);
+
+		/// <summary>Grids sort on a header click, on several columns with Shift.</summary>
+		public static void SetUGrid(ref UltraGrid grid)
+		{
+			grid.DisplayLayout.Override.HeaderClickAction = HeaderClickAction.SortMulti;
+		}
+
+		public static void SetUGrid(ref UltraGrid[] grids)
+		{
+			for (int i = 0; i < grids.Length; i++) SetUGrid(ref grids[i]);
+		}
+
+		public static void SetUDropDown(ref UltraDropDown dd)
+		{
+			dd.DisplayLayout.Override.HeaderClickAction = HeaderClickAction.SortMulti;
+		}
 
 		public static void SetFrmPro(Form frm)
 		{

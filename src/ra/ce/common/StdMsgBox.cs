@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 
+using Infragistics.Win.UltraWinMaskedEdit;
+
 namespace ra.ce.common
 {
 	/// <summary>
@@ -69,6 +71,7 @@ namespace ra.ce.common
 		public static bool MandatoryFail(ref ComboBox ctl, string fieldName) { return Mandatory(ctl, fieldName); }
 		public static bool MandatoryFail(ref RadioButton ctl, string fieldName) { return Mandatory(ctl, fieldName); }
 		public static bool MandatoryFail(ref CheckedListBox ctl, string fieldName) { return Mandatory(ctl, fieldName); }
+		public static bool MandatoryFail(ref UltraMaskedEdit ctl, string fieldName) { return Mandatory(ctl, fieldName); }
 
 		public static void OpenTableErr(string errMsg)
 		{

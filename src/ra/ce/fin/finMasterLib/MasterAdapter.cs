@@ -17,6 +17,7 @@ namespace ra.ce.fin.finMasterLib
 		public static SqlDataAdapter adBatchSetting;
 		public static SqlDataAdapter adSource;
 		public static SqlDataAdapter adModuleAccess;
+		public static SqlDataAdapter adVendorService;
 
 		/// <summary>
 		/// The adapter of a table: INSERT of every column, UPDATE and DELETE of the row with the
@@ -71,6 +72,11 @@ namespace ra.ce.fin.finMasterLib
 		public static void SetModuleAccessAdapter()
 		{
 			adModuleAccess = Adapter(sqlFinance.GetConnection, "ModuleAccess", "branch,code,module_id,type", "");
+		}
+
+		public static void SetVendorServiceAdapter()
+		{
+			adVendorService = Adapter(sqlFinance.GetConnection, "vendor_service_code", "code", "descr");
 		}
 	}
 }
