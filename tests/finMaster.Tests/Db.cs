@@ -29,6 +29,12 @@ public static class Db
 	public static void Start()
 	{
 		if (server != null) return;
+		try
+		{
+			using (new TcpClient("127.0.0.1", Port)) { }
+			throw new Exception("port " + Port + " is taken: another test run's SQL Server stand-in still runs");
+		}
+		catch (SocketException) { }
 		string data = Path.Combine(Path.GetTempPath(), "finMaster-tests-" + Guid.NewGuid().ToString("N"));
 		// The newest build, which the test build has just made.
 		string[] builds = Directory.GetFiles(Path.Combine(Root, "stubs", "SqlServer", "bin"), "SqlServer.dll", SearchOption.AllDirectories)

@@ -46,10 +46,13 @@ namespace ra.ce.common.ceSqlMethod
 			get { return new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings[name].ConnectionString).InitialCatalog; }
 		}
 
-		private SqlCommand Command(string sql)
+		/// <summary>A command on this connection, in its open transaction, with args as @p0, @p1...</summary>
+		private SqlCommand Command(string sql, params object[] args)
 		{
 			SqlCommand cmd = new SqlCommand(sql, GetConnection);
 			cmd.Transaction = tran;
+			for (int i = 0; i < args.Length; i++)
+				cmd.Parameters.AddWithValue("@p" + i, args[i] ?? DBNull.Value);
 			return cmd;
 		}
 
@@ -60,17 +63,17 @@ namespace ra.ce.common.ceSqlMethod
 		}
 
 		/// <summary>
-		/// Fills ds.Tables[tableName] afresh with the result of sql, through the adapter (made
-		/// when null), whose select command becomes sql. With append the rows are added to those
-		/// already there.
+		/// Fills ds.Tables[tableName] afresh with the result of sql (its values args as @p0,
+		/// @p1...), through the adapter (made when null), whose select command becomes sql. With
+		/// append the rows are added to those already there.
 		/// </summary>
-		public bool OpenTable(string tableName, string sql, ref DataSet ds, ref SqlDataAdapter adapter, bool append)
+		public bool OpenTable(string tableName, string sql, ref DataSet ds, ref SqlDataAdapter adapter, bool append, params object[] args)
 		{
 			try
 			{
 				if (ds == null) ds = new DataSet();
 				if (adapter == null) adapter = new SqlDataAdapter();
-				adapter.SelectCommand = Command(sql);
+				adapter.SelectCommand = Command(sql, args);
 				if (!append && ds.Tables.Contains(tableName)) ds.Tables[tableName].Clear();
 				adapter.Fill(ds, tableName);
 				return true;
@@ -98,11 +101,11 @@ namespace ra.ce.common.ceSqlMethod
 			catch (Exception ex) { return Fail(ex); }
 		}
 
-		public bool ExecuteScalarNumRec(string sql, ref int count)
+		public bool ExecuteScalarNumRec(string sql, ref int count, params object[] args)
 		{
 			try
 			{
-				count = Convert.ToInt32(Command(sql).ExecuteScalar());
+				count = Convert.ToInt32(Command(sql, args).ExecuteScalar());
 				return true;
 			}
 			catch (Exception ex) { return Fail(ex); }

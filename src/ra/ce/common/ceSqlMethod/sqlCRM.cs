@@ -8,7 +8,7 @@ namespace ra.ce.common.ceSqlMethod
 	/// </summary>
 	public class sqlCRM
 	{
-		private static SqlMethod db = new SqlMethod("CRM");
+		internal static SqlMethod db = new SqlMethod("CRM");
 		public static string GetErrorMsg { get { return db.errMsg; } }
 		public static bool OpenTable(string tableName, string sql, ref DataSet ds) { SqlDataAdapter adapter = null; return db.OpenTable(tableName, sql, ref ds, ref adapter, false); }
 		public static bool ExecuteNonQuery(string sql) { return db.ExecuteNonQuery(sql); }

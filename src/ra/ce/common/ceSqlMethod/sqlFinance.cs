@@ -9,7 +9,7 @@ namespace ra.ce.common.ceSqlMethod
 	/// </summary>
 	public class sqlFinance
 	{
-		private static SqlMethod db = new SqlMethod("Finance");
+		internal static SqlMethod db = new SqlMethod("Finance");
 		public static SqlConnection GetConnection { get { return db.GetConnection; } }
 		public static SqlTransaction GetTransaction { get { return db.GetTransaction; } }
 		public static string GetErrorMsg { get { return db.errMsg; } }

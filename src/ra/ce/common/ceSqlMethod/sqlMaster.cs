@@ -8,7 +8,7 @@ namespace ra.ce.common.ceSqlMethod
 	/// </summary>
 	public class sqlMaster
 	{
-		private static SqlMethod db = new SqlMethod("Master");
+		internal static SqlMethod db = new SqlMethod("Master");
 		public static bool OpenTable(string tableName, string sql, ref DataSet ds, ref SqlDataAdapter adapter) { return db.OpenTable(tableName, sql, ref ds, ref adapter, false); }
 		public static bool UpdateTable(string tableName, ref SqlDataAdapter adapter, ref DataSet ds) { return db.UpdateTable(tableName, ref adapter, ref ds); }
 	}

@@ -8,7 +8,7 @@ namespace ra.ce.common.ceSqlMethod
 	/// </summary>
 	public class sqlWork
 	{
-		private static SqlMethod db = new SqlMethod("Work");
+		internal static SqlMethod db = new SqlMethod("Work");
 		public static bool OpenTable(string tableName, string sql, ref DataSet ds, ref SqlDataAdapter adapter) { return db.OpenTable(tableName, sql, ref ds, ref adapter, false); }
 	}
 }

@@ -8,7 +8,7 @@ namespace ra.ce.common.ceSqlMethod
 	/// </summary>
 	public class sqlWorkRef
 	{
-		private static SqlMethod db = new SqlMethod("WorkRef");
+		internal static SqlMethod db = new SqlMethod("WorkRef");
 		public static string GetErrorMsg { get { return db.errMsg; } }
 		public static string SqlDatabaseName { get { return db.SqlDatabaseName; } }
 		public static bool UpdateTable(string tableName, ref SqlDataAdapter adapter, ref DataSet ds) { return db.UpdateTable(tableName, ref adapter, ref ds); }
