@@ -6,7 +6,6 @@ namespace ra.ce.fin.finMaster
     using System.Data.SqlClient;
     using System.Drawing;
     using System.Windows.Forms;
-    using DevExpress.Data;
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
@@ -14,12 +13,10 @@ namespace ra.ce.fin.finMaster
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Repository;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using ra.ce.common;
     using ra.ce.fin.finMasterLib;
-    using RankAlpha.Library.DBComponents;
 
     public class NewBatchForm : Form
     {
@@ -505,6 +502,9 @@ namespace ra.ce.fin.finMaster
             }
             else
             {
+                foreach (DataRow dr in this.TableDBDataset.Tables[this.DBTable].Select("Select = 'true'"))
+                    if (!CheckBatchPosted(dr) || !CheckTotalTrx(dr))
+                        return;
                 if (DialogResult.Yes != MessageBox.Show("Really want to delete the record?", "Delete Record", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                     return;
                 DataRow[] dataRowArray;

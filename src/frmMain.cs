@@ -35,6 +35,16 @@ namespace ra.ce.fin.finMaster
 					frm.ShowDialog(this);
 				});
 			}
+			foreach (string table in new string[] { TableName_Batch.BLBatch, TableName_Batch.ARBatch, TableName_Batch.APBatch, TableName_Batch.CBBatch, TableName_Batch.GLBatch })
+			{
+				string t = table;
+				AddItem("&Batch", "Batch Maintenance " + t, delegate
+				{
+					bool ok = false;
+					Form frm = new NewBatchForm(t, ref ok);
+					if (ok) UIUtility.OpenSingleForm(ref frm, this, false);
+				});
+			}
 			AddItem("&Codes", "Sources", delegate { Open(new frmSource()); });
 			AddItem("&Codes", "Vendor Service Codes", delegate { Open(new frmVendServiceCode()); });
 		}

@@ -124,15 +124,3 @@ namespace Infragistics.Win.UltraWinTabs
     public enum TabOrientation { Default, TopLeft, TopRight, BottomLeft, BottomRight, LeftTop, LeftBottom, RightTop, RightBottom }
     public enum TextOrientation { Default, Horizontal, Vertical, Horizontal180, Vertical180, LeftTop }
 }
-
-namespace Infragistics.Shared
-{
-    // Imported by src files but nothing from it is used; kept so the using compiles.
-    internal sealed class NamespacePlaceholder { }
-}
-
-namespace Infragistics.Win.Printing
-{
-    // Imported by src files but nothing from it is used; kept so the using compiles.
-    internal sealed class NamespacePlaceholder { }
-}

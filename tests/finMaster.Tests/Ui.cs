@@ -17,6 +17,7 @@ public static class Ui
 {
 	static frmMain main;
 	static readonly object startLock = new object();
+	static readonly List<Exception> errors = new List<Exception>();
 	static readonly Queue<string> answers = new Queue<string>();
 	public static readonly List<string> Messages = new List<string>();
 
@@ -35,6 +36,8 @@ public static class Ui
 				AnswerMessageBoxes();
 			};
 			timer.Start();
+			Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+			Application.ThreadException += (s, e) => { lock (errors) errors.Add(e.Exception); };
 			Program.Main();
 		});
 		thread.SetApartmentState(ApartmentState.STA);
@@ -50,6 +53,7 @@ public static class Ui
 	{
 		Exception error = null;
 		Main.Invoke((MethodInvoker)delegate { try { action(); } catch (Exception ex) { error = ex; } });
+		lock (errors) if (error == null && errors.Count > 0) { error = errors[0]; errors.Clear(); }
 		if (error != null) throw new Exception("on the UI thread: " + error.Message, error);
 	}
 
@@ -103,6 +107,20 @@ public static class Ui
 				}
 			}
 		throw new Exception("the row is not shown");
+	}
+
+	/// <summary>
+	/// Clicks the check box cell of the row in the grid control's column, as a user does: the
+	/// box toggles and the grid's cell-click follows.
+	/// </summary>
+	public static void ClickCheckCell(DevExpress.XtraGrid.GridControl grid, int row, string column)
+	{
+		DataGridView view = Descendants(grid).OfType<DataGridView>().First();
+		DataGridViewCell cell = view.Rows[row].Cells[column];
+		view.CurrentCell = cell;
+		cell.Value = !(cell.Value is bool && (bool)cell.Value);
+		typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+			.Invoke(view, new object[] { new DataGridViewCellEventArgs(cell.ColumnIndex, row) });
 	}
 
 	/// <summary>The text of the last message box shown.</summary>

@@ -1,0 +1,83 @@
+-- The TableDB database: the batch tables of the batch maintenance screen and its finance periods.
+CREATE TABLE dbo.BLBatch (
+	BranchID char(3) NOT NULL,
+	BatchNo char(5) NOT NULL,
+	FinancePeriod char(10) NOT NULL,
+	Description char(50) NULL,
+	BatchTotalAmt float NULL,
+	TotalTrx int NULL,
+	PrintedYN bit NULL,
+	CreatedBy char(10) NULL,
+	DateCreated datetime NULL,
+	PostedYN char(1) NULL,
+	PostedDate datetime NULL,
+	PostedBy char(10) NULL,
+	PRIMARY KEY (BranchID, BatchNo, FinancePeriod)
+);
+CREATE TABLE dbo.ARBatch (
+	BranchID char(3) NOT NULL,
+	BatchNo char(5) NOT NULL,
+	FinancePeriod char(10) NOT NULL,
+	Description char(50) NULL,
+	BatchTotalAmt float NULL,
+	TotalTrx int NULL,
+	PrintedYN bit NULL,
+	CreatedBy char(10) NULL,
+	DateCreated datetime NULL,
+	PostedYN char(1) NULL,
+	PostedDate datetime NULL,
+	PostedBy char(10) NULL,
+	PRIMARY KEY (BranchID, BatchNo, FinancePeriod)
+);
+CREATE TABLE dbo.APBatch (
+	BranchID char(3) NOT NULL,
+	BatchNo char(5) NOT NULL,
+	FinancePeriod char(10) NOT NULL,
+	Description char(50) NULL,
+	BatchTotalAmt float NULL,
+	TotalTrx int NULL,
+	PrintedYN bit NULL,
+	CreatedBy char(10) NULL,
+	DateCreated datetime NULL,
+	PostedYN char(1) NULL,
+	PostedDate datetime NULL,
+	PostedBy char(10) NULL,
+	PRIMARY KEY (BranchID, BatchNo, FinancePeriod)
+);
+CREATE TABLE dbo.CBBatch (
+	BranchID char(3) NOT NULL,
+	BatchNo char(5) NOT NULL,
+	FinancePeriod char(10) NOT NULL,
+	Description char(50) NULL,
+	BatchTotalAmt float NULL,
+	TotalTrx int NULL,
+	PrintedYN bit NULL,
+	CreatedBy char(10) NULL,
+	DateCreated datetime NULL,
+	PostedYN char(1) NULL,
+	PostedDate datetime NULL,
+	PostedBy char(10) NULL,
+	PRIMARY KEY (BranchID, BatchNo, FinancePeriod)
+);
+CREATE TABLE dbo.GLBatch (
+	BranchID char(3) NOT NULL,
+	BatchNo char(5) NOT NULL,
+	FinancePeriod char(10) NOT NULL,
+	Description char(50) NULL,
+	BatchTotalAmt float NULL,
+	TotalTrx int NULL,
+	PrintedYN bit NULL,
+	CreatedBy char(10) NULL,
+	DateCreated datetime NULL,
+	PostedYN char(1) NULL,
+	PostedDate datetime NULL,
+	PostedBy char(10) NULL,
+	PRIMARY KEY (BranchID, BatchNo, FinancePeriod)
+);
+CREATE TABLE dbo.Financial (
+	code varchar(10) NOT NULL,
+	descr varchar(35) NULL,
+	period int NULL,
+	closed bit NULL,
+	PRIMARY KEY (code)
+);
