@@ -30,7 +30,12 @@ namespace ra.ce.common
 				}
 			}
 			if (mdi != null) frm.MdiParent = mdi;
+			// Mono moves the anchored controls of a form maximized before its first showing
+			// twice; it is shown first and maximized after.
+			FormWindowState state = frm.WindowState;
+			frm.WindowState = FormWindowState.Normal;
 			frm.Show();
+			frm.WindowState = state;
 			frm.Activate();
 		}
 
