@@ -187,3 +187,44 @@ CREATE TABLE dbo.vendor_service_code (
 	descr varchar(50) NULL,
 	PRIMARY KEY (code)
 );
+CREATE TABLE dbo.Financial (
+	branch varchar(3) NOT NULL,
+	code varchar(6) NOT NULL,
+	descr varchar(35) NULL,
+	std_date datetime NULL,
+	end_date datetime NULL,
+	period smallint NULL,
+	year1 varchar(4) NULL,
+	Closed bit NULL,
+	PRIMARY KEY (branch, code)
+);
+CREATE TABLE dbo.Period (
+	branch varchar(3) NOT NULL,
+	f_code varchar(6) NOT NULL,
+	period smallint NOT NULL,
+	std_date datetime NULL,
+	end_date datetime NULL,
+	closed_GL bit NULL,
+	PRIMARY KEY (branch, f_code, period)
+);
+CREATE TABLE dbo.UnclosedAudit (
+	f_code varchar(6) NOT NULL,
+	period smallint NOT NULL,
+	unclosed_by varchar(10) NULL,
+	unclosed_date datetime NULL,
+	PRIMARY KEY (f_code, period)
+);
+CREATE TABLE dbo.GLHdr (
+	branch varchar(3) NOT NULL,
+	doc_no varchar(10) NOT NULL,
+	trx_date datetime NULL,
+	doc_date datetime NULL,
+	PRIMARY KEY (branch, doc_no)
+);
+CREATE TABLE dbo.HGLHdr (
+	branch varchar(3) NOT NULL,
+	doc_no varchar(10) NOT NULL,
+	trx_date datetime NULL,
+	doc_date datetime NULL,
+	PRIMARY KEY (branch, doc_no)
+);

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using CrystalDecisions.CrystalReports.Engine;
 
 using ra.ce.common;
 using ra.ce.common.ceSqlMethod;

@@ -37,6 +37,7 @@ namespace ra.ce.fin.finMaster
 			}
 			AddItem("&Codes", "Sources", delegate { Open(new frmSource()); });
 			AddItem("&Codes", "Vendor Service Codes", delegate { Open(new frmVendServiceCode()); });
+			AddItem("&Periods", "Financial Periods", delegate { Open(new frmFinancialPeriod()); });
 		}
 
 		private void Open(Form frm)

@@ -575,6 +575,11 @@ namespace Infragistics.Win.UltraWinGrid
                     p.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 }
             };
+            // Mono's check box cells toggle on a click or Space without making the cell dirty:
+            // the toggle is seen here, as the edited value leaving the stored one, and handled
+            // as the dirty state above handles it.
+            p.CellContentClick += (s, e) => CheckBoxToggled(p, e.RowIndex, e.ColumnIndex);
+            p.KeyUp += (s, e) => { if (e.KeyData == Keys.Space && p.CurrentCell != null) CheckBoxToggled(p, p.CurrentCell.RowIndex, p.CurrentCell.ColumnIndex); };
             p.CellValueChanged += (s, e) =>
             {
                 if (e.RowIndex < 0 || !(p.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) || p.IsCurrentCellInEditMode) return;
@@ -612,6 +617,15 @@ namespace Infragistics.Win.UltraWinGrid
             p.KeyDown += (s, e) => OnKeyDown(e);
             p.KeyUp += (s, e) => OnKeyUp(e);
             p.KeyPress += (s, e) => OnKeyPress(e);
+        }
+
+        void CheckBoxToggled(GridPane p, int row, int col)
+        {
+            if (row < 0 || col < 0 || !(p.Columns[col] is DataGridViewCheckBoxColumn) || p.IsCurrentCellDirty) return;
+            var cell = CellAt(p, row, col);
+            if (cell == null || object.Equals(p[col, row].EditedFormattedValue, cell.Value is bool && (bool)cell.Value)) return;
+            RaiseCellChange(cell);
+            p.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
         MouseEventArgs Translate(GridPane p, MouseEventArgs e) { return new MouseEventArgs(e.Button, e.Clicks, e.X + p.Left, e.Y + p.Top, e.Delta); }

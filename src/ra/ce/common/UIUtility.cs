@@ -30,7 +30,12 @@ namespace ra.ce.common
 				}
 			}
 			if (mdi != null) frm.MdiParent = mdi;
+			// A maximized form is shown at its own size first and maximized then, so that its
+			// font scaling at load is done on the size it was laid out for.
+			FormWindowState state = frm.WindowState;
+			if (state == FormWindowState.Maximized) frm.WindowState = FormWindowState.Normal;
 			frm.Show();
+			frm.WindowState = state;
 			frm.Activate();
 		}
 

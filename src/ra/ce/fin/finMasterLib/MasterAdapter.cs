@@ -78,5 +78,24 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adVendorService = Adapter(sqlFinance.GetConnection, "vendor_service_code", "code", "descr");
 		}
+
+		public static SqlDataAdapter adFinancialYear;
+		public static SqlDataAdapter adPeriod;
+		public static SqlDataAdapter adUnclosedAudit;
+
+		public static void SetFinancialYearAdapter()
+		{
+			adFinancialYear = Adapter(sqlFinance.GetConnection, "Financial", "branch,code", "descr,std_date,end_date,period,year1,Closed");
+		}
+
+		public static void SetPeriodAdapter()
+		{
+			adPeriod = Adapter(sqlFinance.GetConnection, "Period", "branch,f_code,period", "std_date,end_date,closed_GL");
+		}
+
+		public static void SetUnclosedAudit()
+		{
+			adUnclosedAudit = Adapter(sqlFinance.GetConnection, "UnclosedAudit", "f_code,period", "unclosed_by,unclosed_date");
+		}
 	}
 }

@@ -21,5 +21,11 @@ namespace ra.ce.fin.finMasterLib
 			if (lookup.bSelect) sReturn = lookup.sSelected[0];
 			return lookup.bSelect;
 		}
+
+		/// <summary>The financial years of MasterAdapter.ds (opened by the caller).</summary>
+		public static bool Financial()
+		{
+			return Pick("Financial Period", MasterAdapter.ds.Tables[MasterTBName.Financial], "");
+		}
 	}
 }

@@ -7,5 +7,8 @@ namespace ra.ce.fin.finMasterLib
 	{
 		public const string Source = "Source";
 		public const string ModuleAccess = "ModuleAccess";
+		public const string Financial = "Financial";
+		public const string Period = "Period";
+		public const string UnclosedAudit = "UnclosedAudit";
 	}
 }
