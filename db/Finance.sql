@@ -187,3 +187,16 @@ CREATE TABLE dbo.vendor_service_code (
 	descr varchar(50) NULL,
 	PRIMARY KEY (code)
 );
+CREATE TABLE dbo.BankFD (
+	branch varchar(3) NOT NULL,
+	code varchar(10) NOT NULL,
+	acct_no varchar(20) NOT NULL,
+	PRIMARY KEY (branch, code, acct_no)
+);
+CREATE TABLE dbo.BankFDItm (
+	branch varchar(3) NOT NULL,
+	code varchar(10) NOT NULL,
+	acct_no varchar(20) NOT NULL,
+	line_no int NOT NULL,
+	PRIMARY KEY (branch, code, acct_no, line_no)
+);

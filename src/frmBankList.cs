@@ -698,7 +698,7 @@ namespace ra.ce.fin.finMaster
 
 
 				//---> Search FD
-				if (!DataUtil.FindRec(ref dr, ds.Tables["BankFD"], "branch='" + gBranch +"' and code = '" + gCode + "' and acct_no ='" + gCode + "'"))
+				if (!DataUtil.FindRec(ref dr, ds.Tables["BankFD"], "branch='" + gBranch +"' and code = '" + gCode + "' and acct_no ='" + gAcctNo + "'"))
 				{
 					StdMsgBox.GeneralInfo (DataUtil.errMsg);
 					return yes;

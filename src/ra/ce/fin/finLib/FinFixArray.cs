@@ -41,5 +41,27 @@ namespace ra.ce.fin.finLib
 			cbo.DisplayMember = "descr";
 			cbo.ValueMember = "code";
 		}
+
+		public static string BankTypeTb = "BankType";
+		public static string BankAcctTypeTb = "BankAcctType";
+
+		/// <summary>The kinds of bank record (Bank.bank_type): a bank, cash in hand or petty cash.</summary>
+		public static void SetBankType()
+		{
+			Add2DataColumnTb(BankTypeTb);
+			Set2ColData("B", "Bank", BankTypeTb);
+			Set2ColData("C", "Cash", BankTypeTb);
+			Set2ColData("P", "Petty Cash", BankTypeTb);
+		}
+
+		/// <summary>The kinds of bank account (BankDetail.acct_type).</summary>
+		public static void SetBankAccType()
+		{
+			Add2DataColumnTb(BankAcctTypeTb);
+			Set2ColData("C", "Current Account", BankAcctTypeTb);
+			Set2ColData("S", "Savings Account", BankAcctTypeTb);
+			Set2ColData("F", "Fixed Deposit", BankAcctTypeTb);
+			Set2ColData("O", "Overdraft", BankAcctTypeTb);
+		}
 	}
 }

@@ -24,7 +24,7 @@ namespace ra.ce.fin.finMasterLib
 		/// original key values, each value a parameter named after its column (@Original_ for the
 		/// key's original values).
 		/// </summary>
-		private static SqlDataAdapter Adapter(SqlConnection conn, string table, string keys, string columns)
+		internal static SqlDataAdapter Adapter(SqlConnection conn, string table, string keys, string columns)
 		{
 			string[] key = keys.Split(',');
 			string[] col = (columns == "" ? keys : keys + "," + columns).Split(',');
@@ -77,6 +77,21 @@ namespace ra.ce.fin.finMasterLib
 		public static void SetVendorServiceAdapter()
 		{
 			adVendorService = Adapter(sqlFinance.GetConnection, "vendor_service_code", "code", "descr");
+		}
+
+		public static SqlDataAdapter adBank;
+		public static SqlDataAdapter adBankDetail;
+
+		public static void SetBankAdapter()
+		{
+			adBank = Adapter(sqlFinance.GetConnection, "Bank", "branch,code",
+				"descr,add1,add2,add3,add4,tel,fax,contact,bank_type,is_limit,cheque_limit,bank_branch_code");
+		}
+
+		public static void SetBankDetailAdapter()
+		{
+			adBankDetail = Adapter(sqlFinance.GetConnection, "BankDetail", "branch,code,acct_no",
+				"acct_type,ctrl_acct,bank_mark,opening_bal,balance");
 		}
 	}
 }

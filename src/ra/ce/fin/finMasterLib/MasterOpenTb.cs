@@ -23,5 +23,17 @@ namespace ra.ce.fin.finMasterLib
 			errMsg = db.errMsg;
 			return false;
 		}
+
+		public static bool Bank(string branch)
+		{
+			MasterAdapter.SetBankAdapter();
+			return Open(sqlFinance.db, MasterTBName.Bank, "SELECT * FROM Bank WHERE branch = @p0 ORDER BY code", ref MasterAdapter.adBank, branch);
+		}
+
+		public static bool BankDetail(string branch)
+		{
+			MasterAdapter.SetBankDetailAdapter();
+			return Open(sqlFinance.db, MasterTBName.BankDetail, "SELECT * FROM BankDetail WHERE branch = @p0 ORDER BY code, acct_no", ref MasterAdapter.adBankDetail, branch);
+		}
 	}
 }
