@@ -228,3 +228,16 @@ CREATE TABLE dbo.HGLHdr (
 	doc_date datetime NULL,
 	PRIMARY KEY (branch, doc_no)
 );
+CREATE TABLE dbo.BankFD (
+	branch varchar(3) NOT NULL,
+	code varchar(10) NOT NULL,
+	acct_no varchar(20) NOT NULL,
+	PRIMARY KEY (branch, code, acct_no)
+);
+CREATE TABLE dbo.BankFDItm (
+	branch varchar(3) NOT NULL,
+	code varchar(10) NOT NULL,
+	acct_no varchar(20) NOT NULL,
+	line_no int NOT NULL,
+	PRIMARY KEY (branch, code, acct_no, line_no)
+);

@@ -10,5 +10,7 @@ namespace ra.ce.fin.finMasterLib
 		public const string Financial = "Financial";
 		public const string Period = "Period";
 		public const string UnclosedAudit = "UnclosedAudit";
+		public const string Bank = "Bank";
+		public const string BankDetail = "BankDetail";
 	}
 }
