@@ -187,3 +187,10 @@ CREATE TABLE dbo.vendor_service_code (
 	descr varchar(50) NULL,
 	PRIMARY KEY (code)
 );
+CREATE TABLE dbo.InvItm (
+	branch varchar(3) NOT NULL,
+	doc_no varchar(15) NOT NULL,
+	line_no int NOT NULL,
+	sales_code varchar(6) NULL,
+	PRIMARY KEY (branch, doc_no, line_no)
+);

@@ -8,8 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using CrystalDecisions.CrystalReports.Engine;
 using ra.ce.common;
 using ra.ce.common.ceSqlMethod;
-using ra.ce.common.ceSqlClass;
-using ra.ce.common.RASecurity;
 using ra.ce.fin.finLib;
 using ra.ce.fin.finMasterLib;
 using ra.ce.fin.masterRpt;

@@ -78,5 +78,21 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adVendorService = Adapter(sqlFinance.GetConnection, "vendor_service_code", "code", "descr");
 		}
+	
+
+		public static SqlDataAdapter adChart;
+		public static SqlDataAdapter adSaleCode;
+
+		public static void SetChartAdapter()
+		{
+			adChart = Adapter(sqlFinance.GetConnection, "Chart", "branch,code",
+				"descr,category,ctrl_acct,rptCategory,rptGpSummRnE,rptGpSummGL,rptBalanceSheet");
+		}
+
+		public static void SetSaleCodeAdapter()
+		{
+			adSaleCode = Adapter(sqlFinance.GetConnection, "SaleCode", "branch,code",
+				"descr,any_tax,tax_rate,sales_category,required_ja,act_glcode,est_glcode,hidden,beenused");
+		}
 	}
 }

@@ -21,5 +21,15 @@ namespace ra.ce.fin.finMasterLib
 			if (lookup.bSelect) sReturn = lookup.sSelected[0];
 			return lookup.bSelect;
 		}
+	
+
+		/// <summary>
+		/// Lets the user pick a GL account of the opened chart (MasterOpenTb.Chart). module names
+		/// the asking module; Chart keeps no module column, so it does not narrow the list.
+		/// </summary>
+		public static bool Chart(string branch, string module)
+		{
+			return Pick("Chart", MasterAdapter.ds.Tables[MasterTBName.Chart], "branch = '" + branch.Replace("'", "''") + "'");
+		}
 	}
 }

@@ -23,5 +23,22 @@ namespace ra.ce.fin.finMasterLib
 			errMsg = db.errMsg;
 			return false;
 		}
+	
+
+		/// <summary>The chart of accounts of the branch.</summary>
+		public static bool Chart(string branch)
+		{
+			MasterAdapter.SetChartAdapter();
+			return Open(sqlFinance.db, MasterTBName.Chart, "SELECT * FROM Chart WHERE branch = @p0 ORDER BY code", ref MasterAdapter.adChart, branch);
+		}
+
+		/// <summary>The sales codes of the branch.</summary>
+		public static bool SaleCode(string branch)
+		{
+			MasterAdapter.SetSaleCodeAdapter();
+			return Open(sqlFinance.db, MasterTBName.SaleCode,
+				"SELECT code, descr, any_tax, tax_rate, sales_category, required_ja, act_glcode, est_glcode, hidden, beenused, branch FROM SaleCode WHERE branch = @p0 ORDER BY code",
+				ref MasterAdapter.adSaleCode, branch);
+		}
 	}
 }
