@@ -194,3 +194,10 @@ CREATE TABLE dbo.InvItm (
 	sales_code varchar(6) NULL,
 	PRIMARY KEY (branch, doc_no, line_no)
 );
+CREATE TABLE dbo.DMItm (
+	branch varchar(3) NOT NULL,
+	doc_no varchar(15) NOT NULL,
+	line_no int NOT NULL,
+	purchase_code varchar(6) NULL,
+	PRIMARY KEY (branch, doc_no, line_no)
+);

@@ -48,6 +48,7 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Codes", "Sources", delegate { Open(new frmSource()); });
 			AddItem("&Codes", "Vendor Service Codes", delegate { Open(new frmVendServiceCode()); });
 			AddItem("&Codes", "Sales Codes", delegate { Open(new frmSalesCode()); });
+			AddItem("&Codes", "Purchase Codes", delegate { Open(new frmPurchaseCode()); });
 		}
 
 		private void Open(Form frm)

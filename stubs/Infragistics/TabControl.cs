@@ -101,7 +101,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public UltraTabControl()
         {
             tabs = new UltraTabsCollection(this);
-            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
         }
 
         public event SelectedTabChangedEventHandler SelectedTabChanged;

@@ -78,7 +78,6 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adVendorService = Adapter(sqlFinance.GetConnection, "vendor_service_code", "code", "descr");
 		}
-	
 
 		public static SqlDataAdapter adChart;
 		public static SqlDataAdapter adSaleCode;
@@ -93,6 +92,14 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adSaleCode = Adapter(sqlFinance.GetConnection, "SaleCode", "branch,code",
 				"descr,any_tax,tax_rate,sales_category,required_ja,act_glcode,est_glcode,hidden,beenused");
+		}
+
+		public static SqlDataAdapter adPurchaseCode;
+
+		public static void SetPurchaseCode()
+		{
+			adPurchaseCode = Adapter(sqlFinance.GetConnection, "PurchaseCode", "branch,code",
+				"descr,required_ja,act_glcode,est_glcode");
 		}
 	}
 }

@@ -21,7 +21,6 @@ namespace ra.ce.fin.finMasterLib
 			if (!db.OpenTable("Descr", sql, ref ds, ref adapter, false, args) || ds.Tables["Descr"].Rows.Count == 0) return "";
 			return ds.Tables["Descr"].Rows[0][0].ToString();
 		}
-	
 
 		/// <summary>
 		/// The description of the GL account glCode of the branch. module names the asking module;

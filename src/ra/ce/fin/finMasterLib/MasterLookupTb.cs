@@ -21,7 +21,6 @@ namespace ra.ce.fin.finMasterLib
 			if (lookup.bSelect) sReturn = lookup.sSelected[0];
 			return lookup.bSelect;
 		}
-	
 
 		/// <summary>
 		/// Lets the user pick a GL account of the opened chart (MasterOpenTb.Chart). module names

@@ -23,7 +23,6 @@ namespace ra.ce.fin.finMasterLib
 			errMsg = db.errMsg;
 			return false;
 		}
-	
 
 		/// <summary>The chart of accounts of the branch.</summary>
 		public static bool Chart(string branch)
@@ -39,6 +38,15 @@ namespace ra.ce.fin.finMasterLib
 			return Open(sqlFinance.db, MasterTBName.SaleCode,
 				"SELECT code, descr, any_tax, tax_rate, sales_category, required_ja, act_glcode, est_glcode, hidden, beenused, branch FROM SaleCode WHERE branch = @p0 ORDER BY code",
 				ref MasterAdapter.adSaleCode, branch);
+		}
+
+		/// <summary>The purchase (expense) codes of the branch.</summary>
+		public static bool PurchaseCode(string branch)
+		{
+			MasterAdapter.SetPurchaseCode();
+			return Open(sqlFinance.db, MasterTBName.PurchaseCode,
+				"SELECT code, descr, required_ja, act_glcode, est_glcode, branch FROM PurchaseCode WHERE branch = @p0 ORDER BY code",
+				ref MasterAdapter.adPurchaseCode, branch);
 		}
 	}
 }

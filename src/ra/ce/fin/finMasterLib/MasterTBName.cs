@@ -7,8 +7,8 @@ namespace ra.ce.fin.finMasterLib
 	{
 		public const string Source = "Source";
 		public const string ModuleAccess = "ModuleAccess";
-	
 		public const string Chart = "Chart";
 		public const string SaleCode = "SaleCode";
+		public const string PurchaseCode = "PurchaseCode";
 	}
 }
