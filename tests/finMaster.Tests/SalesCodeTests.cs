@@ -23,7 +23,8 @@ public static class CodeScreens
 	/// <summary>Clicks the form's lookup button, picks the row of the pick list with this code and presses OK.</summary>
 	public static void Pick(Form form, string button, string code)
 	{
-		Ui.Post(() => Ui.Click(form, button));
+		bool done = false;
+		Ui.Post(() => { Ui.Click(form, button); done = true; });
 		frmLookup lookup = Ui.WaitFor<frmLookup>();
 		Ui.Run(() =>
 		{
@@ -31,13 +32,8 @@ public static class CodeScreens
 			list.Items.Cast<ListViewItem>().Single(i => i.Text == code).Selected = true;
 			Ui.Click(lookup, "butOK");
 		});
-		for (int i = 0; i < 100; i++)
-		{
-			bool open = true;
-			Ui.Run(() => open = Application.OpenForms.OfType<frmLookup>().Any(f => f.Visible));
-			if (!open) return;
-			Thread.Sleep(50);
-		}
+		for (int i = 0; i < 200 && !done; i++) Thread.Sleep(50);
+		Assert.True(done, "the lookup button's handler did not return");
 	}
 
 	/// <summary>The row of the grid whose column holds value.</summary>
