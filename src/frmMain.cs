@@ -49,6 +49,7 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Codes", "Vendor Service Codes", delegate { Open(new frmVendServiceCode()); });
 			AddItem("&Codes", "Sales Codes", delegate { Open(new frmSalesCode()); });
 			AddItem("&Codes", "Purchase Codes", delegate { Open(new frmPurchaseCode()); });
+			AddItem("&Codes", "Purchase Codes (Expenses)", delegate { Open(new frmPurchase()); });
 		}
 
 		private void Open(Form frm)
