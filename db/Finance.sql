@@ -201,3 +201,17 @@ CREATE TABLE dbo.DMItm (
 	purchase_code varchar(6) NULL,
 	PRIMARY KEY (branch, doc_no, line_no)
 );
+CREATE TABLE dbo.Product (
+	branch varchar(3) NOT NULL,
+	code varchar(6) NOT NULL,
+	descr varchar(30) NULL,
+	gl_code varchar(20) NULL,
+	PRIMARY KEY (branch, code)
+);
+CREATE TABLE dbo.PRItm (
+	branch varchar(3) NOT NULL,
+	doc_no varchar(15) NOT NULL,
+	line_no int NOT NULL,
+	prod_code varchar(6) NULL,
+	PRIMARY KEY (branch, doc_no, line_no)
+);

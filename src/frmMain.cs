@@ -50,6 +50,7 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Codes", "Sales Codes", delegate { Open(new frmSalesCode()); });
 			AddItem("&Codes", "Purchase Codes", delegate { Open(new frmPurchaseCode()); });
 			AddItem("&Codes", "Purchase Codes (Expenses)", delegate { Open(new frmPurchase()); });
+			AddItem("&Codes", "Products", delegate { Open(new frmProduct()); });
 		}
 
 		private void Open(Form frm)

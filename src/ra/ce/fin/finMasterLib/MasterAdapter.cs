@@ -101,5 +101,12 @@ namespace ra.ce.fin.finMasterLib
 			adPurchaseCode = Adapter(sqlFinance.GetConnection, "PurchaseCode", "branch,code",
 				"descr,required_ja,act_glcode,est_glcode");
 		}
+
+		public static SqlDataAdapter adProduct;
+
+		public static void SetProductAdapter()
+		{
+			adProduct = Adapter(sqlFinance.GetConnection, "Product", "branch,code", "descr,gl_code");
+		}
 	}
 }

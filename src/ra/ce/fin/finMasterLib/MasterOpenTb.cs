@@ -48,5 +48,13 @@ namespace ra.ce.fin.finMasterLib
 				"SELECT code, descr, required_ja, act_glcode, est_glcode, branch FROM PurchaseCode WHERE branch = @p0 ORDER BY code",
 				ref MasterAdapter.adPurchaseCode, branch);
 		}
+
+		/// <summary>The product codes of the branch.</summary>
+		public static bool Product(string branch)
+		{
+			MasterAdapter.SetProductAdapter();
+			return Open(sqlFinance.db, MasterTBName.Product, "SELECT code, descr, gl_code, branch FROM Product WHERE branch = @p0 ORDER BY code",
+				ref MasterAdapter.adProduct, branch);
+		}
 	}
 }

@@ -10,5 +10,6 @@ namespace ra.ce.fin.finMasterLib
 		public const string Chart = "Chart";
 		public const string SaleCode = "SaleCode";
 		public const string PurchaseCode = "PurchaseCode";
+		public const string Product = "Product";
 	}
 }
