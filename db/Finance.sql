@@ -215,3 +215,9 @@ CREATE TABLE dbo.PRItm (
 	prod_code varchar(6) NULL,
 	PRIMARY KEY (branch, doc_no, line_no)
 );
+CREATE TABLE dbo.ProductCat (
+	code varchar(6) NOT NULL,
+	branch varchar(3) NOT NULL,
+	dtlDescr varchar(50) NOT NULL,
+	PRIMARY KEY (code, branch, dtlDescr)
+);

@@ -51,6 +51,7 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Codes", "Purchase Codes", delegate { Open(new frmPurchaseCode()); });
 			AddItem("&Codes", "Purchase Codes (Expenses)", delegate { Open(new frmPurchase()); });
 			AddItem("&Codes", "Products", delegate { Open(new frmProduct()); });
+			AddItem("&Codes", "Product Categories", delegate { Open(new frmProductCat()); });
 		}
 
 		private void Open(Form frm)

@@ -108,5 +108,20 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adProduct = Adapter(sqlFinance.GetConnection, "Product", "branch,code", "descr,gl_code");
 		}
+
+		public static SqlDataAdapter adProductCate;
+		public static SqlDataAdapter adInvTemplateCharge;
+
+		/// <summary>ProductCat, the detail descriptions of each product.</summary>
+		public static void SetProductCateAdapter()
+		{
+			adProductCate = Adapter(sqlFinance.GetConnection, "ProductCat", "code,branch,dtlDescr", "");
+		}
+
+		public static void SetInvTemplateCharge()
+		{
+			adInvTemplateCharge = Adapter(sqlFinance.GetConnection, "Inv_Template_charge", "code,sales_code,port",
+				"sales_descr,type,cont20,cont40,cont45,optional");
+		}
 	}
 }
