@@ -221,3 +221,15 @@ CREATE TABLE dbo.ProductCat (
 	dtlDescr varchar(50) NOT NULL,
 	PRIMARY KEY (code, branch, dtlDescr)
 );
+CREATE TABLE dbo.HiddenChrgGroup (
+	branch varchar(3) NOT NULL,
+	code varchar(3) NOT NULL,
+	descr varchar(35) NULL,
+	PRIMARY KEY (branch, code)
+);
+CREATE TABLE dbo.HiddenChrgRelation (
+	branch varchar(3) NOT NULL,
+	hidden_group varchar(3) NOT NULL,
+	sales_code varchar(6) NOT NULL,
+	PRIMARY KEY (branch, hidden_group, sales_code)
+);

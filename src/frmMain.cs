@@ -52,6 +52,7 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Codes", "Purchase Codes (Expenses)", delegate { Open(new frmPurchase()); });
 			AddItem("&Codes", "Products", delegate { Open(new frmProduct()); });
 			AddItem("&Codes", "Product Categories", delegate { Open(new frmProductCat()); });
+			AddItem("&Codes", "Hidden Charge Groups", delegate { Open(new frmHiddenChrgGroup()); });
 		}
 
 		private void Open(Form frm)

@@ -123,5 +123,18 @@ namespace ra.ce.fin.finMasterLib
 			adInvTemplateCharge = Adapter(sqlFinance.GetConnection, "Inv_Template_charge", "code,sales_code,port",
 				"sales_descr,type,cont20,cont40,cont45,optional");
 		}
+
+		public static SqlDataAdapter adHiddenChrgGroup;
+		public static SqlDataAdapter adHiddenChrgRelation;
+
+		public static void SetHiddenChrgGroupAdapter()
+		{
+			adHiddenChrgGroup = Adapter(sqlFinance.GetConnection, "HiddenChrgGroup", "branch,code", "descr");
+		}
+
+		public static void SetHiddenChrgRelationAdapter()
+		{
+			adHiddenChrgRelation = Adapter(sqlFinance.GetConnection, "HiddenChrgRelation", "branch,hidden_group,sales_code", "");
+		}
 	}
 }

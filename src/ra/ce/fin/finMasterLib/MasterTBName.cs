@@ -11,5 +11,9 @@ namespace ra.ce.fin.finMasterLib
 		public const string SaleCode = "SaleCode";
 		public const string PurchaseCode = "PurchaseCode";
 		public const string Product = "Product";
+		public const string HiddenChrgGroup = "HiddenChrgGroup";
+		public const string HiddenChrgRelation = "HiddenChrgRelation";
+		/// <summary>The sales codes of a hidden charge group with their descriptions (HiddenChrgRelation joined to SaleCode), kept by the screen.</summary>
+		public const string DtHiddenChrgRelation = "dtHiddenChrgRelation";
 	}
 }
