@@ -241,3 +241,49 @@ CREATE TABLE dbo.BankFDItm (
 	line_no int NOT NULL,
 	PRIMARY KEY (branch, code, acct_no, line_no)
 );
+CREATE TABLE dbo.InvItm (
+	branch varchar(3) NOT NULL,
+	doc_no varchar(15) NOT NULL,
+	line_no int NOT NULL,
+	sales_code varchar(6) NULL,
+	PRIMARY KEY (branch, doc_no, line_no)
+);
+CREATE TABLE dbo.DMItm (
+	branch varchar(3) NOT NULL,
+	doc_no varchar(15) NOT NULL,
+	line_no int NOT NULL,
+	purchase_code varchar(6) NULL,
+	PRIMARY KEY (branch, doc_no, line_no)
+);
+CREATE TABLE dbo.Product (
+	branch varchar(3) NOT NULL,
+	code varchar(6) NOT NULL,
+	descr varchar(30) NULL,
+	gl_code varchar(20) NULL,
+	PRIMARY KEY (branch, code)
+);
+CREATE TABLE dbo.PRItm (
+	branch varchar(3) NOT NULL,
+	doc_no varchar(15) NOT NULL,
+	line_no int NOT NULL,
+	prod_code varchar(6) NULL,
+	PRIMARY KEY (branch, doc_no, line_no)
+);
+CREATE TABLE dbo.ProductCat (
+	code varchar(6) NOT NULL,
+	branch varchar(3) NOT NULL,
+	dtlDescr varchar(50) NOT NULL,
+	PRIMARY KEY (code, branch, dtlDescr)
+);
+CREATE TABLE dbo.HiddenChrgGroup (
+	branch varchar(3) NOT NULL,
+	code varchar(3) NOT NULL,
+	descr varchar(35) NULL,
+	PRIMARY KEY (branch, code)
+);
+CREATE TABLE dbo.HiddenChrgRelation (
+	branch varchar(3) NOT NULL,
+	hidden_group varchar(3) NOT NULL,
+	sales_code varchar(6) NOT NULL,
+	PRIMARY KEY (branch, hidden_group, sales_code)
+);

@@ -49,6 +49,12 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Codes", "Vendor Service Codes", delegate { Open(new frmVendServiceCode()); });
 			AddItem("&Periods", "Financial Periods", delegate { Open(new frmFinancialPeriod()); });
 			AddItem("&Banks", "Bank List", delegate { Open(new frmBankList()); });
+			AddItem("&Codes", "Sales Codes", delegate { Open(new frmSalesCode()); });
+			AddItem("&Codes", "Purchase Codes", delegate { Open(new frmPurchaseCode()); });
+			AddItem("&Codes", "Purchase Codes (Expenses)", delegate { Open(new frmPurchase()); });
+			AddItem("&Codes", "Products", delegate { Open(new frmProduct()); });
+			AddItem("&Codes", "Product Categories", delegate { Open(new frmProductCat()); });
+			AddItem("&Codes", "Hidden Charge Groups", delegate { Open(new frmHiddenChrgGroup()); });
 		}
 
 		private void Open(Form frm)

@@ -20,6 +20,7 @@ public class FinanceMasterReportsTests
 			Db.Exec("Finance", "INSERT INTO DraftBillTemplate (branch, line_no, sales_code) VALUES (@p0, 1, 'FRT')", branch);
 		}
 
+		Assert.Equal("HQ", Ui.Main == null ? null : ra.ce.common.Profile.pBranch);
 		var reports = new FinanceMasterReports();
 		var ds = new DataSet();
 		reports.PrepareChart(ref ds);

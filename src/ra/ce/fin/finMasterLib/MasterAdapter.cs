@@ -112,5 +112,63 @@ namespace ra.ce.fin.finMasterLib
 			adBankDetail = Adapter(sqlFinance.GetConnection, "BankDetail", "branch,code,acct_no",
 				"acct_type,ctrl_acct,bank_mark,opening_bal,balance");
 		}
+
+		public static SqlDataAdapter adChart;
+		public static SqlDataAdapter adSaleCode;
+
+		public static void SetChartAdapter()
+		{
+			adChart = Adapter(sqlFinance.GetConnection, "Chart", "branch,code",
+				"descr,category,ctrl_acct,rptCategory,rptGpSummRnE,rptGpSummGL,rptBalanceSheet");
+		}
+
+		public static void SetSaleCodeAdapter()
+		{
+			adSaleCode = Adapter(sqlFinance.GetConnection, "SaleCode", "branch,code",
+				"descr,any_tax,tax_rate,sales_category,required_ja,act_glcode,est_glcode,hidden,beenused");
+		}
+
+		public static SqlDataAdapter adPurchaseCode;
+
+		public static void SetPurchaseCode()
+		{
+			adPurchaseCode = Adapter(sqlFinance.GetConnection, "PurchaseCode", "branch,code",
+				"descr,required_ja,act_glcode,est_glcode");
+		}
+
+		public static SqlDataAdapter adProduct;
+
+		public static void SetProductAdapter()
+		{
+			adProduct = Adapter(sqlFinance.GetConnection, "Product", "branch,code", "descr,gl_code");
+		}
+
+		public static SqlDataAdapter adProductCate;
+		public static SqlDataAdapter adInvTemplateCharge;
+
+		/// <summary>ProductCat, the detail descriptions of each product.</summary>
+		public static void SetProductCateAdapter()
+		{
+			adProductCate = Adapter(sqlFinance.GetConnection, "ProductCat", "code,branch,dtlDescr", "");
+		}
+
+		public static void SetInvTemplateCharge()
+		{
+			adInvTemplateCharge = Adapter(sqlFinance.GetConnection, "Inv_Template_charge", "code,sales_code,port",
+				"sales_descr,type,cont20,cont40,cont45,optional");
+		}
+
+		public static SqlDataAdapter adHiddenChrgGroup;
+		public static SqlDataAdapter adHiddenChrgRelation;
+
+		public static void SetHiddenChrgGroupAdapter()
+		{
+			adHiddenChrgGroup = Adapter(sqlFinance.GetConnection, "HiddenChrgGroup", "branch,code", "descr");
+		}
+
+		public static void SetHiddenChrgRelationAdapter()
+		{
+			adHiddenChrgRelation = Adapter(sqlFinance.GetConnection, "HiddenChrgRelation", "branch,hidden_group,sales_code", "");
+		}
 	}
 }

@@ -35,5 +35,38 @@ namespace ra.ce.fin.finMasterLib
 			MasterAdapter.SetBankDetailAdapter();
 			return Open(sqlFinance.db, MasterTBName.BankDetail, "SELECT * FROM BankDetail WHERE branch = @p0 ORDER BY code, acct_no", ref MasterAdapter.adBankDetail, branch);
 		}
+
+		/// <summary>The chart of accounts of the branch.</summary>
+		public static bool Chart(string branch)
+		{
+			MasterAdapter.SetChartAdapter();
+			return Open(sqlFinance.db, MasterTBName.Chart, "SELECT * FROM Chart WHERE branch = @p0 ORDER BY code", ref MasterAdapter.adChart, branch);
+		}
+
+		/// <summary>The sales codes of the branch.</summary>
+		public static bool SaleCode(string branch)
+		{
+			MasterAdapter.SetSaleCodeAdapter();
+			return Open(sqlFinance.db, MasterTBName.SaleCode,
+				"SELECT code, descr, any_tax, tax_rate, sales_category, required_ja, act_glcode, est_glcode, hidden, beenused, branch FROM SaleCode WHERE branch = @p0 ORDER BY code",
+				ref MasterAdapter.adSaleCode, branch);
+		}
+
+		/// <summary>The purchase (expense) codes of the branch.</summary>
+		public static bool PurchaseCode(string branch)
+		{
+			MasterAdapter.SetPurchaseCode();
+			return Open(sqlFinance.db, MasterTBName.PurchaseCode,
+				"SELECT code, descr, required_ja, act_glcode, est_glcode, branch FROM PurchaseCode WHERE branch = @p0 ORDER BY code",
+				ref MasterAdapter.adPurchaseCode, branch);
+		}
+
+		/// <summary>The product codes of the branch.</summary>
+		public static bool Product(string branch)
+		{
+			MasterAdapter.SetProductAdapter();
+			return Open(sqlFinance.db, MasterTBName.Product, "SELECT code, descr, gl_code, branch FROM Product WHERE branch = @p0 ORDER BY code",
+				ref MasterAdapter.adProduct, branch);
+		}
 	}
 }
