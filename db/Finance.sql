@@ -187,3 +187,43 @@ CREATE TABLE dbo.vendor_service_code (
 	descr varchar(50) NULL,
 	PRIMARY KEY (code)
 );
+CREATE TABLE dbo.Vendor (
+	branch varchar(3) NOT NULL,
+	code varchar(6) NOT NULL,
+	name varchar(35) NULL,
+	name2 varchar(35) NULL,
+	short_name varchar(20) NULL,
+	add1 varchar(35) NULL,
+	add2 varchar(35) NULL,
+	add3 varchar(35) NULL,
+	add4 varchar(35) NULL,
+	tel varchar(20) NULL,
+	fax varchar(20) NULL,
+	emailAdd varchar(50) NULL,
+	url varchar(200) NULL,
+	mailbox varchar(20) NULL,
+	biz_category varchar(35) NULL,
+	terms_code varchar(6) NULL,
+	credit_limit numeric(18,2) NULL,
+	ctrl_acct varchar(20) NULL,
+	main_ctrl varchar(20) NULL,
+	open_bf numeric(18,2) NULL,
+	owe numeric(18,2) NULL,
+	total_out numeric(18,2) NULL,
+	status char(1) NULL,
+	closed bit NULL,
+	close_descr1 varchar(70) NULL,
+	close_descr2 varchar(70) NULL,
+	update_by varchar(10) NULL,
+	update_on datetime NULL,
+	PRIMARY KEY (branch, code)
+);
+CREATE TABLE dbo.vendor_direct_cost (
+	vendor_code varchar(6) NOT NULL,
+	code varchar(10) NOT NULL,
+	cont20 numeric(18,2) NULL,
+	cont40 numeric(18,2) NULL,
+	cont45 numeric(18,2) NULL,
+	GL_code varchar(20) NULL,
+	PRIMARY KEY (vendor_code, code)
+);

@@ -47,6 +47,8 @@ namespace ra.ce.fin.finMaster
 			}
 			AddItem("&Codes", "Sources", delegate { Open(new frmSource()); });
 			AddItem("&Codes", "Vendor Service Codes", delegate { Open(new frmVendServiceCode()); });
+			AddItem("&Vendors", "Vendor List", delegate { Open(new frmVendorList()); });
+			AddItem("&Vendors", "Vendor Direct Costs", delegate { Open(new frmVendDirectCost()); });
 		}
 
 		private void Open(Form frm)

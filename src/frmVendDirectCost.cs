@@ -456,10 +456,11 @@ namespace ra.ce.fin.finMaster
             lk.ShowDialog();
             if  (lk.bSelect)
 			{ 
-                // Choosing a vendor at once reloads its lines; cancelling the lookup clears the
-                // code.
+                // Choosing a vendor at once reloads its lines, and a vendor that has lines is
+                // shown in edit mode (Delete enabled); cancelling the lookup clears the code.
                 this.txtVendCode.Text = lk.sSelected[0];
                 SetDataTable();
+                if (ugServiceCode.Rows.Count > 0) AddMode(false);
 			}
 			else this.txtVendCode.Text  = "";
         }

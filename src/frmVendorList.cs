@@ -356,8 +356,10 @@ namespace ra.ce.fin.finMaster
         }
         public void RefreshFrm()
         {
-            // Fill refreshes the table the grid is already bound to; RefreshFrm is public so the
-            // vendor account form can call it after a save.
+            // The table the grid is already bound to is emptied and filled again (Fill alone
+            // would add every row a second time); RefreshFrm is public so the vendor account form
+            // can call it after a save.
+            MasterAdapter.ds.Tables[MasterTBName.Vendor].Clear();
             MasterAdapter.adVendor.Fill(MasterAdapter.ds, MasterTBName.Vendor);
             this.ultraGrid1.DataSource = dvFilter;
             this.ultraGrid1.DataBind();

@@ -78,5 +78,28 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adVendorService = Adapter(sqlFinance.GetConnection, "vendor_service_code", "code", "descr");
 		}
+
+		public static SqlDataAdapter adVendor;
+		public static SqlDataAdapter adContact;
+		public static SqlDataAdapter adVendDirectCost;
+
+		public static void SetVendorAdapter()
+		{
+			adVendor = Adapter(sqlFinance.GetConnection, "Vendor", "branch,code",
+				"name,name2,short_name,add1,add2,add3,add4,tel,fax,emailAdd,url,mailbox,biz_category,terms_code,credit_limit," +
+				"ctrl_acct,main_ctrl,open_bf,owe,total_out,status,closed,close_descr1,close_descr2,update_by,update_on");
+		}
+
+		/// <summary>The contacts of the vendors, in the Master database.</summary>
+		public static void SetContactAdapter()
+		{
+			adContact = Adapter(sqlMaster.db.GetConnection, "Contact", "branch,type,type_code,line_no",
+				"contact_name,department,post,tel,tel_ext,fax,email,ic,any_mailing,module_id,roc_no");
+		}
+
+		public static void SetVendDirectCostAdapter()
+		{
+			adVendDirectCost = Adapter(sqlFinance.GetConnection, "vendor_direct_cost", "vendor_code,code", "cont20,cont40,cont45,GL_code");
+		}
 	}
 }

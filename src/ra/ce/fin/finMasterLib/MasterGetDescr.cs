@@ -21,5 +21,11 @@ namespace ra.ce.fin.finMasterLib
 			if (!db.OpenTable("Descr", sql, ref ds, ref adapter, false, args) || ds.Tables["Descr"].Rows.Count == 0) return "";
 			return ds.Tables["Descr"].Rows[0][0].ToString();
 		}
+
+		/// <summary>The name of the vendor of the branch.</summary>
+		public static string Vendor(string branch, string vendorCode)
+		{
+			return First(sqlFinance.db, "SELECT name FROM Vendor WHERE branch = @p0 AND code = @p1", branch, vendorCode);
+		}
 	}
 }

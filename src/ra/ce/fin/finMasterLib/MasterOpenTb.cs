@@ -23,5 +23,19 @@ namespace ra.ce.fin.finMasterLib
 			errMsg = db.errMsg;
 			return false;
 		}
+
+		/// <summary>The vendors of the branch.</summary>
+		public static bool Vendor(string branch)
+		{
+			MasterAdapter.SetVendorAdapter();
+			return Open(sqlFinance.db, MasterTBName.Vendor, "SELECT * FROM Vendor WHERE branch = @p0 ORDER BY code", ref MasterAdapter.adVendor, branch);
+		}
+
+		/// <summary>The contacts of the branch (vendor contacts, Master database).</summary>
+		public static bool Contact(string branch)
+		{
+			MasterAdapter.SetContactAdapter();
+			return Open(sqlMaster.db, MasterTBName.Contact, "SELECT * FROM Contact WHERE branch = @p0 ORDER BY type, type_code, line_no", ref MasterAdapter.adContact, branch);
+		}
 	}
 }
