@@ -55,6 +55,8 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Codes", "Products", delegate { Open(new frmProduct()); });
 			AddItem("&Codes", "Product Categories", delegate { Open(new frmProductCat()); });
 			AddItem("&Codes", "Hidden Charge Groups", delegate { Open(new frmHiddenChrgGroup()); });
+			AddItem("&Vendors", "Vendor List", delegate { Open(new frmVendorList()); });
+			AddItem("&Vendors", "Vendor Direct Costs", delegate { Open(new frmVendDirectCost()); });
 		}
 
 		private void Open(Form frm)

@@ -30,5 +30,11 @@ namespace ra.ce.fin.finMasterLib
 		{
 			return First(sqlFinance.db, "SELECT descr FROM Chart WHERE branch = @p0 AND code = @p1", branch, glCode);
 		}
+
+		/// <summary>The name of the vendor of the branch.</summary>
+		public static string Vendor(string branch, string vendorCode)
+		{
+			return First(sqlFinance.db, "SELECT name FROM Vendor WHERE branch = @p0 AND code = @p1", branch, vendorCode);
+		}
 	}
 }

@@ -20,5 +20,7 @@ namespace ra.ce.fin.finMasterLib
 		public const string HiddenChrgRelation = "HiddenChrgRelation";
 		/// <summary>The sales codes of a hidden charge group with their descriptions (HiddenChrgRelation joined to SaleCode), kept by the screen.</summary>
 		public const string DtHiddenChrgRelation = "dtHiddenChrgRelation";
+		public const string Vendor = "Vendor";
+		public const string Contact = "Contact";
 	}
 }
