@@ -135,18 +135,6 @@ CREATE TABLE dbo.PurchaseCode (
 	beenused bit NULL,
 	PRIMARY KEY (branch, code)
 );
-CREATE TABLE dbo.Customer (
-	branch varchar(3) NOT NULL,
-	code varchar(10) NOT NULL,
-	name varchar(60) NULL,
-	add1 varchar(40) NULL,
-	add2 varchar(40) NULL,
-	add3 varchar(40) NULL,
-	add4 varchar(40) NULL,
-	tel varchar(20) NULL,
-	fax varchar(20) NULL,
-	PRIMARY KEY (branch, code)
-);
 CREATE TABLE dbo.Bank (
 	branch varchar(3) NOT NULL,
 	code varchar(10) NOT NULL,
@@ -187,3 +175,129 @@ CREATE TABLE dbo.vendor_service_code (
 	descr varchar(50) NULL,
 	PRIMARY KEY (code)
 );
+CREATE TABLE dbo.CustAcct (
+	branch varchar(3) NOT NULL,
+	code varchar(6) NOT NULL,
+	roc_no varchar(17) NULL,
+	terms_code varchar(6) NULL,
+	ctrl_acct varchar(20) NULL,
+	credit_limit numeric(18,2) NULL,
+	overdue int NULL,
+	open_bf numeric(18,2) NULL,
+	mthly_bill bit NULL,
+	add1 varchar(35) NULL,
+	add2 varchar(35) NULL,
+	add3 varchar(35) NULL,
+	add4 varchar(35) NULL,
+	cust_ref_code varchar(10) NULL,
+	show_ref bit NULL,
+	total_out numeric(18,2) NULL,
+	update_on datetime NULL,
+	update_by varchar(10) NULL,
+	used_bill_addr bit NULL,
+	url varchar(200) NULL,
+	print_duedate char(1) NULL,
+	PRIMARY KEY (branch, code)
+);
+CREATE TABLE dbo.BankGuarantee (
+	branch varchar(3) NOT NULL,
+	code varchar(6) NOT NULL,
+	line_no int NOT NULL,
+	bg_no varchar(20) NULL,
+	amount numeric(18,2) NULL,
+	expired_on datetime NULL,
+	type varchar(2) NULL,
+	roc_no varchar(17) NULL,
+	PRIMARY KEY (branch, code, line_no)
+);
+CREATE TABLE dbo.Quo_Info (
+	quo_code varchar(10) NOT NULL,
+	cust_code varchar(6) NOT NULL,
+	std_fr datetime NULL,
+	std_to datetime NULL,
+	remark varchar(100) NULL,
+	PRIMARY KEY (quo_code, cust_code)
+);
+CREATE TABLE dbo.Quo_Hdr (
+	quo_code varchar(10) NOT NULL,
+	cust_code varchar(6) NOT NULL,
+	sales_code varchar(6) NOT NULL,
+	sales_descr varchar(30) NULL,
+	cont20 numeric(18,2) NULL,
+	cont40 numeric(18,2) NULL,
+	cont45 numeric(18,2) NULL,
+	optional bit NULL,
+	type char(1) NULL,
+	PRIMARY KEY (quo_code, cust_code, sales_code)
+);
+CREATE TABLE dbo.Quo_Itm (
+	quo_code varchar(10) NOT NULL,
+	sales_code varchar(6) NOT NULL,
+	frmNo int NOT NULL,
+	toNo int NULL,
+	cont20 numeric(18,2) NULL,
+	cont40 numeric(18,2) NULL,
+	cont45 numeric(18,2) NULL,
+	PRIMARY KEY (quo_code, sales_code, frmNo)
+);
+CREATE TABLE dbo.Salesman (
+	branch varchar(3) NOT NULL,
+	SmanCode varchar(17) NOT NULL,
+	Name varchar(35) NULL,
+	PRIMARY KEY (branch, SmanCode)
+);
+CREATE TABLE dbo.Fin_Table (
+	Category varchar(3) NOT NULL,
+	Code varchar(6) NOT NULL,
+	Descr varchar(35) NULL,
+	Type varchar(20) NULL,
+	print_order int NULL,
+	PRIMARY KEY (Category, Code)
+);
+-- The AR documents (invoices, notes, receipts) of the AR and billing modules; read here only.
+CREATE TABLE dbo.InvArBoth (
+	branch varchar(3) NOT NULL,
+	doc_no varchar(15) NOT NULL,
+	batch_no varchar(5) NULL,
+	trx_type varchar(4) NOT NULL,
+	inv_type varchar(4) NULL,
+	doc_type varchar(4) NULL,
+	cust_code varchar(6) NULL,
+	trx_date datetime NULL,
+	doc_date datetime NULL,
+	curr varchar(3) NULL,
+	rate numeric(18,6) NULL,
+	amount numeric(18,2) NULL,
+	note_amt numeric(18,2) NULL,
+	paid_amt numeric(18,2) NULL,
+	ref_no varchar(20) NULL,
+	approved bit NULL,
+	printed bit NULL,
+	full_paid_on datetime NULL,
+	paid bit NULL,
+	statistic bit NULL,
+	is_draft bit NULL,
+	inv_is_draft bit NULL,
+	is_dispute bit NULL,
+	fr_module varchar(4) NULL,
+	bil_posted bit NULL,
+	ar_posted bit NULL,
+	cancel bit NULL,
+	status char(1) NULL,
+	preprint_no varchar(15) NULL,
+	is_cms bit NULL,
+	source varchar(3) NULL,
+	PRIMARY KEY (branch, doc_no, trx_type)
+);
+GO
+-- A customer is a trader (WorkRef) that holds a customer account (CustAcct): its name, own
+-- address and numbers from the trader, the account's terms, and the account's address as the
+-- billing (del_) address. The customer screens write Traders and CustAcct; this reads them.
+CREATE VIEW dbo.Customer AS
+SELECT C.branch, C.code, T.name, C.roc_no,
+	T.add1, T.add2, T.add3, T.add4,
+	C.add1 AS del_add1, C.add2 AS del_add2, C.add3 AS del_add3, C.add4 AS del_add4,
+	T.tel, T.fax, C.terms_code, C.ctrl_acct, C.credit_limit, C.mthly_bill, C.show_ref,
+	C.cust_ref_code, C.used_bill_addr, C.print_duedate
+FROM dbo.CustAcct C INNER JOIN WorkRef.dbo.Traders T ON T.branch = C.branch AND T.trader = C.code;
+GO

@@ -4,10 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using FinMasterLib;
-using ceCommon;
-using FinLib;
-using RankAlpha.Library.DBComponents;
 
 namespace ra.ce.fin.finMaster
 {

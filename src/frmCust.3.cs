@@ -361,7 +361,7 @@ namespace ra.ce.fin.finMaster
 				txtAdd4.Text = dr["add4"].ToString();
 				umePhone.Value = dr["tel"].ToString();
 				umeFax.Value = dr["fax"].ToString();
-				txtEmail.Text = dr["emailAdd"].ToString();
+				txtEmailAdd.Text = dr["emailAdd"].ToString();
 				txtSalesman.Text = dr["salesman"].ToString().Trim();
 				// Each business type code must exist in the trader type table. A missing code
 				// shows a not-found message, and the remaining types are still set.

@@ -5,14 +5,11 @@ using System.Windows.Forms;
 using System.Configuration;
 
 using Infragistics.Win.UltraWinGrid;
-using RankAlpha.Library.DBComponents;
 
 using ra.ce.common;
 using ra.ce.common.ceSqlMethod;
 using ra.ce.fin.finLib; 
-using ra.ce.fin.finLib.finFunc;
 using ra.ce.fin.finMasterLib;
-using ra.ce.fin.finMaster.MasterRpt;
 
 namespace ra.ce.fin.finMaster
 {
@@ -648,13 +645,13 @@ namespace ra.ce.fin.finMaster
                 dr["type"] = MasterTbContact.customerType;
                 dr["type_code"] = txtCode.Text.Trim();
                 dr["roc_no"] = txtROC.Text;
-                // line_no is set from the current max(line_no) of this customer's contact rows in
+                // line_no is one above the current max(line_no) of this customer's contact rows in
                 // memory, and this applies in both add and edit mode.
                 dr["line_no"] = DataUtil.DTComputeReturnInt(ra.ce.fin.finMasterLib.MasterAdapter.ds.Tables[ra.ce.fin.finMasterLib.MasterTBName.Contact],
                                                                                "max(line_no)",
                                                                                "branch='" + ra.ce.common.Profile.pBranch +
                                                                                "' and " + "type='" + MasterTbContact.customerType +
-                                                                               "' and " + "type_code = '" + txtCode.Text + "'");
+                                                                               "' and " + "type_code = '" + txtCode.Text + "'") + 1;
                 dr["module_id"] = MasterTbContact.finModule;
                 dr["contact_name"] = txtContact.Text.Trim();
                 dr["department"] = txtDepart.Text.Trim();

@@ -16,7 +16,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 
-using SolvoRio.Library.DBComponents;
 
 namespace ra.ce.fin.finMaster
 {
@@ -229,8 +228,11 @@ namespace ra.ce.fin.finMaster
                 ugQuo.ActiveRow = rEffDate;
                 // Accepting changes here turns the newly added band rows into Unchanged rows, so
                 // the clone tables hold no pending inserts for them; the save methods copy every
-                // clone row that is not Deleted, whatever its state.
-                MasterAdapter.ds.AcceptChanges();
+                // clone row that is not Deleted, whatever its state. Only the clones: the rows
+                // waiting in the other tables (contacts, bank guarantees) stay for the save.
+                MasterAdapter.ds.Tables["Quo_Info_Clone"].AcceptChanges();
+                MasterAdapter.ds.Tables["Quo_Hdr_Clone"].AcceptChanges();
+                MasterAdapter.ds.Tables["Quo_Itm_Clone"].AcceptChanges();
             }
             catch (System.Exception err)
             {

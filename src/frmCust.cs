@@ -6,9 +6,6 @@ using System.Data.SqlClient;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Microsoft.Win32;
-using RA.FinLib;
-using RAMaster.Library;
-using finMasterLib;
 using DevExpress.XtraReports.UI;
 
 namespace ra.ce.fin.finMaster 

@@ -11,7 +11,6 @@ using Infragistics.Win;
 using ra.ce.common;
 using ra.ce.fin.finMasterLib;
 using ra.ce.fin.masterRpt;
-using ra.ce.cblib;
 
 namespace ra.ce.fin.finMaster
 {
@@ -520,7 +519,7 @@ namespace ra.ce.fin.finMaster
 			if (!DeleteContact(sBranch, sRoc))
 				return isSuccess;
 
-			if (!DeleteBank(sBranch, sCode))
+			if (!DeleteBank(sBranch, sRoc))
 				return isSuccess;
 
 			isSuccess							= true;
@@ -528,7 +527,7 @@ namespace ra.ce.fin.finMaster
 		}
 
 		/// <summary>
-		/// Matches roc_no against the customer code passed in, not against the ROC number.
+		/// Deletes the branch's bank guarantees of the ROC number.
 		/// </summary>
 		private bool DeleteBank(string branch, string code)
 		{

@@ -47,6 +47,7 @@ namespace ra.ce.fin.finMaster
 			}
 			AddItem("&Codes", "Sources", delegate { Open(new frmSource()); });
 			AddItem("&Codes", "Vendor Service Codes", delegate { Open(new frmVendServiceCode()); });
+			AddItem("&Customers", "Customer List", delegate { Open(new frmCustList()); });
 		}
 
 		private void Open(Form frm)

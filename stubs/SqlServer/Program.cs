@@ -72,6 +72,7 @@ static class Catalogs
                 using var tx = c.BeginTransaction();
                 foreach (var sql in SqlTranslator.TranslateSchema(File.ReadAllText(Path.Combine(schemaDir, name + ".sql"))))
                 {
+                    if (IsView(sql)) continue;   // made on each connection, see Open
                     try { Exec(c, exists ? System.Text.RegularExpressions.Regex.Replace(sql, @"^\s*CREATE\s+TABLE\s", "CREATE TABLE IF NOT EXISTS ", System.Text.RegularExpressions.RegexOptions.IgnoreCase) : sql, tx); }
                     catch (SqliteException e) { Console.Error.WriteLine($"schema {name}: {e.Message}\n  in: {sql}"); }
                 }
@@ -101,6 +102,17 @@ static class Catalogs
         AddFunctions(c);
         foreach (var other in Names().Where(n => n != own))
             Exec(c, $"ATTACH DATABASE '{Ensure(other).Replace("'", "''")}' AS [{other}]");
+        // SQLite keeps no view that reads another database's tables, so the catalog's views are
+        // made for the connection, once every catalog is attached.
+        foreach (var sql in SqlTranslator.TranslateSchema(File.ReadAllText(Path.Combine(schemaDir, own + ".sql"))).Where(IsView))
+            Exec(c, CreateView.Replace(sql, "CREATE TEMP VIEW ", 1));
         return c;
     }
+
+    static readonly System.Text.RegularExpressions.Regex CreateView = new(@"\bCREATE\s+VIEW\s", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+
+    /// <summary>A CREATE VIEW statement, after any comments.</summary>
+    static bool IsView(string sql) =>
+        System.Text.RegularExpressions.Regex.IsMatch(sql, @"^(\s*--[^\n]*\n|\s*/\*.*?\*/)*\s*CREATE\s+VIEW\s",
+            System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
 }

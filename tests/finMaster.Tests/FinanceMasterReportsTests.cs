@@ -7,14 +7,16 @@ public class FinanceMasterReportsTests
 	[Fact]
 	public void EachPrepareFillsTheListingOfTheBranchAndTheBankListingHasEveryBank()
 	{
-		foreach (string table in new[] { "Chart", "SaleCode", "PurchaseCode", "Customer", "Bank", "BankDetail", "DraftBillTemplate" })
+		foreach (string table in new[] { "Chart", "SaleCode", "PurchaseCode", "CustAcct", "Bank", "BankDetail", "DraftBillTemplate" })
 			Db.Exec("Finance", "DELETE FROM " + table);
+		Db.Exec("WorkRef", "DELETE FROM Traders");
 		foreach (string branch in new[] { "HQ", "BR2" })
 		{
 			Db.Exec("Finance", "INSERT INTO Chart (branch, code, descr, category) VALUES (@p0, '100-00-0000', 'Cash', 'A'), (@p0, '050-00-0000', 'Bank', 'A')", branch);
 			Db.Exec("Finance", "INSERT INTO SaleCode (branch, code, descr, any_tax, tax_rate) VALUES (@p0, 'FRT', 'Freight', 1, 6)", branch);
 			Db.Exec("Finance", "INSERT INTO PurchaseCode (branch, code, descr, act_glcode, est_glcode) VALUES (@p0, 'HAUL', 'Haulage', '500', '510')", branch);
-			Db.Exec("Finance", "INSERT INTO Customer (branch, code, name, tel) VALUES (@p0, 'C1', 'Acme ' + @p0, '123')", branch);
+			Db.Exec("WorkRef", "INSERT INTO Traders (branch, trader, name, tel, is_cust) VALUES (@p0, 'C1', 'Acme ' + @p0, '123', 1)", branch);
+			Db.Exec("Finance", "INSERT INTO CustAcct (branch, code) VALUES (@p0, 'C1')", branch);
 			Db.Exec("Finance", "INSERT INTO Bank (branch, code, descr) VALUES (@p0, 'MBB' + @p0, 'Maybank')", branch);
 			Db.Exec("Finance", "INSERT INTO BankDetail (branch, code, acct_no) VALUES (@p0, 'MBB' + @p0, '0001')", branch);
 			Db.Exec("Finance", "INSERT INTO DraftBillTemplate (branch, line_no, sales_code) VALUES (@p0, 1, 'FRT')", branch);

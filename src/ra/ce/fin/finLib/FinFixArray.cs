@@ -41,5 +41,23 @@ namespace ra.ce.fin.finLib
 			cbo.DisplayMember = "descr";
 			cbo.ValueMember = "code";
 		}
+
+		/// <summary>The business types a trader may have besides being a customer.</summary>
+		public const string TraderTypeTb = "TraderType";
+
+		/// <summary>
+		/// Fills TraderTypeTb: the code of each type is the suffix of its is_ flag in Traders.
+		/// </summary>
+		public static void SetTraderType()
+		{
+			Add2DataColumnTb(TraderTypeTb);
+			Set2ColData("fa", "Forwarding Agent", TraderTypeTb);
+			Set2ColData("sa", "Shipping Agent", TraderTypeTb);
+			Set2ColData("ex", "Exporter", TraderTypeTb);
+			Set2ColData("im", "Importer", TraderTypeTb);
+			Set2ColData("hr", "Haulier", TraderTypeTb);
+			Set2ColData("bo", "Box Operator", TraderTypeTb);
+			Set2ColData("ba", "Barge Operator", TraderTypeTb);
+		}
 	}
 }

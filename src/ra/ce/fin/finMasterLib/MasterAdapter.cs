@@ -78,5 +78,82 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adVendorService = Adapter(sqlFinance.GetConnection, "vendor_service_code", "code", "descr");
 		}
+
+		public static SqlDataAdapter adTrader;
+		public static SqlDataAdapter adCustAcct;
+		public static SqlDataAdapter adContact;
+		public static SqlDataAdapter adBankGuarantee;
+		public static SqlDataAdapter adQuo_Info;
+		public static SqlDataAdapter adQuo_Hdr;
+		public static SqlDataAdapter adQuo_Itm;
+		public static SqlDataAdapter adCustSales_Info;
+		public static SqlDataAdapter adChart;
+		public static SqlDataAdapter adFinTable;
+		public static SqlDataAdapter adSaleCode;
+
+		/// <summary>Traders, in the WorkRef database.</summary>
+		public static void SetTraderAdapter()
+		{
+			adTrader = Adapter(sqlWorkRef.db.GetConnection, "Traders", "branch,trader",
+				"roc_no,name,name2,short_name,add1,add2,add3,add4,tel,fax,emailAdd,auth_code,salesman,"
+				+ "is_cust,is_fa,is_sa,is_ex,is_im,is_hr,is_bo,is_ba,status,closed_desc,update_on,update_by");
+		}
+
+		public static void SetCustAcctAdapter()
+		{
+			adCustAcct = Adapter(sqlFinance.GetConnection, "CustAcct", "branch,code",
+				"roc_no,terms_code,ctrl_acct,credit_limit,overdue,open_bf,mthly_bill,add1,add2,add3,add4,"
+				+ "cust_ref_code,show_ref,total_out,update_on,update_by,used_bill_addr,url,print_duedate");
+		}
+
+		/// <summary>Contacts of customers, in the WorkRef database.</summary>
+		public static void SetContactAdapter()
+		{
+			adContact = Adapter(sqlWorkRef.db.GetConnection, "Contact", "branch,type,type_code,line_no",
+				"contact_name,department,post,tel,tel_ext,fax,email,ic,any_mailing,module_id,roc_no");
+		}
+
+		public static void SetBankGuaranteeAdapter()
+		{
+			adBankGuarantee = Adapter(sqlFinance.GetConnection, "BankGuarantee", "branch,code,line_no", "bg_no,amount,expired_on,type,roc_no");
+		}
+
+		public static void SetQuo_InfoAdapter()
+		{
+			adQuo_Info = Adapter(sqlFinance.GetConnection, "Quo_Info", "quo_code,cust_code", "std_fr,std_to,remark");
+		}
+
+		public static void SetQuo_HdrAdapter()
+		{
+			adQuo_Hdr = Adapter(sqlFinance.GetConnection, "Quo_Hdr", "quo_code,cust_code,sales_code", "sales_descr,cont20,cont40,cont45,optional,type");
+		}
+
+		public static void SetQuo_ItmAdapter()
+		{
+			adQuo_Itm = Adapter(sqlFinance.GetConnection, "Quo_Itm", "quo_code,sales_code,frmNo", "toNo,cont20,cont40,cont45");
+		}
+
+		/// <summary>Customers' own wording of sales codes, in the WorkRef database.</summary>
+		public static void SetCustSales_InfoAdapter()
+		{
+			adCustSales_Info = Adapter(sqlWorkRef.db.GetConnection, "CustSales_Info", "branch,cust_code,sales_code", "cust_descr");
+		}
+
+		public static void SetChartAdapter()
+		{
+			adChart = Adapter(sqlFinance.GetConnection, "Chart", "branch,code",
+				"descr,category,ctrl_acct,rptCategory,rptGpSummRnE,rptGpSummGL,rptBalanceSheet");
+		}
+
+		public static void SetFinTableAdapter()
+		{
+			adFinTable = Adapter(sqlFinance.GetConnection, "Fin_Table", "Category,Code", "Descr,Type,print_order");
+		}
+
+		public static void SetSaleCodeAdapter()
+		{
+			adSaleCode = Adapter(sqlFinance.GetConnection, "SaleCode", "branch,code",
+				"descr,any_tax,tax_rate,sales_category,required_ja,act_glcode,est_glcode,hidden,beenused");
+		}
 	}
 }

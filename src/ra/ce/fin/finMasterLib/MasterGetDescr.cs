@@ -21,5 +21,25 @@ namespace ra.ce.fin.finMasterLib
 			if (!db.OpenTable("Descr", sql, ref ds, ref adapter, false, args) || ds.Tables["Descr"].Rows.Count == 0) return "";
 			return ds.Tables["Descr"].Rows[0][0].ToString();
 		}
+
+		/// <summary>The description of a credit term (Fin_Table).</summary>
+		public static string CreditTerm(string termsCode)
+		{
+			return First(sqlFinance.db, "SELECT Descr FROM Fin_Table WHERE Category = @p0 AND Code = @p1", MasterOpenTb.creditTermCategory, termsCode);
+		}
+
+		/// <summary>
+		/// The description of an account of the branch that fits filter (e.g. "ctrl_acct=1"; ""
+		/// for any). The chart is the same for every module, so module does not narrow it.
+		/// </summary>
+		public static string Chart(string branch, string glCode, string module, string filter)
+		{
+			return First(sqlFinance.db, "SELECT descr FROM Chart WHERE branch = @p0 AND code = @p1" + (filter.Trim() == "" ? "" : " AND (" + filter + ")"), branch, glCode);
+		}
+
+		public static string SaleCode(string branch, string saleCode)
+		{
+			return First(sqlFinance.db, "SELECT descr FROM SaleCode WHERE branch = @p0 AND code = @p1", branch, saleCode);
+		}
 	}
 }

@@ -21,5 +21,55 @@ namespace ra.ce.fin.finMasterLib
 			if (lookup.bSelect) sReturn = lookup.sSelected[0];
 			return lookup.bSelect;
 		}
+
+		/// <summary>Lets the user pick a row of the table that fits filter, showing columns; its values then in picked.</summary>
+		private static bool Pick(string title, DataTable table, string filter, string columns, string captions, string widths, ref string[] picked)
+		{
+			frmLookup lookup = new frmLookup();
+			lookup.FillList("Lookup Table - " + title, table, filter, columns, captions, widths, ",");
+			lookup.ShowDialog();
+			if (lookup.bSelect) picked = lookup.sSelected;
+			return lookup.bSelect;
+		}
+
+		private static string Quote(string value)
+		{
+			return value.Replace("'", "''");
+		}
+
+		/// <summary>A credit term, from the open Fin_Table (MasterOpenTb.FinTable).</summary>
+		public static bool CreditTerm()
+		{
+			return Pick("Credit Terms", MasterAdapter.ds.Tables[MasterTBName.Fin_Table], "Category = '" + MasterOpenTb.creditTermCategory + "'");
+		}
+
+		/// <summary>
+		/// An account of the branch from the open Chart that fits filter (e.g. "ctrl_acct=1"; ""
+		/// for every account). The chart is the same for every module, so module does not narrow it.
+		/// </summary>
+		public static bool Chart(string branch, string module, string filter)
+		{
+			return Pick("Chart", MasterAdapter.ds.Tables[MasterTBName.Chart], "branch = '" + Quote(branch) + "'" + (filter.Trim() == "" ? "" : " and (" + filter + ")"));
+		}
+
+		/// <summary>A trader of the branch from the open Traders that fits filter (e.g. "is_cust=0 and status = 'A'").</summary>
+		public static bool Trader(string branch, string filter)
+		{
+			string[] picked = null;
+			if (!Pick("Trader", MasterAdapter.ds.Tables[MasterTBName.Trader], "branch = '" + Quote(branch) + "'" + (filter.Trim() == "" ? "" : " and (" + filter + ")"),
+				"trader,name", "Code,Name", "100,250", ref picked)) return false;
+			sReturn = picked[0];
+			return true;
+		}
+
+		/// <summary>A company of the open CRMCustomer (MasterOpenTb.CRMCustomer): its id and its type.</summary>
+		public static bool CRMCustomer(ref string companyId, ref string type)
+		{
+			string[] picked = null;
+			if (!Pick("CRM Customer", MasterAdapter.ds.Tables[MasterTBName.CRMCustomer], "", "code,descr,type", "Code,Name,Type", "100,250,150", ref picked)) return false;
+			sReturn = companyId = picked[0];
+			type = picked[2];
+			return true;
+		}
 	}
 }

@@ -1,3 +1,5 @@
+using ra.ce.common.ceSqlMethod;
+
 namespace ra.ce.fin.finMasterLib
 {
 	/// <summary>
@@ -5,5 +7,26 @@ namespace ra.ce.fin.finMasterLib
 	/// </summary>
 	public class MasterValidCode
 	{
+		/// <summary>True when sql (its values args as @p0, @p1...), a count, counts a row.</summary>
+		private static bool Any(SqlMethod db, string sql, params object[] args)
+		{
+			int count = 0;
+			return db.ExecuteScalarNumRec(sql, ref count, args) && count > 0;
+		}
+
+		/// <summary>A credit term of Fin_Table.</summary>
+		public static bool CreditTerms(string termsCode)
+		{
+			return Any(sqlFinance.db, "SELECT COUNT(*) FROM Fin_Table WHERE Category = @p0 AND Code = @p1", MasterOpenTb.creditTermCategory, termsCode);
+		}
+
+		/// <summary>
+		/// An account of the branch that fits filter (e.g. "ctrl_acct = 1"; "" for any). The chart
+		/// is the same for every module, so module does not narrow it.
+		/// </summary>
+		public static bool Chart(string branch, string glCode, string module, string filter)
+		{
+			return Any(sqlFinance.db, "SELECT COUNT(*) FROM Chart WHERE branch = @p0 AND code = @p1" + (filter.Trim() == "" ? "" : " AND (" + filter + ")"), branch, glCode);
+		}
 	}
 }

@@ -4,10 +4,10 @@ using System.Data;
 using System.Drawing;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
-using telvevio.ce.common;
-using telvevio.ce.fin.finMasterLib;
+using ra.ce.common;
+using ra.ce.fin.finMasterLib;
 
-namespace telvevio.ce.fin.finMaster
+namespace ra.ce.fin.finMaster
 {
 	public partial class frmCust : Form
     {
@@ -362,7 +362,7 @@ namespace telvevio.ce.fin.finMaster
 					for(int i = 0; i < drow.Length; i++)
 					{
 						row = drow[i];
-						intLineBefore = telvevio.ce.common.ConvertUtil.ConvertStrToInt(row["line_no"].ToString());
+						intLineBefore = ra.ce.common.ConvertUtil.ConvertStrToInt(row["line_no"].ToString());
 						if (intLine_No < intLineBefore)
 							intLine_No = intLineBefore;
 					}
@@ -550,7 +550,7 @@ namespace telvevio.ce.fin.finMaster
 					txtAdd4.Text = row["add4"].ToString();
 					umePhone.Value = row["tel"].ToString();
 					umeFax.Value = row["fax"].ToString();
-					txtEmail.Text = row["emailAdd"].ToString();
+					txtEmailAdd.Text = row["emailAdd"].ToString();
 
 					txtSalesman.Text = row["salesman"].ToString().Trim();
 
@@ -607,9 +607,9 @@ namespace telvevio.ce.fin.finMaster
 
 			// Amount columns get a default of zero so that new child rows start numeric rather
 			// than empty.
-			telvevio.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont20"], "Cont 20", 30);
-			telvevio.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont40"], "Cont 40", 30);
-			telvevio.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont45"], "Cont 45", 30);
+			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont20"], "Cont 20", 30);
+			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont40"], "Cont 40", 30);
+			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont45"], "Cont 45", 30);
 			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont20"].DefaultCellValue = 0d;
 			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont40"].DefaultCellValue = 0d;
 			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont45"].DefaultCellValue = 0d;
@@ -635,9 +635,9 @@ namespace telvevio.ce.fin.finMaster
 			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns[ "toNo" ].Header.Caption = "To";
 			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns[ "toNo" ].Width = 20;
 
-			telvevio.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont20"], "Cont 20", 30);
-			telvevio.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont40"], "Cont 40", 30);
-			telvevio.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont45"], "Cont 45", 30);
+			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont20"], "Cont 20", 30);
+			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont40"], "Cont 40", 30);
+			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont45"], "Cont 45", 30);
 			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont20"].DefaultCellValue = 0d;
 			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont40"].DefaultCellValue = 0d;
 			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont45"].DefaultCellValue = 0d;
