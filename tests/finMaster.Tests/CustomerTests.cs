@@ -371,4 +371,109 @@ public class CustomerTests
 		Assert.Equal(false, Db.Query("WorkRef", "SELECT is_cust FROM Traders WHERE trader = 'ACME'").Rows[0][0]);
 		Assert.Single(Db.Query("Finance", "SELECT * FROM CustAcct WHERE code = 'BOLT'").Rows);
 	}
+	[Fact]
+	public void SavingRefusesAnExistingCodeAnUnknownTermAMissingOrNonControlAccountARepeatedWordingAndARepeatedContact()
+	{
+		Clean();
+		Trader("HQ", "ACME", "Acme Shipping", true);
+		Db.Exec("WorkRef", "INSERT INTO Contact (branch, type, type_code, line_no, contact_name, roc_no) VALUES ('HQ', 'C', 'ACME', 1, 'Ann Lee', 'ROCACME')");
+		Ui.Run(() =>
+		{
+			frmCustList list = OpenList();
+			Ui.Click(list, "butNew");
+			frmCust cust = Ui.Open<frmCust>();
+			try
+			{
+				TextBox code = Ui.Find<TextBox>(cust, "txtCode"), terms = Ui.Find<TextBox>(cust, "txtTerms");
+				UltraMaskedEdit account = Ui.Find<UltraMaskedEdit>(cust, "umeAccCode");
+				code.Text = "NEW1";
+				Ui.Find<TextBox>(cust, "txtName").Text = "New One";
+				Ui.Find<TextBox>(cust, "txtROC").Text = "ROCNEW1";
+				Tab(cust, 1);
+
+				terms.Text = "99X";
+				account.Value = "300100001";
+				Ui.Click(cust, "butSave");
+				Assert.Contains("Invalid code", Ui.LastMessage);
+
+				terms.Text = "30D";
+				account.Value = "";
+				Ui.Click(cust, "butSave");
+				Assert.Contains("Control Accout is mandatory", Ui.LastMessage);
+
+				account.Value = "500100001";
+				Ui.Click(cust, "butSave");
+				Assert.Contains("Invalid code", Ui.LastMessage);
+
+				account.Value = "300100001";
+				Tab(cust, 5);
+				UltraGrid wording = Ui.Find<UltraGrid>(cust, "ugCustSales");
+				Ui.Click(cust, "butCustDescAdd");
+				Ui.Click(cust, "butCustDescAdd");
+				wording.Rows[0].Cells["sales_code"].Value = "FRT";
+				wording.Rows[1].Cells["sales_code"].Value = "FRT";
+				Ui.Click(cust, "butSave");
+				Assert.Contains("Sales Code :FRT already exists", Ui.LastMessage);
+				wording.Rows[1].Selected = true;
+				Ui.Click(cust, "butCustDescRmv");
+
+				code.Text = "ACME";
+				Ui.Click(cust, "butSave");
+				Assert.Contains("Customer Code already exists", Ui.LastMessage);
+				cust.Close();
+
+				UltraGrid custs = Ui.Find<UltraGrid>(list, "ugCust");
+				Ui.ClickRow(custs, Row(custs, "ACME"), 2);
+				cust = Ui.Open<frmCust>();
+				Tab(cust, 2);
+				Ui.Find<TextBox>(cust, "txtContact").Text = "Ann Lee";
+				Ui.Click(cust, "butOK");
+				Assert.Contains("Contact Name already exists", Ui.LastMessage);
+				Assert.Single(Ui.Find<UltraGrid>(cust, "ugContact").Rows);
+			}
+			finally { cust.Close(); list.Close(); }
+		});
+		Assert.Empty(Db.Query("Finance", "SELECT * FROM CustAcct WHERE code = 'NEW1'").Rows);
+		Assert.Empty(Db.Query("WorkRef", "SELECT * FROM Traders WHERE trader = 'NEW1'").Rows);
+		Assert.Single(Db.Query("Finance", "SELECT * FROM CustAcct").Rows);
+	}
+
+	[Fact]
+	public void DeletingOnTheCustomerScreenRemovesATraderThatIsOnlyACustomerAndKeepsOneWithOtherRoles()
+	{
+		Clean();
+		Trader("HQ", "ACME", "Acme Shipping", true);
+		Trader("HQ", "FAST", "Fast Forwarders", true, "A", true);
+		Db.Exec("WorkRef", "INSERT INTO Contact (branch, type, type_code, line_no, contact_name, roc_no) VALUES ('HQ', 'C', 'ACME', 1, 'Ann Lee', 'ROCACME')");
+		Db.Exec("Finance", "INSERT INTO BankGuarantee (branch, code, line_no, bg_no, amount, roc_no) VALUES ('HQ', 'ACME', 1, 'BG-1', 100, 'ROCACME')");
+		Db.Exec("Finance", "INSERT INTO Quo_Info (quo_code, cust_code, remark) VALUES ('Q1', 'ACME', 'Rates')");
+		Db.Exec("Finance", "INSERT INTO Quo_Hdr (quo_code, cust_code, sales_code, cont20, type) VALUES ('Q1', 'ACME', 'FRT', 100, 'F')");
+		Ui.Run(() =>
+		{
+			frmCustList list = OpenList();
+			UltraGrid custs = Ui.Find<UltraGrid>(list, "ugCust");
+			frmCust cust = null;
+			try
+			{
+				foreach (string code in new[] { "ACME", "FAST" })
+				{
+					Ui.ClickRow(custs, Row(custs, code), 2);
+					cust = Ui.Open<frmCust>();
+					Ui.Click(cust, "butDelete");
+					Assert.Contains("Record deleted", Ui.LastMessage);
+					Assert.Equal(StdLblMode.New, Ui.Find<Label>(cust, "lblMode").Text);
+					Ui.Click(cust, "butExit");
+				}
+				Assert.Equal(0, custs.Rows.Count);
+			}
+			finally { if (cust != null && !cust.IsDisposed) cust.Close(); list.Close(); }
+		});
+		Assert.Empty(Db.Query("WorkRef", "SELECT * FROM Traders WHERE trader = 'ACME'").Rows);
+		Assert.Equal(false, Db.Query("WorkRef", "SELECT is_cust FROM Traders WHERE trader = 'FAST'").Rows[0][0]);
+		Assert.Empty(Db.Query("Finance", "SELECT * FROM CustAcct").Rows);
+		Assert.Empty(Db.Query("WorkRef", "SELECT * FROM Contact").Rows);
+		Assert.Empty(Db.Query("Finance", "SELECT * FROM BankGuarantee").Rows);
+		Assert.Empty(Db.Query("Finance", "SELECT * FROM Quo_Hdr").Rows);
+		Assert.Empty(Db.Query("Finance", "SELECT * FROM Quo_Info").Rows);
+	}
 }

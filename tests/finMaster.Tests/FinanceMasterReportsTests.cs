@@ -7,6 +7,7 @@ public class FinanceMasterReportsTests
 	[Fact]
 	public void EachPrepareFillsTheListingOfTheBranchAndTheBankListingHasEveryBank()
 	{
+		Ui.Run(() => { });   // the program's start: the session's branch (Profile) that the listings read
 		foreach (string table in new[] { "Chart", "SaleCode", "PurchaseCode", "CustAcct", "Bank", "BankDetail", "DraftBillTemplate" })
 			Db.Exec("Finance", "DELETE FROM " + table);
 		Db.Exec("WorkRef", "DELETE FROM Traders");
