@@ -266,6 +266,7 @@ public class CustomerTests
 		Clean();
 		Trader("HQ", "FAST", "Fast Forwarders", false, "A", true);
 		Trader("HQ", "GONE", "Gone Closed", false, "C");
+		Db.Exec("WorkRef", "UPDATE Traders SET is_hr = 1 WHERE trader = 'FAST'");
 		Trader("HQ", "ACME", "Acme Shipping", true);
 		Db.Exec("CRM", "INSERT INTO StatusMaintenance (StatusMaintenanceID, StatusName) VALUES (1, 'Pending'), (2, 'Converted')");
 		Db.Exec("CRM", "INSERT INTO PotentialCompany (PotentialCompanyID, PotentialCompanyName, ROC_No, Address1, OfficeTel, Is_Sa, IsDeleted) VALUES ('PC1', 'Prospect Marine', '998877-X', '2 Jalan Pantai', '0312345678', 1, 0)");
@@ -327,6 +328,7 @@ public class CustomerTests
 		DataRow fast = Db.Query("WorkRef", "SELECT * FROM Traders WHERE trader = 'FAST'").Rows[0];
 		Assert.Equal(true, fast["is_cust"]);
 		Assert.Equal(true, fast["is_fa"]);
+		Assert.Equal(true, fast["is_hr"]);
 		Assert.Equal("fast@mail.test", fast["emailAdd"]);
 		Assert.Single(Db.Query("Finance", "SELECT * FROM CustAcct WHERE code = 'FAST' AND roc_no = 'ROCFAST'").Rows);
 

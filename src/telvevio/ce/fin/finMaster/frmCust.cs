@@ -558,11 +558,14 @@ namespace ra.ce.fin.finMaster
 					rbActiveY.Checked = row["status"].ToString() == "A" ? true : false;
 					rbActiveN.Checked = ! rbActiveY.Checked;
 
-					// Only the fa, sa, ex and im flags are mapped into the business type grid.
+					// Every business type flag is mapped into the business type grid, so saving keeps the trader's roles.
 					SetUgBizType ( "fa", ConvertUtil.ConvertObjToBool(row["is_fa"]));
 					SetUgBizType ( "sa", ConvertUtil.ConvertObjToBool(row["is_sa"]));
 					SetUgBizType ( "ex", ConvertUtil.ConvertObjToBool(row["is_ex"]));
 					SetUgBizType ( "im", ConvertUtil.ConvertObjToBool(row["is_im"]));
+					SetUgBizType ( "hr", ConvertUtil.ConvertObjToBool(row["is_hr"]));
+					SetUgBizType ( "bo", ConvertUtil.ConvertObjToBool(row["is_bo"]));
+					SetUgBizType ( "ba", ConvertUtil.ConvertObjToBool(row["is_ba"]));
 				}
 
 			}
