@@ -22,6 +22,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal object EditOld;
         internal Control EditControl;
         internal string EditText;
+        internal bool EditByCode;   // an edit the grid's code asks for (PerformAction), not a click
 
         internal GridPane(UltraGridBase owner, UltraGridBand band)
         {
@@ -543,6 +544,9 @@ namespace Infragistics.Win.UltraWinGrid
             };
             p.CellBeginEdit += (s, e) =>
             {
+                // Mono's DataGridView edits a double-clicked cell even when edits are left to the
+                // code (CellClickAction.RowSelect): a click only selects the row there.
+                if (p.EditMode == DataGridViewEditMode.EditProgrammatically && !p.EditByCode) { e.Cancel = true; return; }
                 var cell = CellAt(p, e.RowIndex, e.ColumnIndex);
                 p.EditOld = cell == null ? null : cell.Value;
             };
@@ -780,7 +784,8 @@ namespace Infragistics.Win.UltraWinGrid
                 case UltraGridAction.EnterEditMode:
                     if (p.CurrentCell == null) return false;
                     p.Focus();
-                    return p.BeginEdit(true);
+                    p.EditByCode = true;
+                    try { return p.BeginEdit(true); } finally { p.EditByCode = false; }
                 case UltraGridAction.ExitEditMode: return p.EndEdit();
                 case UltraGridAction.CommitRow: CommitEdits(); return true;
                 case UltraGridAction.UndoCell: return p.CancelEdit();
