@@ -57,6 +57,7 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Codes", "Hidden Charge Groups", delegate { Open(new frmHiddenChrgGroup()); });
 			AddItem("&Vendors", "Vendor List", delegate { Open(new frmVendorList()); });
 			AddItem("&Vendors", "Vendor Direct Costs", delegate { Open(new frmVendDirectCost()); });
+			AddItem("&Customers", "Customer List", delegate { Open(new frmCustList()); });
 		}
 
 		private void Open(Form frm)

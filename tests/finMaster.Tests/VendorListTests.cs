@@ -33,9 +33,9 @@ public class VendorListTests
 	public void VendorsAreAddedListedSearchedEditedDeletedWithTheirContactsAndPrinted()
 	{
 		Db.Exec("Finance", "DELETE FROM Vendor");
-		Db.Exec("Master", "DELETE FROM Contact");
+		Db.Exec("WorkRef", "DELETE FROM Contact");
 		Db.Exec("Finance", "INSERT INTO Vendor (branch, code, name) VALUES ('BR2', 'GAMMA', 'Gamma of another branch')");
-		Db.Exec("Master", "INSERT INTO Contact (branch, type, type_code, line_no, contact_name) VALUES ('HQ', 'V', 'ALPHA', 1, 'Ali'), ('HQ', 'V', 'BETA', 1, 'Bala'), ('HQ', 'V', 'BETA', 2, 'Chong'), ('HQ', 'C', 'BETA', 1, 'Customer Beta')");
+		Db.Exec("WorkRef", "INSERT INTO Contact (branch, type, type_code, line_no, contact_name) VALUES ('HQ', 'V', 'ALPHA', 1, 'Ali'), ('HQ', 'V', 'BETA', 1, 'Bala'), ('HQ', 'V', 'BETA', 2, 'Chong'), ('HQ', 'C', 'BETA', 1, 'Customer Beta')");
 		Ui.Run(() =>
 		{
 			Ui.Menu("Vendors", "Vendor List");
@@ -99,7 +99,7 @@ public class VendorListTests
 		Assert.Equal(5000m, alpha["credit_limit"]);
 		Assert.Equal("C", alpha["status"].ToString().Trim());
 		Assert.Equal("ADMIN", alpha["update_by"]);
-		DataTable contacts = Db.Query("Master", "SELECT contact_name FROM Contact ORDER BY contact_name");
+		DataTable contacts = Db.Query("WorkRef", "SELECT contact_name FROM Contact ORDER BY contact_name");
 		Assert.Equal(new[] { "Ali", "Customer Beta" }, contacts.Rows.Cast<DataRow>().Select(r => r["contact_name"].ToString()));
 	}
 
