@@ -187,3 +187,9 @@ CREATE TABLE dbo.vendor_service_code (
 	descr varchar(50) NULL,
 	PRIMARY KEY (code)
 );
+CREATE TABLE dbo.CaldHoliday (
+	T_Year varchar(4) NULL,
+	T_Date datetime NOT NULL,
+	T_Desc varchar(50) NULL,
+	PRIMARY KEY (T_Date)
+);

@@ -37,6 +37,8 @@ namespace ra.ce.fin.finMaster
 			}
 			AddItem("&Codes", "Sources", delegate { Open(new frmSource()); });
 			AddItem("&Codes", "Vendor Service Codes", delegate { Open(new frmVendServiceCode()); });
+			AddItem("&Settings", "Holiday Calendar", delegate { Open(new frmCaldHoliday()); });
+			AddItem("&Settings", "Draft Bill Template", delegate { Open(new frmDraftBillTemp()); });
 		}
 
 		private void Open(Form frm)

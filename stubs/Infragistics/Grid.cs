@@ -127,6 +127,8 @@ namespace Infragistics.Win.UltraWinGrid
         public void DataBind()
         {
             EndPopup(false);
+            // A row still pending from AddNew goes into its table before the grid lets go of it.
+            foreach (UltraGridBand b in layout.Bands) foreach (var r in new List<UltraGridRow>(b.RowCache.Values)) r.CommitPending();
             var old = new List<UltraGridBand>();
             foreach (UltraGridBand b in layout.Bands) old.Add(b);
             layout.Bands.Clear();
@@ -445,9 +447,11 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (UltraGridColumn c in band.Columns)
                 if (c.IsBound && c.DefaultCellValue != null) try { dr[c.DataColumn] = c.DefaultCellValue; } catch (Exception) { }
             if (parent != null) dr.SetParentRow(parent.DataRow, band.Relation);
-            UltraGridRow row;
-            try { t.Rows.Add(dr); row = GetRow(band, dr); }
-            catch (Exception)
+            UltraGridRow row = null;
+            // A sorted view shows a new row last until it is committed, as a binding-list AddNew does: keep it pending.
+            bool sorted = parent == null && RootView != null && !string.IsNullOrEmpty(RootView.Sort);
+            if (!sorted) try { t.Rows.Add(dr); row = GetRow(band, dr); } catch (Exception) { }
+            if (row == null)
             {
                 // Constraints refuse the empty row: keep it pending in the view like a binding-list AddNew.
                 DataView view = parent != null ? FindRowView(parent).CreateChildView(band.Relation) : RootView;

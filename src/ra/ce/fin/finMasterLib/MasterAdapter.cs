@@ -78,5 +78,18 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adVendorService = Adapter(sqlFinance.GetConnection, "vendor_service_code", "code", "descr");
 		}
+
+		public static SqlDataAdapter adCaldHoliday;
+		public static SqlDataAdapter adDraftBillTemp;
+
+		public static void SetCaldHolidayAdapter()
+		{
+			adCaldHoliday = Adapter(sqlFinance.GetConnection, "CaldHoliday", "T_Date", "T_Year,T_Desc");
+		}
+
+		public static void SetDraftBillTempAdapter()
+		{
+			adDraftBillTemp = Adapter(sqlFinance.GetConnection, "DraftBillTemplate", "branch,line_no", "sales_code,sales_descr");
+		}
 	}
 }

@@ -7,5 +7,7 @@ namespace ra.ce.fin.finMasterLib
 	{
 		public const string Source = "Source";
 		public const string ModuleAccess = "ModuleAccess";
+		public const string SaleCode = "SaleCode";
+		public const string DraftBillTemplate = "DraftBillTemplate";
 	}
 }

@@ -1,4 +1,4 @@
-namespace telvevio.ce.fin.finMaster
+namespace ra.ce.fin.finMaster
 {
 	using System;
 	using System.Drawing;
@@ -8,8 +8,8 @@ namespace telvevio.ce.fin.finMaster
 	using System.Data.SqlClient;
 	using Infragistics.Win.UltraWinGrid;
 	using Infragistics.Win;
-	using telvevio.ce.fin.finMasterLib;
-	using telvevio.ce.common;
+	using ra.ce.fin.finMasterLib;
+	using ra.ce.common;
 	/// <summary>
 	/// Screen for the public holiday calendar. The grid edits a copy of the loaded table, and the
 	/// database sees changes only when Save is pressed.
@@ -348,9 +348,9 @@ namespace telvevio.ce.fin.finMaster
 		{
 			MasterAdapter.SetCaldHolidayAdapter();
 			string sqlCmd="Select [T_Year],[T_Date],[T_Desc] from CaldHoliday Order by T_Date";
-			if(!telvevio.ce.common.ceSqlMethod.sqlFinance.OpenTable("CaldHoliday",sqlCmd,ref MasterAdapter.ds,ref MasterAdapter.adCaldHoliday))
+			if(!ra.ce.common.ceSqlMethod.sqlFinance.OpenTable("CaldHoliday",sqlCmd,ref MasterAdapter.ds,ref MasterAdapter.adCaldHoliday))
 			{
-				StdMsgBox.OpenTableErr(telvevio.ce.common.ceSqlMethod.sqlFinance.GetErrorMsg,"CaldHoliday");				
+				StdMsgBox.OpenTableErr(ra.ce.common.ceSqlMethod.sqlFinance.GetErrorMsg,"CaldHoliday");				
 				return false;
 			}
 			return true;
@@ -543,9 +543,9 @@ namespace telvevio.ce.fin.finMaster
 					newDR["T_Year"]=(System.Convert.ToDateTime(dr["T_Date"]).Year).ToString();
 					MasterAdapter.ds.Tables["CaldHoliday"].Rows.Add(newDR);
 				}
-				if(!telvevio.ce.common.ceSqlMethod.sqlFinance.UpdateTable("CaldHoliday",ref MasterAdapter.adCaldHoliday,ref MasterAdapter.ds))
+				if(!ra.ce.common.ceSqlMethod.sqlFinance.UpdateTable("CaldHoliday",ref MasterAdapter.adCaldHoliday,ref MasterAdapter.ds))
 				{
-					StandardMsgBox.UpdateError("CaldHoliday",telvevio.ce.common.ceSqlMethod.sqlFinance.GetErrorMsg);
+					StandardMsgBox.UpdateError("CaldHoliday",ra.ce.common.ceSqlMethod.sqlFinance.GetErrorMsg);
 				}
 				StandardMsgBox.GeneralInformation("Record successfully saved","Information");
 				// Accepting the changes makes the next save start from the saved state instead of

@@ -5,10 +5,10 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using Infragistics.Win.UltraWinGrid;
-using telvevio.ce.common;
-using telvevio.ce.fin.finMasterLib;
+using ra.ce.common;
+using ra.ce.fin.finMasterLib;
 
-namespace telvevio.ce.fin.finMaster
+namespace ra.ce.fin.finMaster
 {
 	public class frmDraftBillTemp : System.Windows.Forms.Form
 	{
@@ -450,7 +450,6 @@ namespace telvevio.ce.fin.finMaster
 		private void ugDraftTemp_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
 		{
 			e.Layout.Override.HeaderClickAction =HeaderClickAction.SortMulti;
-			ugDraftTemp.DataSource=ds.Tables["DraftTb"];
 			ugDraftTemp.DisplayLayout.Bands[0].Columns["Branch"].Hidden = true;
 			//Line_no
 			ugDraftTemp.DisplayLayout.Bands[0].Columns["Line_No"].Width = 100;
@@ -751,7 +750,7 @@ namespace telvevio.ce.fin.finMaster
 				// deleting line 3 of 1 to 5 leaves 1, 2, 3, 4. Rows no longer in DraftTb are
 				// deleted and sent to the database at once.
 				int Y=1;
-				foreach(DataRow rws1 in MasterAdapter.ds.Tables["DraftBillTemplate"].Rows)
+				foreach(DataRow rws1 in MasterAdapter.ds.Tables["DraftBillTemplate"].Select())
 				{
 					if(Y.Equals(1)) Y=(int)rws1["Line_no"];
 					DataRow [] searchRows = ds.Tables["DraftTb"].Select("line_no ='"+ rws1["Line_no"].ToString()  + "'");
@@ -779,8 +778,13 @@ namespace telvevio.ce.fin.finMaster
 						}
 					}
 				}
-				// Once the loop finishes, all changes are accepted, so the renumbered lines count
-				// as unchanged from here on.
+				// Once the loop finishes, the renumbered lines are sent to the database and all
+				// changes are accepted.
+				if(!ceSqlMethod.sqlFinance.UpdateTable(MasterTBName.DraftBillTemplate, ref MasterAdapter.adDraftBillTemp, ref MasterAdapter.ds))
+				{
+					StandardMsgBox.UpdateError(MasterTBName.DraftBillTemplate, ceSqlMethod.sqlFinance.GetErrorMsg);
+					return;
+				}
 				MasterAdapter.ds.AcceptChanges();
 				ugDraftTemp.DataSource=ds.Tables["DraftTb"];
 				lblMode.Text = StdLblMode.Deleted;
