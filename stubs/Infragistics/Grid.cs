@@ -465,6 +465,21 @@ namespace Infragistics.Win.UltraWinGrid
             return row;
         }
 
+        /// <summary>
+        /// Rebuilds the panes' rows from their views. Mono's DataView announces a committed AddNew row as
+        /// added a second time, which its DataGridView would show as an extra blank row.
+        /// </summary>
+        internal void ResetPanes()
+        {
+            foreach (var p in Panes)
+            {
+                var cm = p.DataSource != null && p.BindingContext != null ? p.BindingContext[p.DataSource] as CurrencyManager : null;
+                if (cm == null) continue;
+                suppress++;
+                try { cm.Refresh(); } finally { suppress--; }
+            }
+        }
+
         internal virtual void OnRowDeleted(UltraGridRow row)
         {
             if (row == activeRow) activeRow = null;

@@ -89,7 +89,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal void CommitPending()
         {
             if (PendingView == null) return;
-            try { PendingView.EndEdit(); PendingView = null; } catch (Exception) { }
+            try { PendingView.EndEdit(); PendingView = null; Grid.ResetPanes(); } catch (Exception) { }
         }
     }
 
