@@ -428,6 +428,12 @@ CREATE TABLE dbo.InvArBoth (
 	source varchar(3) NULL,
 	PRIMARY KEY (branch, doc_no, trx_type)
 );
+CREATE TABLE dbo.CaldHoliday (
+	T_Year varchar(4) NULL,
+	T_Date datetime NOT NULL,
+	T_Desc varchar(50) NULL,
+	PRIMARY KEY (T_Date)
+);
 GO
 -- A customer is a trader (WorkRef) that holds a customer account (CustAcct): its name, own
 -- address and numbers from the trader, the account's terms, and the account's address as the

@@ -58,6 +58,8 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Vendors", "Vendor List", delegate { Open(new frmVendorList()); });
 			AddItem("&Vendors", "Vendor Direct Costs", delegate { Open(new frmVendDirectCost()); });
 			AddItem("&Customers", "Customer List", delegate { Open(new frmCustList()); });
+			AddItem("&Settings", "Holiday Calendar", delegate { Open(new frmCaldHoliday()); });
+			AddItem("&Settings", "Draft Bill Template", delegate { Open(new frmDraftBillTemp()); });
 		}
 
 		private void Open(Form frm)

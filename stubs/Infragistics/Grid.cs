@@ -128,6 +128,8 @@ namespace Infragistics.Win.UltraWinGrid
         public void DataBind()
         {
             EndPopup(false);
+            // A row still pending from AddNew goes into its table before the grid lets go of it.
+            foreach (UltraGridBand b in layout.Bands) foreach (var r in new List<UltraGridRow>(b.RowCache.Values)) r.CommitPending();
             var old = new List<UltraGridBand>();
             foreach (UltraGridBand b in layout.Bands) old.Add(b);
             layout.Bands.Clear();
@@ -446,9 +448,11 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (UltraGridColumn c in band.Columns)
                 if (c.IsBound && c.DefaultCellValue != null) try { dr[c.DataColumn] = c.DefaultCellValue; } catch (Exception) { }
             if (parent != null) dr.SetParentRow(parent.DataRow, band.Relation);
-            UltraGridRow row;
-            try { t.Rows.Add(dr); row = GetRow(band, dr); }
-            catch (Exception)
+            UltraGridRow row = null;
+            // A sorted view shows a new row last until it is committed, as a binding-list AddNew does: keep it pending.
+            bool sorted = parent == null && RootView != null && !string.IsNullOrEmpty(RootView.Sort);
+            if (!sorted) try { t.Rows.Add(dr); row = GetRow(band, dr); } catch (Exception) { }
+            if (row == null)
             {
                 // Constraints refuse the empty row: keep it pending in the view like a binding-list AddNew.
                 DataView view = parent != null ? FindRowView(parent).CreateChildView(band.Relation) : RootView;
@@ -460,6 +464,21 @@ namespace Infragistics.Win.UltraWinGrid
             }
             ActiveRow = row;
             return row;
+        }
+
+        /// <summary>
+        /// Rebuilds the panes' rows from their views. Mono's DataView announces a committed AddNew row as
+        /// added a second time, which its DataGridView would show as an extra blank row.
+        /// </summary>
+        internal void ResetPanes()
+        {
+            foreach (var p in Panes)
+            {
+                var cm = p.DataSource != null && p.BindingContext != null ? p.BindingContext[p.DataSource] as CurrencyManager : null;
+                if (cm == null) continue;
+                suppress++;
+                try { cm.Refresh(); } finally { suppress--; }
+            }
         }
 
         internal virtual void OnRowDeleted(UltraGridRow row)

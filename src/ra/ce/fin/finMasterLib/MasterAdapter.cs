@@ -249,5 +249,18 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adVendDirectCost = Adapter(sqlFinance.GetConnection, "vendor_direct_cost", "vendor_code,code", "cont20,cont40,cont45,GL_code");
 		}
+
+		public static SqlDataAdapter adCaldHoliday;
+		public static SqlDataAdapter adDraftBillTemp;
+
+		public static void SetCaldHolidayAdapter()
+		{
+			adCaldHoliday = Adapter(sqlFinance.GetConnection, "CaldHoliday", "T_Date", "T_Year,T_Desc");
+		}
+
+		public static void SetDraftBillTempAdapter()
+		{
+			adDraftBillTemp = Adapter(sqlFinance.GetConnection, "DraftBillTemplate", "branch,line_no", "sales_code,sales_descr");
+		}
 	}
 }

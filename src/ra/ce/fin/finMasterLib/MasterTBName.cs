@@ -37,5 +37,6 @@ namespace ra.ce.fin.finMasterLib
 		public const string Fin_Table = "Fin_Table";
 		/// <summary>The CRM's companies waiting to become account holders (a query, not a table).</summary>
 		public const string CRMCustomer = "CRMCustomer";
+		public const string DraftBillTemplate = "DraftBillTemplate";
 	}
 }
