@@ -187,3 +187,25 @@ CREATE TABLE dbo.vendor_service_code (
 	descr varchar(50) NULL,
 	PRIMARY KEY (code)
 );
+CREATE TABLE dbo.Fin_Table (
+	Category varchar(3) NOT NULL,
+	Code varchar(10) NOT NULL,
+	Descr varchar(50) NULL,
+	Type varchar(10) NULL,
+	print_order int NULL,
+	PRIMARY KEY (Category, Code)
+);
+CREATE TABLE dbo.ChartGrouping (
+	branch varchar(3) NOT NULL,
+	code varchar(6) NOT NULL,
+	descr varchar(30) NULL,
+	type varchar(3) NULL,
+	PRIMARY KEY (branch, code)
+);
+CREATE TABLE dbo.DefValueSetting (
+	branch varchar(3) NOT NULL,
+	type varchar(30) NOT NULL,
+	def_value varchar(100) NULL,
+	descr varchar(100) NULL,
+	PRIMARY KEY (branch, type)
+);

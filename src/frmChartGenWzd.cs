@@ -372,9 +372,10 @@ namespace ra.ce.fin.finMaster
 
 				sCode1 = sCode1 + dr["code"].ToString().Trim();
 
-				// Quotes are doubled so a code containing ' still forms a valid DataTable.Select
-				// filter.
-				sql = "code = '" + sCode1.Replace("'", "''") + "'";
+				// Chart keeps its codes without the format's dashes (MaskMode.Raw), so they are
+				// dropped for the search. Quotes are doubled so a code containing ' still forms a
+				// valid DataTable.Select filter.
+				sql = "code = '" + sCode1.Replace("-", "").Replace("'", "''") + "'";
 			
 				// This reads the Chart table loaded by MasterOpenTb.Chart in OpenTable, so that
 				// call must come before the template is built.

@@ -874,13 +874,14 @@ namespace ra.ce.fin.finMaster
 				}
 			}
 
-			// The account is located by GL code without branch. Which column is cleared follows
-			// the current combo selection rather than the type read from the row above.
-			DataRow[] drDel = MasterAdapter.ds.Tables[MasterTBName.Chart].Select("code='" + glcode + "'");
-			if (drDel.Length>0) {
-				if (rptType.SelectedIndex == 0 ) drDel[0]["rptGpSummRnE"] = "";
-				else if (rptType.SelectedIndex == 1 ) drDel[0]["rptGpSummGL"] = "";
-				else if (rptType.SelectedIndex == 2 ) drDel[0]["rptBalanceSheet"] = "";
+			// Every account of the group is located by the group code in the column of the row's
+			// type, without branch. Which column is cleared follows the current combo selection
+			// rather than the type read from the row above.
+			DataRow[] drDel = MasterAdapter.ds.Tables[MasterTBName.Chart].Select(field + "='" + pcode + "'");
+			for (int i = 0; i < drDel.Length; i++) {
+				if (rptType.SelectedIndex == 0 ) drDel[i]["rptGpSummRnE"] = "";
+				else if (rptType.SelectedIndex == 1 ) drDel[i]["rptGpSummGL"] = "";
+				else if (rptType.SelectedIndex == 2 ) drDel[i]["rptBalanceSheet"] = "";
 				if(!sqlFinance.UpdateTable(MasterTBName.Chart, ref MasterAdapter.adChart, ref MasterAdapter.ds)) {
 					StandardMsgBox.UpdateError(MasterTBName.Chart, sqlFinance.GetErrorMsg);
 					return ;
@@ -927,7 +928,8 @@ namespace ra.ce.fin.finMaster
 		}
 
 		/// <summary>
-		/// Hides the key and group columns so that only the GL code and its description are shown.
+		/// Hides the key and group columns so that only the GL code, its description and its report
+		/// category (picked from objValueList) are shown.
 		/// The mask is applied only when a GL code format is configured.
 		/// </summary>
 		private void ugItm_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e) {
@@ -938,7 +940,8 @@ namespace ra.ce.fin.finMaster
 			e.Layout.Bands[0].Columns["rptGpSummRnE"].Hidden = true;
 			e.Layout.Bands[0].Columns["rptGpSummGL"].Hidden = true;
 			e.Layout.Bands[0].Columns["rptBalanceSheet"].Hidden = true;
-			e.Layout.Bands[0].Columns["rptCategory"].Hidden = true;			
+			e.Layout.Bands[0].Columns["rptCategory"].ValueList = objValueList;
+			e.Layout.Bands[0].Columns["rptCategory"].Header.Caption = "Category";
 			e.Layout.Bands[0].Columns["gl_code"].Header.Caption = "GL Code";
 			e.Layout.Bands[0].Columns["gl_code"].Width = 80;
 			e.Layout.Bands[0].Columns["gl_code"].CellAppearance.TextHAlign = HAlign.Center;

@@ -645,7 +645,7 @@ namespace ra.ce.fin.finMaster
 				// A match on category and code edits the existing row's description instead of
 				// adding a duplicate code.
 				string criteria = "category ='" + finCategory + "' and code = '" + umeCode.Value.ToString().Trim() + "'";
-				if (! DataUtil.FindRec(ref dataRow, MasterAdapter.ds, tableName, criteria))
+				if (! DataUtil.FindRec(ref dataRow, MasterAdapter.ds, tableName, criteria) || dataRow == null)
 				{
 					// if add new then assign a record
 					dataRow = MasterAdapter.ds.Tables[tableName].NewRow();

@@ -37,6 +37,9 @@ namespace ra.ce.fin.finMaster
 			}
 			AddItem("&Codes", "Sources", delegate { Open(new frmSource()); });
 			AddItem("&Codes", "Vendor Service Codes", delegate { Open(new frmVendServiceCode()); });
+			AddItem("&Chart", "Chart Template", delegate { Open(new frmChartTemplate()); });
+			AddItem("&Chart", "Chart Generation Wizard", delegate { Open(new frmChartGenWzd()); });
+			AddItem("&Chart", "Chart Grouping", delegate { Open(new frmChartGrouping()); });
 		}
 
 		private void Open(Form frm)

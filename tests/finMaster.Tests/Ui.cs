@@ -147,7 +147,7 @@ public static class Ui
 		ToolStripMenuItem item = null;
 		foreach (string p in path)
 		{
-			item = items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == p);
+			item = items.OfType<ToolStripMenuItem>().First(i => (i.Text ?? "").Replace("&", "") == p);
 			items = item.DropDownItems;
 		}
 		item.PerformClick();

@@ -41,5 +41,21 @@ namespace ra.ce.fin.finLib
 			cbo.DisplayMember = "descr";
 			cbo.ValueMember = "code";
 		}
+
+		private const string GLGroupRptTypeTb = "GLGroupRptType";
+
+		/// <summary>
+		/// The report types of a GL account group, each the Chart column it fills: RnE the income
+		/// and expense summary (rptGpSummRnE), GL the GL summary (rptGpSummGL), BS the balance
+		/// sheet (rptBalanceSheet), in this order.
+		/// </summary>
+		public static void SetGLGroupRptTypeCbo(ref ComboBox cbo)
+		{
+			Add2DataColumnTb(GLGroupRptTypeTb);
+			Set2ColData("RnE", "Revenue and Expenses Summary", GLGroupRptTypeTb);
+			Set2ColData("GL", "GL Summary", GLGroupRptTypeTb);
+			Set2ColData("BS", "Balance Sheet", GLGroupRptTypeTb);
+			SetCBODataSource(ref cbo, GLGroupRptTypeTb);
+		}
 	}
 }

@@ -78,5 +78,32 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adVendorService = Adapter(sqlFinance.GetConnection, "vendor_service_code", "code", "descr");
 		}
+
+		public static SqlDataAdapter adFinTable;
+		public static SqlDataAdapter adChart;
+		public static SqlDataAdapter adChartGrouping;
+		public static SqlDataAdapter adDefValueSetting;
+
+		/// <summary>Fin_Table, the coded lists of finance keyed by category and code.</summary>
+		public static void SetFinTableAdapter()
+		{
+			adFinTable = Adapter(sqlFinance.GetConnection, "Fin_Table", "Category,Code", "Descr,Type,print_order");
+		}
+
+		public static void SetChartAdapter()
+		{
+			adChart = Adapter(sqlFinance.GetConnection, "Chart", "branch,code",
+				"descr,category,ctrl_acct,rptCategory,rptGpSummRnE,rptGpSummGL,rptBalanceSheet");
+		}
+
+		public static void SetChartGroupingAdapter()
+		{
+			adChartGrouping = Adapter(sqlFinance.GetConnection, "ChartGrouping", "branch,code", "descr,type");
+		}
+
+		public static void SetDefValueSettingAdapter()
+		{
+			adDefValueSetting = Adapter(sqlFinance.GetConnection, "DefValueSetting", "branch,type", "def_value,descr");
+		}
 	}
 }

@@ -21,5 +21,14 @@ namespace ra.ce.fin.finMasterLib
 			if (!db.OpenTable("Descr", sql, ref ds, ref adapter, false, args) || ds.Tables["Descr"].Rows.Count == 0) return "";
 			return ds.Tables["Descr"].Rows[0][0].ToString();
 		}
+
+		/// <summary>
+		/// The description of the GL account glCode of the branch. module names the asking module;
+		/// Chart keeps no module column, so it does not narrow the search.
+		/// </summary>
+		public static string Chart(string branch, string glCode, string module)
+		{
+			return First(sqlFinance.db, "SELECT descr FROM Chart WHERE branch = @p0 AND code = @p1", branch, glCode);
+		}
 	}
 }

@@ -23,5 +23,26 @@ namespace ra.ce.fin.finMasterLib
 			errMsg = db.errMsg;
 			return false;
 		}
+
+		/// <summary>The chart of accounts of the branch.</summary>
+		public static bool Chart(string branch)
+		{
+			MasterAdapter.SetChartAdapter();
+			return Open(sqlFinance.db, MasterTBName.Chart, "SELECT * FROM Chart WHERE branch = @p0 ORDER BY code", ref MasterAdapter.adChart, branch);
+		}
+
+		/// <summary>The report groups of GL accounts of the branch.</summary>
+		public static bool ChartGrouping(string branch)
+		{
+			MasterAdapter.SetChartGroupingAdapter();
+			return Open(sqlFinance.db, MasterTBName.ChartGrouping, "SELECT * FROM ChartGrouping WHERE branch = @p0 ORDER BY code", ref MasterAdapter.adChartGrouping, branch);
+		}
+
+		/// <summary>The setting rows of the branch.</summary>
+		public static bool DefValueSetting(string branch)
+		{
+			MasterAdapter.SetDefValueSettingAdapter();
+			return Open(sqlFinance.db, MasterTBName.DefValueSetting, "SELECT * FROM DefValueSetting WHERE branch = @p0", ref MasterAdapter.adDefValueSetting, branch);
+		}
 	}
 }

@@ -7,5 +7,9 @@ namespace ra.ce.fin.finMasterLib
 	{
 		public const string Source = "Source";
 		public const string ModuleAccess = "ModuleAccess";
+		public const string Fin_Table = "Fin_Table";
+		public const string Chart = "Chart";
+		public const string ChartGrouping = "ChartGrouping";
+		public const string DefValueSetting = "DefValueSetting";
 	}
 }

@@ -1,0 +1,31 @@
+using System.Linq;
+using Infragistics.Win.UltraWinGrid;
+using ra.ce.fin.finLib;
+using ra.ce.fin.finMaster;
+using Xunit;
+
+public class ChartGenWzdTests
+{
+	[Fact]
+	public void TheWizardOfTheTemplateListsTheCombinationsThatAreNotYetInChart()
+	{
+		Db.Exec("Finance", "DELETE FROM Fin_Table; DELETE FROM Chart");
+		Db.Exec("Finance", "INSERT INTO Fin_Table (Category, Code, Descr) VALUES ('CAC', '100', 'Head office'), ('CAC', '200', 'Branch'), " +
+			"('CAD', '10', 'Sales'), ('CAD', '20', 'Operations'), ('CAA', '1000', 'Revenue'), ('CAA', '2000', 'Expenses')");
+		Db.Exec("Finance", "INSERT INTO Chart (branch, code, descr) VALUES ('HQ', '100101000', 'Head office sales revenue')");
+		FinancialSetting.GLCodeFormat = "###-##-####";
+		Ui.Run(() =>
+		{
+			Ui.Menu("Chart", "Chart Template");
+			frmChartTemplate template = Ui.Open<frmChartTemplate>();
+			Ui.Click(template, "btnWzd");
+			frmChartGenWzd frm = Ui.Open<frmChartGenWzd>();
+			UltraGrid list = Ui.Find<UltraGrid>(frm, "ugList");
+			string[] codes = list.Rows.Cast<UltraGridRow>().Select(r => r.Cells["code"].Value.ToString()).ToArray();
+			Assert.Equal(new[] { "100-10-2000", "100-20-1000", "100-20-2000", "200-10-1000", "200-10-2000", "200-20-1000", "200-20-2000" }, codes);
+			Assert.Equal("Branch", list.Rows[3].Cells["descr"].Value);
+			frm.Close();
+			template.Close();
+		});
+	}
+}
