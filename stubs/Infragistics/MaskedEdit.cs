@@ -197,6 +197,8 @@ namespace Infragistics.Win.UltraWinMaskedEdit
                 else if (EditAs == EditAsType.Currency && !(value is string)) s = Convert.ToDecimal(value).ToString("#,##0.00", CultureInfo.CurrentCulture);
                 else s = Convert.ToString(value, CultureInfo.CurrentCulture);
                 base.Text = info == null ? s : info.Format(s, PromptChar);
+                // As the vendor's editor does, a value set by code puts the caret back at the start.
+                Select(0, 0);
             }
         }
 

@@ -7,6 +7,9 @@ public class FinanceMasterReportsTests
 	[Fact]
 	public void EachPrepareFillsTheListingOfTheBranchAndTheBankListingHasEveryBank()
 	{
+		// The program's start sets the session's branch, which the reports read; it must have run
+		// even when this test runs first.
+		Ui.Run(() => { });
 		foreach (string table in new[] { "Chart", "SaleCode", "PurchaseCode", "Customer", "Bank", "BankDetail", "DraftBillTemplate" })
 			Db.Exec("Finance", "DELETE FROM " + table);
 		foreach (string branch in new[] { "HQ", "BR2" })
