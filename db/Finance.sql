@@ -388,8 +388,8 @@ CREATE TABLE dbo.Salesman (
 );
 CREATE TABLE dbo.Fin_Table (
 	Category varchar(3) NOT NULL,
-	Code varchar(6) NOT NULL,
-	Descr varchar(35) NULL,
+	Code varchar(10) NOT NULL,
+	Descr varchar(50) NULL,
 	Type varchar(20) NULL,
 	print_order int NULL,
 	PRIMARY KEY (Category, Code)
@@ -433,6 +433,20 @@ CREATE TABLE dbo.CaldHoliday (
 	T_Date datetime NOT NULL,
 	T_Desc varchar(50) NULL,
 	PRIMARY KEY (T_Date)
+);
+CREATE TABLE dbo.ChartGrouping (
+	branch varchar(3) NOT NULL,
+	code varchar(6) NOT NULL,
+	descr varchar(30) NULL,
+	type varchar(3) NULL,
+	PRIMARY KEY (branch, code)
+);
+CREATE TABLE dbo.DefValueSetting (
+	branch varchar(3) NOT NULL,
+	type varchar(30) NOT NULL,
+	def_value varchar(100) NULL,
+	descr varchar(100) NULL,
+	PRIMARY KEY (branch, type)
 );
 GO
 -- A customer is a trader (WorkRef) that holds a customer account (CustAcct): its name, own

@@ -60,6 +60,9 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Customers", "Customer List", delegate { Open(new frmCustList()); });
 			AddItem("&Settings", "Holiday Calendar", delegate { Open(new frmCaldHoliday()); });
 			AddItem("&Settings", "Draft Bill Template", delegate { Open(new frmDraftBillTemp()); });
+			AddItem("&Chart", "Chart Template", delegate { Open(new frmChartTemplate()); });
+			AddItem("&Chart", "Chart Generation Wizard", delegate { Open(new frmChartGenWzd()); });
+			AddItem("&Chart", "Chart Grouping", delegate { Open(new frmChartGrouping()); });
 		}
 
 		private void Open(Form frm)

@@ -174,15 +174,19 @@ namespace ra.ce.fin.finMasterLib
 			adCustSales_Info = Adapter(sqlWorkRef.db.GetConnection, "CustSales_Info", "branch,cust_code,sales_code", "cust_descr");
 		}
 
+		public static SqlDataAdapter adChartGrouping;
+		public static SqlDataAdapter adDefValueSetting;
+
+		/// <summary>Fin_Table, the coded lists of finance keyed by category and code.</summary>
+		public static void SetFinTableAdapter()
+		{
+			adFinTable = Adapter(sqlFinance.GetConnection, "Fin_Table", "Category,Code", "Descr,Type,print_order");
+		}
+
 		public static void SetChartAdapter()
 		{
 			adChart = Adapter(sqlFinance.GetConnection, "Chart", "branch,code",
 				"descr,category,ctrl_acct,rptCategory,rptGpSummRnE,rptGpSummGL,rptBalanceSheet");
-		}
-
-		public static void SetFinTableAdapter()
-		{
-			adFinTable = Adapter(sqlFinance.GetConnection, "Fin_Table", "Category,Code", "Descr,Type,print_order");
 		}
 
 		public static void SetSaleCodeAdapter()
@@ -261,6 +265,16 @@ namespace ra.ce.fin.finMasterLib
 		public static void SetDraftBillTempAdapter()
 		{
 			adDraftBillTemp = Adapter(sqlFinance.GetConnection, "DraftBillTemplate", "branch,line_no", "sales_code,sales_descr");
+		}
+
+		public static void SetChartGroupingAdapter()
+		{
+			adChartGrouping = Adapter(sqlFinance.GetConnection, "ChartGrouping", "branch,code", "descr,type");
+		}
+
+		public static void SetDefValueSettingAdapter()
+		{
+			adDefValueSetting = Adapter(sqlFinance.GetConnection, "DefValueSetting", "branch,type", "def_value,descr");
 		}
 	}
 }

@@ -205,5 +205,19 @@ namespace ra.ce.fin.finMasterLib
 				+ ") CRMCustomer " + whereClause + " ORDER BY code";
 			return Open(sqlCRM.db, MasterTBName.CRMCustomer, sql, ref MasterAdapter.adGeneral, Profile.pBranch);
 		}
+
+		/// <summary>The report groups of GL accounts of the branch.</summary>
+		public static bool ChartGrouping(string branch)
+		{
+			MasterAdapter.SetChartGroupingAdapter();
+			return Open(sqlFinance.db, MasterTBName.ChartGrouping, "SELECT * FROM ChartGrouping WHERE branch = @p0 ORDER BY code", ref MasterAdapter.adChartGrouping, branch);
+		}
+
+		/// <summary>The setting rows of the branch.</summary>
+		public static bool DefValueSetting(string branch)
+		{
+			MasterAdapter.SetDefValueSettingAdapter();
+			return Open(sqlFinance.db, MasterTBName.DefValueSetting, "SELECT * FROM DefValueSetting WHERE branch = @p0", ref MasterAdapter.adDefValueSetting, branch);
+		}
 	}
 }
