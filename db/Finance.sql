@@ -446,3 +446,40 @@ SELECT C.branch, C.code, T.name, C.roc_no,
 	C.cust_ref_code, C.used_bill_addr, C.print_duedate
 FROM dbo.CustAcct C INNER JOIN WorkRef.dbo.Traders T ON T.branch = C.branch AND T.trader = C.code;
 GO
+-- The customers' template charges: per customer, template code (CC_TrxType, e.g. IMP/EXP) and sales
+-- code a fixed rate (rate_option F) or non-fixed rates (NFCon: container-quantity bands in
+-- TempChgCust_Cont; NFTon: minimum rate MR, rate per tonnage TM and tonnage bands TON in TempChgCust_Ton).
+CREATE TABLE dbo.TempChgCust (
+	branch varchar(3) NOT NULL,
+	cust_code varchar(6) NOT NULL,
+	sale_code varchar(6) NOT NULL,
+	CC_TrxType varchar(6) NOT NULL,
+	trxtype varchar(2) NULL,
+	rate_option varchar(6) NULL,
+	fixed_rate numeric(18,2) NULL,
+	print_order int NULL,
+	PRIMARY KEY (branch, cust_code, sale_code, CC_TrxType)
+);
+CREATE TABLE dbo.TempChgCust_Cont (
+	branch varchar(3) NOT NULL,
+	cust_code varchar(6) NOT NULL,
+	sale_code varchar(6) NOT NULL,
+	cc_trxType varchar(6) NOT NULL,
+	contsize varchar(5) NOT NULL,
+	cont_frqty int NOT NULL,
+	cont_toqty int NULL,
+	normal_rate numeric(18,2) NULL,
+	discount_rate numeric(18,2) NULL,
+	PRIMARY KEY (branch, cust_code, sale_code, cc_trxType, contsize, cont_frqty)
+);
+CREATE TABLE dbo.TempChgCust_Ton (
+	branch varchar(3) NOT NULL,
+	cust_code varchar(6) NOT NULL,
+	sale_code varchar(6) NOT NULL,
+	cc_trxType varchar(6) NOT NULL,
+	discount_type varchar(3) NOT NULL,
+	frtonnage int NOT NULL,
+	totonnage int NULL,
+	rate numeric(18,2) NULL,
+	PRIMARY KEY (branch, cust_code, sale_code, cc_trxType, discount_type, frtonnage)
+);

@@ -60,6 +60,7 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Customers", "Customer List", delegate { Open(new frmCustList()); });
 			AddItem("&Settings", "Holiday Calendar", delegate { Open(new frmCaldHoliday()); });
 			AddItem("&Settings", "Draft Bill Template", delegate { Open(new frmDraftBillTemp()); });
+			AddItem("&Templates", "Customer Template Charges", delegate { Open(new frmTemplateChgrCust()); });
 		}
 
 		private void Open(Form frm)

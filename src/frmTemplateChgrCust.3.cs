@@ -1,13 +1,12 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using RAMaster;
 using Infragistics.Win.UltraWinGrid;
 using ra.ce.common;
 
 namespace ra.ce.fin.finMaster
 {
-    public partial class frmTemplateChgrCust : ra.ce.common.fMasterHdDt
+    public partial class frmTemplateChgrCust : System.Windows.Forms.Form
     {
         /// <summary>
         /// Copies what the form holds into the in-memory tables, bracketed by two UpdateTb calls.

@@ -600,7 +600,7 @@ namespace ra.ce.fin.finMaster
 
 
                 //Checking Fixed Rate TempCharge Cust2
-                DataRow[] drSearch = ds.Tables["TempChgCust_Ton"].Select("cust_code='" + this.txtCustCode.Text.ToString() +
+                DataRow[] drSearch = ds.Tables["TempChgCust"].Select("cust_code='" + this.txtCustCode.Text.ToString() +
                                                                          "' and sale_code='" + this.txtSaleCode.Text.ToString() +
                                                                          "' and rate_option='F' and branch='" + 
                                                                          Profile.pBranch + "'");

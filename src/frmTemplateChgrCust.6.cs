@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 
-using Master;
 using ra.ce.common;
 using ra.ce.common.ceSqlMethod;
 using ra.ce.fin.finMasterLib;
@@ -18,39 +17,6 @@ namespace ra.ce.fin.finMaster
 {
     public partial class frmTemplateChgrCust : System.Windows.Forms.Form
     {
-        private Infragistics.Win.UltraWinGrid.UltraGrid ug;
-        private System.Windows.Forms.GroupBox gbxNonFixed;
-        private Infragistics.Win.UltraWinGrid.UltraGrid ugContInfo;
-        private System.Windows.Forms.TextBox txtDiscountRate;
-        private System.Windows.Forms.ComboBox cboContSize;
-        private System.Windows.Forms.TextBox txtToQty;
-        private System.Windows.Forms.TextBox txtFrQty;
-        private System.Windows.Forms.TextBox txtNormalRate;
-        private System.Windows.Forms.ComboBox cboNonFixed;
-        private System.Windows.Forms.GroupBox groupBox5;
-        private System.Windows.Forms.RadioButton rbFixed;
-        private System.Windows.Forms.RadioButton rbNonFixed;
-        private System.Windows.Forms.GroupBox gbxFixedRate;
-        private System.Windows.Forms.TextBox txtFixRate;
-        private System.Windows.Forms.Label lblSaleDescr;
-        private System.Windows.Forms.TextBox txtCustCode;
-        private System.Windows.Forms.TextBox txtSaleCode;
-        private System.Windows.Forms.TextBox txtCode;
-        private Infragistics.Win.UltraWinGrid.UltraGrid ugTonnage;
-        private System.Windows.Forms.TextBox txtRate;
-        private System.Windows.Forms.TextBox txtToTon;
-        private System.Windows.Forms.TextBox txtFrTon;
-        private System.Windows.Forms.ComboBox cboContainerSize;
-        private System.Windows.Forms.CheckBox chkContainerSize;
-        private System.Windows.Forms.CheckBox chkTon;
-        private System.Windows.Forms.TextBox txtTM;
-        private System.Windows.Forms.CheckBox chkTM;
-        private System.Windows.Forms.TextBox txtMR;
-        private System.Windows.Forms.CheckBox chkMinimumRate;
-        private System.Windows.Forms.GroupBox groupBox6;
-        private System.Windows.Forms.ComboBox cbotrxType;
-        private DataSet ds, dataset;
-        public bool bAdd;
 
         private void rbNonFixed_CheckedChanged(object sender, System.EventArgs e)
         {

@@ -7,10 +7,6 @@ namespace ra.ce.fin.finMaster
 	using System.Windows.Forms;
 	using System.Text.RegularExpressions;
 	using ra.ce.common;
-	using ra.ce.db;
-	using FinMasterLib;
-	using CBLib;
-	using FinLib;    
 	using Infragistics.Win;
 	using Infragistics.Win.UltraWinGrid;
 
@@ -458,7 +454,7 @@ namespace ra.ce.fin.finMaster
 		{
 			// "NOC" shows only the by-container tab; any other value, including no selection,
 			// shows only the by-tonnage tab.
-			if (cboNonFixed.SelectedValue == "NOC")
+			if ((cboNonFixed.SelectedValue as string) == "NOC")
 			{
 				uTabCustOrgDoc.Tabs["ByCont"].Visible = true;
 				uTabCustOrgDoc.Tabs["ByTonnage"].Visible = false;

@@ -2,13 +2,11 @@
 
 using System;
 using System.Windows.Forms; 
-using Infragistics.Shared;
 using Infragistics.Win.UltraWinGrid;
 
 using ra.ce.fin.finMasterLib;
 using ra.ce.common;
 
-using RAMaster;
 
 #endregion
 

@@ -4,16 +4,12 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using ra.ramsSqlConnect;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win;
 using System.Security;
 
 
-using FinMasterLib;//masterData
-using fnLookup;//contOwner
-using ceCommon;//contOwner
 
 namespace ra.ce.fin.finMaster
 {

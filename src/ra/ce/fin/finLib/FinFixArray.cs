@@ -35,11 +35,15 @@ namespace ra.ce.fin.finLib
 			ds.Tables[table].Rows.Add(new object[] { code, descr });
 		}
 
+		/// <summary>
+		/// Binds the combo to the table, its descr shown, its code the value. The members come
+		/// first, so the combo's SelectedIndexChanged on binding already sees the code.
+		/// </summary>
 		public static void SetCBODataSource(ref ComboBox cbo, string table)
 		{
-			cbo.DataSource = ds.Tables[table];
 			cbo.DisplayMember = "descr";
 			cbo.ValueMember = "code";
+			cbo.DataSource = ds.Tables[table];
 		}
 
 		public static string BankTypeTb = "BankType";

@@ -262,5 +262,33 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adDraftBillTemp = Adapter(sqlFinance.GetConnection, "DraftBillTemplate", "branch,line_no", "sales_code,sales_descr");
 		}
+
+		public static SqlDataAdapter adInvTemplateChargeCust;
+		public static SqlDataAdapter adInvTemplateChargeCust_Cont;
+		public static SqlDataAdapter adInvTemplateChargeCust_Ton;
+
+		/// <summary>TempChgCust: a customer's charge of a sales code under a template code (CC_TrxType).</summary>
+		public static void SetInvTemplateChargeCust()
+		{
+			adInvTemplateChargeCust = Adapter(sqlFinance.GetConnection, "TempChgCust", "branch,cust_code,sale_code,CC_TrxType",
+				"rate_option,fixed_rate,print_order,trxtype");
+		}
+
+		/// <summary>TempChgCust_Cont: the container-quantity bands of a non-fixed charge.</summary>
+		public static void SetInvTemplateChargeCust_Cont()
+		{
+			adInvTemplateChargeCust_Cont = Adapter(sqlFinance.GetConnection, "TempChgCust_Cont", "branch,cust_code,sale_code,cc_trxType,contsize,cont_frqty",
+				"cont_toqty,normal_rate,discount_rate");
+		}
+
+		/// <summary>
+		/// TempChgCust_Ton: the tonnage lines of a non-fixed charge, by discount_type: the minimum
+		/// rate (MR) and the rate per tonnage (TM), each with the band 0 to 0, and the tonnage bands (TON).
+		/// </summary>
+		public static void SetInvTemplateChargeCust_Ton()
+		{
+			adInvTemplateChargeCust_Ton = Adapter(sqlFinance.GetConnection, "TempChgCust_Ton", "branch,cust_code,sale_code,cc_trxType,discount_type,frtonnage",
+				"totonnage,rate");
+		}
 	}
 }

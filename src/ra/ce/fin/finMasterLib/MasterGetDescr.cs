@@ -56,5 +56,17 @@ namespace ra.ce.fin.finMasterLib
 		{
 			return First(sqlFinance.db, "SELECT descr FROM SaleCode WHERE branch = @p0 AND code = @p1", branch, saleCode);
 		}
+
+		/// <summary>The name of the customer of the branch (the Customer view).</summary>
+		public static string Customer(string branch, string custCode)
+		{
+			return First(sqlFinance.db, "SELECT name FROM Customer WHERE branch = @p0 AND code = @p1", branch, custCode);
+		}
+
+		/// <summary>True when saleCode is a sales code of the branch, one a charge can be set for.</summary>
+		public static bool SaleCodeStatus(string branch, string saleCode)
+		{
+			return First(sqlFinance.db, "SELECT code FROM SaleCode WHERE branch = @p0 AND code = @p1", branch, saleCode) != "";
+		}
 	}
 }

@@ -86,5 +86,32 @@ namespace ra.ce.fin.finMasterLib
 			type = picked[2];
 			return true;
 		}
+
+		/// <summary>A customer of the open Customer (MasterOpenTb.Customer).</summary>
+		public static bool Customer()
+		{
+			string[] picked = null;
+			if (!Pick("Customer", MasterAdapter.ds.Tables[MasterTBName.Customer], "", "code,name", "Code,Name", "100,250", ref picked)) return false;
+			sReturn = picked[0];
+			return true;
+		}
+
+		/// <summary>A sales code of the open SaleCode (MasterOpenTb.SaleCode).</summary>
+		public static bool SaleCode()
+		{
+			return Pick("Sales Code", MasterAdapter.ds.Tables[MasterTBName.SaleCode], "");
+		}
+
+		/// <summary>
+		/// A template code (CC_TrxType) of the customers' template charges that the caller opened
+		/// into MasterAdapter.ds as TempChgCust (CC_TrxType, cust_code and the customer's name).
+		/// </summary>
+		public static bool TempChgCust()
+		{
+			string[] picked = null;
+			if (!Pick("Customer Template Charge", MasterAdapter.ds.Tables[MasterTBName.TempChgCust], "", "CC_TrxType,cust_code,name", "Code,Customer,Name", "80,100,250", ref picked)) return false;
+			sReturn = picked[0];
+			return true;
+		}
 	}
 }

@@ -205,5 +205,20 @@ namespace ra.ce.fin.finMasterLib
 				+ ") CRMCustomer " + whereClause + " ORDER BY code";
 			return Open(sqlCRM.db, MasterTBName.CRMCustomer, sql, ref MasterAdapter.adGeneral, Profile.pBranch);
 		}
+
+		/// <summary>The customers of the branch (the Customer view), for the customer lookup.</summary>
+		public static bool Customer(string branch)
+		{
+			return CustomerOpen(branch);
+		}
+
+		/// <summary>The customers of the branch (the Customer view) into the caller's ds.</summary>
+		public static bool Customer(string branch, ref DataSet ds)
+		{
+			SqlDataAdapter adapter = null;
+			if (sqlFinance.db.OpenTable(MasterTBName.Customer, "SELECT * FROM Customer WHERE branch = @p0 ORDER BY code", ref ds, ref adapter, false, branch)) return true;
+			errMsg = sqlFinance.db.errMsg;
+			return false;
+		}
 	}
 }

@@ -38,5 +38,7 @@ namespace ra.ce.fin.finMasterLib
 		/// <summary>The CRM's companies waiting to become account holders (a query, not a table).</summary>
 		public const string CRMCustomer = "CRMCustomer";
 		public const string DraftBillTemplate = "DraftBillTemplate";
+		/// <summary>The customers' template charges (the headers of TempChgCust_Cont and TempChgCust_Ton).</summary>
+		public const string TempChgCust = "TempChgCust";
 	}
 }

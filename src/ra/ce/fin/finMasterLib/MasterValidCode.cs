@@ -37,5 +37,17 @@ namespace ra.ce.fin.finMasterLib
 		{
 			return Any(sqlFinance.db, "SELECT COUNT(*) FROM Chart WHERE branch = @p0 AND code = @p1" + (filter.Trim() == "" ? "" : " AND (" + filter + ")"), branch, glCode);
 		}
+
+		/// <summary>A customer of the branch (the Customer view).</summary>
+		public static bool Customer(string branch, string custCode)
+		{
+			return Any(sqlFinance.db, "SELECT COUNT(*) FROM Customer WHERE branch = @p0 AND code = @p1", branch, custCode);
+		}
+
+		/// <summary>A sales code of the branch.</summary>
+		public static bool SaleCode(string branch, string saleCode)
+		{
+			return Any(sqlFinance.db, "SELECT COUNT(*) FROM SaleCode WHERE branch = @p0 AND code = @p1", branch, saleCode);
+		}
 	}
 }
