@@ -63,6 +63,7 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Chart", "Chart Template", delegate { Open(new frmChartTemplate()); });
 			AddItem("&Chart", "Chart Generation Wizard", delegate { Open(new frmChartGenWzd()); });
 			AddItem("&Chart", "Chart Grouping", delegate { Open(new frmChartGrouping()); });
+			AddItem("&Templates", "Customer Template Charges", delegate { Open(new frmTemplateChgrCust()); });
 		}
 
 		private void Open(Form frm)

@@ -40,5 +40,7 @@ namespace ra.ce.fin.finMasterLib
 		public const string DraftBillTemplate = "DraftBillTemplate";
 		public const string ChartGrouping = "ChartGrouping";
 		public const string DefValueSetting = "DefValueSetting";
+		/// <summary>The customers' template charges (the headers of TempChgCust_Cont and TempChgCust_Ton).</summary>
+		public const string TempChgCust = "TempChgCust";
 	}
 }
