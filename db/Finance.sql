@@ -187,3 +187,64 @@ CREATE TABLE dbo.vendor_service_code (
 	descr varchar(50) NULL,
 	PRIMARY KEY (code)
 );
+CREATE TABLE dbo.Fin_Table (
+	Category varchar(3) NOT NULL,
+	Code varchar(6) NOT NULL,
+	Descr varchar(50) NULL,
+	Type varchar(6) NULL,
+	PRIMARY KEY (Category, Code)
+);
+CREATE TABLE dbo.Inv_Template_charge (
+	code varchar(6) NOT NULL,
+	sales_code varchar(6) NOT NULL,
+	sales_descr varchar(30) NULL,
+	type char(1) NULL,
+	cont20 numeric(18,2) NULL,
+	cont40 numeric(18,2) NULL,
+	cont45 numeric(18,2) NULL,
+	optional bit NULL,
+	port varchar(50) NOT NULL,
+	PRIMARY KEY (code, sales_code, port)
+);
+CREATE TABLE dbo.Inv_Template_Dtl (
+	code varchar(6) NOT NULL,
+	sales_code varchar(6) NOT NULL,
+	frmNo int NOT NULL,
+	toNo int NULL,
+	cont20 numeric(18,2) NULL,
+	cont40 numeric(18,2) NULL,
+	cont45 numeric(18,2) NULL,
+	PRIMARY KEY (code, sales_code, frmNo)
+);
+CREATE TABLE dbo.TempChrgPayee (
+	code varchar(6) NOT NULL,
+	port varchar(50) NOT NULL,
+	sa varchar(6) NOT NULL,
+	sales_code varchar(6) NOT NULL,
+	payee_type varchar(2) NULL,
+	PRIMARY KEY (code, port, sa, sales_code)
+);
+CREATE TABLE dbo.TemplateRebate (
+	branch varchar(3) NOT NULL,
+	code varchar(6) NOT NULL,
+	sales_Frm varchar(6) NOT NULL,
+	sales_To varchar(6) NULL,
+	PRIMARY KEY (branch, code, sales_Frm)
+);
+CREATE TABLE dbo.Rebate_Sales (
+	branch varchar(3) NOT NULL,
+	sales_code varchar(6) NOT NULL,
+	PRIMARY KEY (branch, sales_code)
+);
+CREATE TABLE dbo.Vendor (
+	branch varchar(3) NOT NULL,
+	code varchar(10) NOT NULL,
+	name varchar(60) NULL,
+	add1 varchar(40) NULL,
+	add2 varchar(40) NULL,
+	add3 varchar(40) NULL,
+	add4 varchar(40) NULL,
+	tel varchar(20) NULL,
+	fax varchar(20) NULL,
+	PRIMARY KEY (branch, code)
+);

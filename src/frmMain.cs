@@ -47,6 +47,9 @@ namespace ra.ce.fin.finMaster
 			}
 			AddItem("&Codes", "Sources", delegate { Open(new frmSource()); });
 			AddItem("&Codes", "Vendor Service Codes", delegate { Open(new frmVendServiceCode()); });
+			AddItem("&Templates", "Charge Templates", delegate { Open(new frmTemplateChgr()); });
+			AddItem("&Templates", "Template Charge Payees", delegate { Open(new frmTemplateChrgPayee()); });
+			AddItem("&Templates", "Rebate Templates", delegate { Open(new frmTemplateRebList()); });
 		}
 
 		private void Open(Form frm)

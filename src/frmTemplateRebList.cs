@@ -475,14 +475,16 @@ namespace ra.ce.fin.finMaster
                         StdMsgBox.GeneralErr(ceSqlMethod.sqlFinance.GetErrorMsg, "DelRec");
                         return;
                     }
-                    // This removes only the row in the parent table. If no row matches, that step
+                    // This removes the row in the parent table and its range rows, which the
+                    // template adapter deletes from the database. If no row matches, that step
                     // is skipped.
                     DataRow[] rsVendor = (MasterAdapter.ds.Tables["TemplateRebate"].Select("code = '" + QuoteSql(sCode) + "'"));
                     if (rsVendor.Length > 0)
                     {
+                        foreach (DataRow drDtl in rsVendor[0].GetChildRows("template_Rebate")) drDtl.Delete();
                         rsVendor[0].Delete();
-                        if (!ceSqlMethod.sqlFinance.UpdateTable("TemplateRebate",
-                            ref MasterAdapter.adVendor,
+                        if (!ceSqlMethod.sqlFinance.UpdateTable("TemplateRebateDtl",
+                            ref MasterAdapter.adTemplateRebate,
                             ref MasterAdapter.ds))
                         {
                             StandardMsgBox.UpdateError("TemplateRebate", ceSqlMethod.sqlFinance.GetErrorMsg);
@@ -494,7 +496,7 @@ namespace ra.ce.fin.finMaster
                     // The adapter update and AcceptChanges run even when no row matched.
                     // AcceptChanges clears all pending row states, so it must come after the
                     // updates.
-                    MasterAdapter.adTemplateRebate.Update(MasterAdapter.ds, "TemplateRebate");
+                    MasterAdapter.adTemplateRebate.Update(MasterAdapter.ds, "TemplateRebateDtl");
                     StdMsgBox.GeneralInformation("Record has been deleted.", "Record Deleted");
                     MasterAdapter.ds.AcceptChanges();
                     // From here the grid is bound to the raw table instead of dvFilter, so the

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ra.ce.common;
 using ra.ce.fin.finMasterLib;
-using ra.ce.fin.Libraries;
 
 namespace ra.ce.fin.finMaster
 {
@@ -531,10 +530,15 @@ namespace ra.ce.fin.finMaster
 				if(bAdd)
 				{
 				System.Data.DataRow[] dr;
-				// In add mode one grid row with this code is normal. The code counts as a
-				// duplicate only when more than one row in the table holds it.
-				dr = ds.Tables["TemplateRebate"].Select("code= '"+  txtSCode.Text + "'");
-				  if (dr.Length > 1)
+				// Every grid row of a new template holds its code, so the code counts as a
+				// duplicate when a saved template of the branch already has it.
+				int nSaved = 0;
+				if (!ceSqlMethod.sqlFinance.ExecuteScalarNumRec("SELECT COUNT(*) FROM TemplateRebate WHERE branch = @p0 AND code = @p1", ref nSaved, Profile.pBranch, txtSCode.Text))
+				{
+					StdMsgBox.GeneralErr(ceSqlMethod.sqlFinance.GetErrorMsg, "SaveRec");
+					return false;
+				}
+				  if (nSaved > 0)
 				  {
 						StdMsgBox.RecExist("Template Rebate Code :" + txtSCode.Text);
 						b = false;

@@ -24,5 +24,6 @@ namespace ra.ce.common.ceSqlMethod
 		public static void BeginTrans() { db.BeginTrans(); }
 		public static void CommitTrans() { db.CommitTrans(); }
 		public static void RollbackTrans() { db.RollbackTrans(); }
+		public static bool ExecuteScalarNumRec(string sql, ref int count, params object[] args) { return db.ExecuteScalarNumRec(sql, ref count, args); }
 	}
 }

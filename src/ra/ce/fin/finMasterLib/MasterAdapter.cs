@@ -78,5 +78,31 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adVendorService = Adapter(sqlFinance.GetConnection, "vendor_service_code", "code", "descr");
 		}
+
+		public static SqlDataAdapter adInvTemplateCharge;
+		public static SqlDataAdapter adInvTemplateChargeDtl;
+		public static SqlDataAdapter adTemplateChargePayee;
+		public static SqlDataAdapter adTemplateRebate;
+
+		public static void SetInvTemplateCharge()
+		{
+			adInvTemplateCharge = Adapter(sqlFinance.GetConnection, "Inv_Template_charge", "code,sales_code,port",
+				"sales_descr,type,cont20,cont40,cont45,optional");
+		}
+
+		public static void SetInvTemplateChargeDtl()
+		{
+			adInvTemplateChargeDtl = Adapter(sqlFinance.GetConnection, "Inv_Template_Dtl", "code,sales_code,frmNo", "toNo,cont20,cont40,cont45");
+		}
+
+		public static void SetTemplateChargePayeeAdapter()
+		{
+			adTemplateChargePayee = Adapter(sqlFinance.GetConnection, "TempChrgPayee", "code,port,sa,sales_code", "payee_type");
+		}
+
+		public static void SetTemplateRebate()
+		{
+			adTemplateRebate = Adapter(sqlFinance.GetConnection, "TemplateRebate", "branch,code,sales_Frm", "sales_To");
+		}
 	}
 }

@@ -21,5 +21,16 @@ namespace ra.ce.fin.finMasterLib
 			if (lookup.bSelect) sReturn = lookup.sSelected[0];
 			return lookup.bSelect;
 		}
+
+		/// <summary>Lets the user pick a trader of the branch that fits filter (e.g. "is_sa=1") from the opened Traders.</summary>
+		public static bool Trader(string branch, string filter)
+		{
+			frmLookup lookup = new frmLookup();
+			lookup.FillList("Lookup Table - Trader", MasterAdapter.ds.Tables[MasterTBName.Trader],
+				"branch = '" + branch.Replace("'", "''") + "' AND (" + filter + ")", "trader,name", "Code,Name", "100,250", ",");
+			lookup.ShowDialog();
+			if (lookup.bSelect) sReturn = lookup.sSelected[0];
+			return lookup.bSelect;
+		}
 	}
 }

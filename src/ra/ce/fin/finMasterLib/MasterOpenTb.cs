@@ -23,5 +23,11 @@ namespace ra.ce.fin.finMasterLib
 			errMsg = db.errMsg;
 			return false;
 		}
+
+		/// <summary>The traders of the branch, from the WorkRef database.</summary>
+		public static bool Trader(string branch)
+		{
+			return Open(sqlWorkRef.db, MasterTBName.Trader, "SELECT * FROM Traders WHERE branch = @p0 ORDER BY trader", ref MasterAdapter.adGeneral, branch);
+		}
 	}
 }

@@ -7,5 +7,7 @@ namespace ra.ce.fin.finMasterLib
 	{
 		public const string Source = "Source";
 		public const string ModuleAccess = "ModuleAccess";
+		public const string Trader = "Traders";
+		public const string templateRebate = "templateRebate";
 	}
 }
