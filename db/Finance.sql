@@ -448,21 +448,6 @@ CREATE TABLE dbo.DefValueSetting (
 	descr varchar(100) NULL,
 	PRIMARY KEY (branch, type)
 );
-GO
--- A customer is a trader (WorkRef) that holds a customer account (CustAcct): its name, own
--- address and numbers from the trader, the account's terms, and the account's address as the
--- billing (del_) address. The customer screens write Traders and CustAcct; this reads them.
-CREATE VIEW dbo.Customer AS
-SELECT C.branch, C.code, T.name, C.roc_no,
-	T.add1, T.add2, T.add3, T.add4,
-	C.add1 AS del_add1, C.add2 AS del_add2, C.add3 AS del_add3, C.add4 AS del_add4,
-	T.tel, T.fax, C.terms_code, C.ctrl_acct, C.credit_limit, C.mthly_bill, C.show_ref,
-	C.cust_ref_code, C.used_bill_addr, C.print_duedate
-FROM dbo.CustAcct C INNER JOIN WorkRef.dbo.Traders T ON T.branch = C.branch AND T.trader = C.code;
-GO
--- The customers' template charges: per customer, template code (CC_TrxType, e.g. IMP/EXP) and sales
--- code a fixed rate (rate_option F) or non-fixed rates (NFCon: container-quantity bands in
--- TempChgCust_Cont; NFTon: minimum rate MR, rate per tonnage TM and tonnage bands TON in TempChgCust_Ton).
 CREATE TABLE dbo.TempChgCust (
 	branch varchar(3) NOT NULL,
 	cust_code varchar(6) NOT NULL,
@@ -497,3 +482,69 @@ CREATE TABLE dbo.TempChgCust_Ton (
 	rate numeric(18,2) NULL,
 	PRIMARY KEY (branch, cust_code, sale_code, cc_trxType, discount_type, frtonnage)
 );
+CREATE TABLE dbo.Customer (
+	branch varchar(3) NOT NULL,
+	code varchar(10) NOT NULL,
+	name varchar(60) NULL,
+	add1 varchar(40) NULL,
+	add2 varchar(40) NULL,
+	add3 varchar(40) NULL,
+	add4 varchar(40) NULL,
+	tel varchar(20) NULL,
+	fax varchar(20) NULL,
+	PRIMARY KEY (branch, code)
+);
+CREATE TABLE dbo.Inv_Template_charge (
+	code varchar(6) NOT NULL,
+	sales_code varchar(6) NOT NULL,
+	sales_descr varchar(30) NULL,
+	type char(1) NULL,
+	cont20 numeric(18,2) NULL,
+	cont40 numeric(18,2) NULL,
+	cont45 numeric(18,2) NULL,
+	optional bit NULL,
+	port varchar(50) NOT NULL,
+	PRIMARY KEY (code, sales_code, port)
+);
+CREATE TABLE dbo.Inv_Template_Dtl (
+	code varchar(6) NOT NULL,
+	sales_code varchar(6) NOT NULL,
+	frmNo int NOT NULL,
+	toNo int NULL,
+	cont20 numeric(18,2) NULL,
+	cont40 numeric(18,2) NULL,
+	cont45 numeric(18,2) NULL,
+	PRIMARY KEY (code, sales_code, frmNo)
+);
+CREATE TABLE dbo.TempChrgPayee (
+	code varchar(6) NOT NULL,
+	port varchar(50) NOT NULL,
+	sa varchar(6) NOT NULL,
+	sales_code varchar(6) NOT NULL,
+	payee_type varchar(2) NULL,
+	PRIMARY KEY (code, port, sa, sales_code)
+);
+CREATE TABLE dbo.TemplateRebate (
+	branch varchar(3) NOT NULL,
+	code varchar(6) NOT NULL,
+	sales_Frm varchar(6) NOT NULL,
+	sales_To varchar(6) NULL,
+	PRIMARY KEY (branch, code, sales_Frm)
+);
+CREATE TABLE dbo.Rebate_Sales (
+	branch varchar(3) NOT NULL,
+	sales_code varchar(6) NOT NULL,
+	PRIMARY KEY (branch, sales_code)
+);
+GO
+-- A customer is a trader (WorkRef) that holds a customer account (CustAcct): its name, own
+-- address and numbers from the trader, the account's terms, and the account's address as the
+-- billing (del_) address. The customer screens write Traders and CustAcct; this reads them.
+CREATE VIEW dbo.Customer AS
+SELECT C.branch, C.code, T.name, C.roc_no,
+	T.add1, T.add2, T.add3, T.add4,
+	C.add1 AS del_add1, C.add2 AS del_add2, C.add3 AS del_add3, C.add4 AS del_add4,
+	T.tel, T.fax, C.terms_code, C.ctrl_acct, C.credit_limit, C.mthly_bill, C.show_ref,
+	C.cust_ref_code, C.used_bill_addr, C.print_duedate
+FROM dbo.CustAcct C INNER JOIN WorkRef.dbo.Traders T ON T.branch = C.branch AND T.trader = C.code;
+GO

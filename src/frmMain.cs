@@ -64,6 +64,9 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Chart", "Chart Generation Wizard", delegate { Open(new frmChartGenWzd()); });
 			AddItem("&Chart", "Chart Grouping", delegate { Open(new frmChartGrouping()); });
 			AddItem("&Templates", "Customer Template Charges", delegate { Open(new frmTemplateChgrCust()); });
+			AddItem("&Templates", "Charge Templates", delegate { Open(new frmTemplateChgr()); });
+			AddItem("&Templates", "Template Charge Payees", delegate { Open(new frmTemplateChrgPayee()); });
+			AddItem("&Templates", "Rebate Templates", delegate { Open(new frmTemplateRebList()); });
 		}
 
 		private void Open(Form frm)

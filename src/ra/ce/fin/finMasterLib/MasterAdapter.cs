@@ -218,6 +218,9 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adProductCate = Adapter(sqlFinance.GetConnection, "ProductCat", "code,branch,dtlDescr", "");
 		}
+		public static SqlDataAdapter adInvTemplateChargeDtl;
+		public static SqlDataAdapter adTemplateChargePayee;
+		public static SqlDataAdapter adTemplateRebate;
 
 		public static void SetInvTemplateCharge()
 		{
@@ -303,6 +306,21 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adInvTemplateChargeCust_Ton = Adapter(sqlFinance.GetConnection, "TempChgCust_Ton", "branch,cust_code,sale_code,cc_trxType,discount_type,frtonnage",
 				"totonnage,rate");
+		}
+
+		public static void SetInvTemplateChargeDtl()
+		{
+			adInvTemplateChargeDtl = Adapter(sqlFinance.GetConnection, "Inv_Template_Dtl", "code,sales_code,frmNo", "toNo,cont20,cont40,cont45");
+		}
+
+		public static void SetTemplateChargePayeeAdapter()
+		{
+			adTemplateChargePayee = Adapter(sqlFinance.GetConnection, "TempChrgPayee", "code,port,sa,sales_code", "payee_type");
+		}
+
+		public static void SetTemplateRebate()
+		{
+			adTemplateRebate = Adapter(sqlFinance.GetConnection, "TemplateRebate", "branch,code,sales_Frm", "sales_To");
 		}
 	}
 }

@@ -42,5 +42,6 @@ namespace ra.ce.fin.finMasterLib
 		public const string DefValueSetting = "DefValueSetting";
 		/// <summary>The customers' template charges (the headers of TempChgCust_Cont and TempChgCust_Ton).</summary>
 		public const string TempChgCust = "TempChgCust";
+		public const string templateRebate = "templateRebate";
 	}
 }
