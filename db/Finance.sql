@@ -460,3 +460,14 @@ SELECT C.branch, C.code, T.name, C.roc_no,
 	C.cust_ref_code, C.used_bill_addr, C.print_duedate
 FROM dbo.CustAcct C INNER JOIN WorkRef.dbo.Traders T ON T.branch = C.branch AND T.trader = C.code;
 GO
+-- The bad-debt provision (percent) of each ageing bucket (30, 60, 90, 120, 150 days).
+CREATE TABLE dbo.BadDebt (
+	Days int NOT NULL,
+	bad_debt numeric(18,2) NULL,
+	PRIMARY KEY (Days)
+);
+CREATE TABLE dbo.Currency (
+	code varchar(3) NOT NULL,
+	descr varchar(35) NULL,
+	PRIMARY KEY (code)
+);

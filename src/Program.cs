@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Windows.Forms;
 
 using ra.ce.common;
+using ra.ce.fin.finLib;
 
 namespace ra.ce.fin.finMaster
 {
@@ -18,6 +19,7 @@ namespace ra.ce.fin.finMaster
 			Profile.pUser = ConfigurationManager.AppSettings["User"];
 			Profile.pUserName = ConfigurationManager.AppSettings["UserName"];
 			Profile.pRights = ConfigurationManager.AppSettings["Rights"];
+			SetSystemValue.Start();
 			Application.EnableVisualStyles();
 			Application.Run(new frmMain());
 		}

@@ -63,6 +63,7 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Chart", "Chart Template", delegate { Open(new frmChartTemplate()); });
 			AddItem("&Chart", "Chart Generation Wizard", delegate { Open(new frmChartGenWzd()); });
 			AddItem("&Chart", "Chart Grouping", delegate { Open(new frmChartGrouping()); });
+			AddItem("&Settings", "System Settings", delegate { Open(new frmSetting()); });
 		}
 
 		private void Open(Form frm)

@@ -13,10 +13,8 @@ using System.Data.SqlClient ;
 
 using ra.ce.fin.finMasterLib ; 
 using ra.ce.fin.finLib;
-using RankAlpha.Library.DBComponents  ;
 using ra.ce.fin.finMaster;
 using ra.ce.common ; 
-using CBLib; 
 using System.Xml.Serialization ; 
 
 #endregion

@@ -2,14 +2,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using RAMaster;
-using QUAVONIX.DBComponents;
 using Infragistics.Win.UltraWinGrid; // UltraGrid
 using Infragistics.Win;
-using ce.Library;
-using ce.Interface;
-using RAMSSqlConnect;
-using FinLib;
 
 namespace ra.ce.fin.finMaster {
     public partial class frmSetting : System.Windows.Forms.Form {

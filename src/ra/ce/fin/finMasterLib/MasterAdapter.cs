@@ -276,5 +276,19 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adDefValueSetting = Adapter(sqlFinance.GetConnection, "DefValueSetting", "branch,type", "def_value,descr");
 		}
+
+		public static SqlDataAdapter adBadDebt;
+		public static SqlDataAdapter adCurrency;
+
+		/// <summary>The bad-debt provision (bad_debt) of each ageing bucket (Days).</summary>
+		public static void SetBadDebtAdapter()
+		{
+			adBadDebt = Adapter(sqlFinance.GetConnection, "BadDebt", "Days", "bad_debt");
+		}
+
+		public static void SetCurrencyAdapter()
+		{
+			adCurrency = Adapter(sqlFinance.GetConnection, "Currency", "code", "descr");
+		}
 	}
 }

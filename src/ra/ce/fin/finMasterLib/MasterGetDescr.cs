@@ -56,5 +56,19 @@ namespace ra.ce.fin.finMasterLib
 		{
 			return First(sqlFinance.db, "SELECT descr FROM SaleCode WHERE branch = @p0 AND code = @p1", branch, saleCode);
 		}
+
+		/// <summary>The description of a source of the branch that the module (e.g. "AR") may use (ModuleAccess).</summary>
+		public static string Source(string branch, string source, string module)
+		{
+			return First(sqlFinance.db, "SELECT S.descr FROM Source S WHERE S.branch = @p0 AND S.code = @p1"
+				+ " AND EXISTS (SELECT 1 FROM ModuleAccess M WHERE M.branch = S.branch AND M.code = S.code AND M.module_id = @p2 AND M.type = @p3)",
+				branch, source, module, MasterTbModuleAccess.sourceType);
+		}
+
+		/// <summary>The description of a bank of the branch.</summary>
+		public static string Bank(string branch, string bank)
+		{
+			return First(sqlFinance.db, "SELECT descr FROM Bank WHERE branch = @p0 AND code = @p1", branch, bank);
+		}
 	}
 }

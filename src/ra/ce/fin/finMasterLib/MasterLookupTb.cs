@@ -86,5 +86,62 @@ namespace ra.ce.fin.finMasterLib
 			type = picked[2];
 			return true;
 		}
+
+		/// <summary>
+		/// A source of the branch from the open Source (MasterOpenTb.Source) that the module
+		/// (e.g. "AR") may use (ModuleAccess).
+		/// </summary>
+		public static bool Source(string branch, string module)
+		{
+			DataSet access = new DataSet();
+			System.Data.SqlClient.SqlDataAdapter adapter = null;
+			if (!ceSqlMethod.sqlFinance.db.OpenTable("Access", "SELECT code FROM ModuleAccess WHERE branch = @p0 AND module_id = @p1 AND type = @p2",
+				ref access, ref adapter, false, branch, module, MasterTbModuleAccess.sourceType)) return false;
+			string codes = "''";
+			foreach (DataRow row in access.Tables["Access"].Rows) codes += ",'" + Quote(row["code"].ToString()) + "'";
+			return Pick("Source", MasterAdapter.ds.Tables[MasterTBName.Source], "branch = '" + Quote(branch) + "' and code in (" + codes + ")");
+		}
+
+		/// <summary>A currency of the open Currency (MasterOpenTb.Currency).</summary>
+		public static bool Currency()
+		{
+			return Pick("Currency", MasterAdapter.ds.Tables[MasterTBName.Currency], "");
+		}
+
+		/// <summary>A sales code of the open SaleCode (MasterOpenTb.SaleCode).</summary>
+		public static bool SaleCode()
+		{
+			return Pick("Sales Code", MasterAdapter.ds.Tables[MasterTBName.SaleCode], "");
+		}
+
+		/// <summary>
+		/// A bank of the open Bank (MasterOpenTb.Bank). allBank asks for every bank; Bank keeps
+		/// nothing to narrow the list by, so it does not narrow it.
+		/// </summary>
+		public static bool Bank(bool allBank)
+		{
+			return Pick("Bank", MasterAdapter.ds.Tables[MasterTBName.Bank], "");
+		}
+
+		/// <summary>An account number of the bank of the branch, from the open BankDetail (MasterOpenTb.BankDetail).</summary>
+		public static bool BankDetail(string branch, string bank)
+		{
+			string[] picked = null;
+			if (!Pick("Bank Account", MasterAdapter.ds.Tables[MasterTBName.BankDetail], "branch = '" + Quote(branch) + "' and code = '" + Quote(bank) + "'",
+				"acct_no,acct_type", "Account No,Type", "150,100", ref picked)) return false;
+			sReturn = picked[0];
+			return true;
+		}
+
+		/// <summary>A bank and one of its account numbers, of the branch, from the open BankDetail.</summary>
+		public static bool BankDetail(string branch, ref string bank, ref string acct)
+		{
+			string[] picked = null;
+			if (!Pick("Bank Account", MasterAdapter.ds.Tables[MasterTBName.BankDetail], "branch = '" + Quote(branch) + "'",
+				"code,acct_no", "Bank,Account No", "100,150", ref picked)) return false;
+			bank = picked[0];
+			sReturn = acct = picked[1];
+			return true;
+		}
 	}
 }

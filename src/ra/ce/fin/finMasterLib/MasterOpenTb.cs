@@ -219,5 +219,19 @@ namespace ra.ce.fin.finMasterLib
 			MasterAdapter.SetDefValueSettingAdapter();
 			return Open(sqlFinance.db, MasterTBName.DefValueSetting, "SELECT * FROM DefValueSetting WHERE branch = @p0", ref MasterAdapter.adDefValueSetting, branch);
 		}
+
+		/// <summary>The document sources of the branch.</summary>
+		public static bool Source(string branch)
+		{
+			MasterAdapter.SetSourceAdapter();
+			return Open(sqlFinance.db, MasterTBName.Source, "SELECT * FROM Source WHERE branch = @p0 ORDER BY code", ref MasterAdapter.adSource, branch);
+		}
+
+		/// <summary>The currencies.</summary>
+		public static bool Currency()
+		{
+			MasterAdapter.SetCurrencyAdapter();
+			return Open(sqlFinance.db, MasterTBName.Currency, "SELECT * FROM Currency ORDER BY code", ref MasterAdapter.adCurrency);
+		}
 	}
 }

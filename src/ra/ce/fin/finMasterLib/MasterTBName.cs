@@ -40,5 +40,6 @@ namespace ra.ce.fin.finMasterLib
 		public const string DraftBillTemplate = "DraftBillTemplate";
 		public const string ChartGrouping = "ChartGrouping";
 		public const string DefValueSetting = "DefValueSetting";
+		public const string Currency = "Currency";
 	}
 }

@@ -2,17 +2,16 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
-using FinLib;
-using MasterMaint;
+using ra.ce.fin.finLib;
 using CrystalDecisions.CrystalReports.Engine;
-using FinMasterLib;
+using ra.ce.fin.finMasterLib;
 using Infragistics.Win.UltraWinGrid;
 
 using System.Xml.Serialization;
 
 
 
-namespace telvevio.ce.fin.finMaster
+namespace ra.ce.fin.finMaster
 {
    public partial class frmSetting : System.Windows.Forms.Form
     {

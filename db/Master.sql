@@ -1,0 +1,7 @@
+-- The Master database: the common parameter lists (DefaultPara, e.g. Type 'FOL').
+CREATE TABLE dbo.DefaultPara (
+	Type varchar(10) NOT NULL,
+	code varchar(10) NOT NULL,
+	description varchar(50) NULL,
+	PRIMARY KEY (Type, code)
+);

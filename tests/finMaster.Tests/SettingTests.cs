@@ -1,0 +1,121 @@
+using System.Data;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
+using ra.ce.common;
+using ra.ce.fin.finLib;
+using ra.ce.fin.finMaster;
+using Xunit;
+
+public class SettingTests
+{
+	static void Arrange()
+	{
+		Db.Exec("Finance", "DELETE FROM DefValueSetting; DELETE FROM BadDebt; DELETE FROM Source; DELETE FROM ModuleAccess; " +
+			"DELETE FROM Bank; DELETE FROM BankDetail; DELETE FROM Fin_Table WHERE Category = 'GLC'");
+		Db.Exec("Finance", "INSERT INTO Source (branch, code, descr) VALUES ('HQ', 'BIL', 'Billing invoices'), ('HQ', 'ARS', 'AR receipts')");
+		Db.Exec("Finance", "INSERT INTO ModuleAccess (branch, code, module_id, type) VALUES ('HQ', 'BIL', 'BL', 's'), ('HQ', 'ARS', 'AR', 's')");
+		Db.Exec("Finance", "INSERT INTO Bank (branch, code, descr) VALUES ('HQ', 'DBS', 'DBS Bank')");
+		Db.Exec("Finance", "INSERT INTO BankDetail (branch, code, acct_no) VALUES ('HQ', 'DBS', '001-1')");
+		Db.Exec("Finance", "INSERT INTO BadDebt (Days, bad_debt) VALUES (30, 0), (60, 0), (90, 0), (120, 0), (150, 0)");
+	}
+
+	static frmSetting OpenSettings()
+	{
+		frmSetting frm = null;
+		Ui.Run(() =>
+		{
+			Ui.Menu("Settings", "System Settings");
+			frm = Ui.Open<frmSetting>();
+		});
+		return frm;
+	}
+
+	static void ShowTab(frmSetting frm, string page)
+	{
+		Ui.Run(() =>
+		{
+			UltraTabControl tabs = Ui.Find<UltraTabControl>(frm, "uTabSetting");
+			tabs.SelectedTab = tabs.Tabs[page];
+		});
+	}
+
+	/// <summary>Clicks the lookup button and picks the row whose first column is value, as a user does.</summary>
+	static void Pick(Form frm, string button, string value)
+	{
+		Ui.Post(() => Ui.Click(frm, button));
+		frmLookup lookup = Ui.WaitFor<frmLookup>();
+		Ui.Run(() =>
+		{
+			ListView list = Ui.Find<ListView>(lookup, "lvList");
+			list.Items.Cast<ListViewItem>().Single(i => i.Text == value).Selected = true;
+			Ui.Click(lookup, "butOK");
+		});
+		for (int i = 0; i < 100; i++)
+		{
+			bool open = true;
+			Ui.Run(() => open = Application.OpenForms.OfType<frmLookup>().Any(f => f.Visible));
+			if (!open) return;
+			Thread.Sleep(50);
+		}
+	}
+
+	[Fact]
+	public void SettingsArePickedSavedReopenedAndCached()
+	{
+		Arrange();
+		string oldDate = SystemSetting.DateFormat, oldGL = FinancialSetting.GLCodeFormat;
+		try
+		{
+			frmSetting frm = OpenSettings();
+			Ui.Run(() =>
+			{
+				Ui.Find<TextBox>(frm, "txtGDateFormat").Text = "yyyy-MM-dd";
+				Ui.Find<TextBox>(frm, "txt30Days").Text = "12.5";
+			});
+			ShowTab(frm, "Page1");
+			Pick(frm, "butBSource", "BIL");
+			ShowTab(frm, "Page3");
+			Pick(frm, "butRSource", "ARS");
+			ShowTab(frm, "Page7");
+			Pick(frm, "butRCBank", "DBS");
+			Pick(frm, "butRCBankAcct", "001-1");
+			ShowTab(frm, "Page5");
+			Ui.Run(() =>
+			{
+				Assert.Equal("Billing invoices", Ui.Find<Label>(frm, "lblBSource").Text);
+				Assert.Equal("AR receipts", Ui.Find<Label>(frm, "lblRSource").Text);
+				Assert.Equal("DBS Bank", Ui.Find<Label>(frm, "lblRCBank").Text);
+				Ui.Find<TextBox>(frm, "txtGLFormat").Text = "##-###-###";
+				Ui.Click(frm, "butSave");
+				frm.Close();
+			});
+			Assert.Equal("yyyy-MM-dd", SystemSetting.DateFormat);
+			Assert.Equal("##-###-###", FinancialSetting.GLCodeFormat);
+			Assert.Equal("BIL", Db.Query("Finance", "SELECT def_value FROM DefValueSetting WHERE branch = 'HQ' AND type = 'BLSource'").Rows[0][0]);
+			Assert.Equal(12.5m, Db.Query("Finance", "SELECT bad_debt FROM BadDebt WHERE Days = 30").Rows[0][0]);
+
+			frm = OpenSettings();
+			Ui.Run(() =>
+			{
+				Assert.Equal("yyyy-MM-dd", Ui.Find<TextBox>(frm, "txtGDateFormat").Text);
+				Assert.Equal("##-###-###", Ui.Find<TextBox>(frm, "txtGLFormat").Text);
+				Assert.Equal("BIL", Ui.Find<TextBox>(frm, "txtBSource").Text);
+				Assert.Equal("Billing invoices", Ui.Find<Label>(frm, "lblBSource").Text);
+				Assert.Equal("ARS", Ui.Find<TextBox>(frm, "txtRSource").Text);
+				Assert.Equal("DBS", Ui.Find<TextBox>(frm, "txtRCBank").Text);
+				Assert.Equal("001-1", Ui.Find<TextBox>(frm, "txtRCBankAcct").Text);
+				Assert.Equal("12.50", Ui.Find<TextBox>(frm, "txt30Days").Text);
+				frm.Close();
+			});
+		}
+		finally
+		{
+			Db.Exec("Finance", "DELETE FROM DefValueSetting");
+			SystemSetting.DateFormat = oldDate;
+			FinancialSetting.GLCodeFormat = oldGL;
+		}
+	}
+}
