@@ -22,213 +22,196 @@ namespace ra.ce.fin.finMaster
             this.label120.Name = "label120";
             this.label120.Size = new System.Drawing.Size(135, 16);
             this.label120.TabIndex = 201;
-            this.label120.Text = "BL Default Inward Source";
+            this.label120.Text = "BL Default Outward Source";
             this.label120.TextAlign = System.Drawing.ContentAlignment.TopRight;
-            // 
-            // txtInwSource
-            // 
-            this.txtInwSource.Location = new System.Drawing.Point(150, 32);
-            this.txtInwSource.Name = "txtInwSource";
-            this.txtInwSource.Size = new System.Drawing.Size(72, 20);
-            this.txtInwSource.TabIndex = 202;
-            this.txtInwSource.TextChanged += new System.EventHandler(this.txtInwSource_TextChanged);
-            // 
-            // label100
-            // 
-            this.label100.Location = new System.Drawing.Point(10, 58);
-            this.label100.Name = "label100";
-            this.label100.Size = new System.Drawing.Size(135, 16);
-            this.label100.TabIndex = 203;
-            this.label100.Text = "BL Default Outward Source";
-            this.label100.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txtOtwSource
             // 
-            this.txtOtwSource.Location = new System.Drawing.Point(150, 56);
+            this.txtOtwSource.Location = new System.Drawing.Point(150, 32);
             this.txtOtwSource.Name = "txtOtwSource";
             this.txtOtwSource.Size = new System.Drawing.Size(72, 20);
-            this.txtOtwSource.TabIndex = 204;
+            this.txtOtwSource.TabIndex = 202;
             this.txtOtwSource.TextChanged += new System.EventHandler(this.txtOtwSource_TextChanged);
             // 
             // butOtwSource
             // 
             this.butOtwSource.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.butOtwSource.Location = new System.Drawing.Point(227, 56);
+            this.butOtwSource.Location = new System.Drawing.Point(227, 32);
             this.butOtwSource.Name = "butOtwSource";
             this.butOtwSource.Size = new System.Drawing.Size(20, 20);
-            this.butOtwSource.TabIndex = 205;
+            this.butOtwSource.TabIndex = 203;
             this.butOtwSource.Click += new System.EventHandler(this.butOtwSource_Click);
             // 
             // lblOtwSource
             // 
-            this.lblOtwSource.Location = new System.Drawing.Point(252, 58);
+            this.lblOtwSource.Location = new System.Drawing.Point(252, 34);
             this.lblOtwSource.Name = "lblOtwSource";
             this.lblOtwSource.Size = new System.Drawing.Size(300, 16);
-            this.lblOtwSource.TabIndex = 206;
+            this.lblOtwSource.TabIndex = 204;
             // 
             // label83
             // 
-            this.label83.Location = new System.Drawing.Point(10, 106);
+            this.label83.Location = new System.Drawing.Point(10, 58);
             this.label83.Name = "label83";
             this.label83.Size = new System.Drawing.Size(135, 16);
-            this.label83.TabIndex = 207;
+            this.label83.TabIndex = 205;
             this.label83.Text = "BL Ref No Source";
             this.label83.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txtRefSC
             // 
-            this.txtRefSC.Location = new System.Drawing.Point(150, 104);
+            this.txtRefSC.Location = new System.Drawing.Point(150, 56);
             this.txtRefSC.Name = "txtRefSC";
             this.txtRefSC.Size = new System.Drawing.Size(72, 20);
-            this.txtRefSC.TabIndex = 208;
+            this.txtRefSC.TabIndex = 206;
             this.txtRefSC.TextChanged += new System.EventHandler(this.txtRefSC_TextChanged);
             // 
             // butRefSC
             // 
             this.butRefSC.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.butRefSC.Location = new System.Drawing.Point(227, 104);
+            this.butRefSC.Location = new System.Drawing.Point(227, 56);
             this.butRefSC.Name = "butRefSC";
             this.butRefSC.Size = new System.Drawing.Size(20, 20);
-            this.butRefSC.TabIndex = 209;
+            this.butRefSC.TabIndex = 207;
             this.butRefSC.Click += new System.EventHandler(this.butRefSC_Click);
             // 
             // lblRefSC
             // 
-            this.lblRefSC.Location = new System.Drawing.Point(252, 106);
+            this.lblRefSC.Location = new System.Drawing.Point(252, 58);
             this.lblRefSC.Name = "lblRefSC";
             this.lblRefSC.Size = new System.Drawing.Size(300, 16);
-            this.lblRefSC.TabIndex = 210;
+            this.lblRefSC.TabIndex = 208;
             // 
             // label87
             // 
-            this.label87.Location = new System.Drawing.Point(10, 130);
+            this.label87.Location = new System.Drawing.Point(10, 106);
             this.label87.Name = "label87";
             this.label87.Size = new System.Drawing.Size(135, 16);
-            this.label87.TabIndex = 211;
+            this.label87.TabIndex = 209;
             this.label87.Text = "BL Default MMR Source";
             this.label87.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txtCNSource
             // 
-            this.txtCNSource.Location = new System.Drawing.Point(150, 128);
+            this.txtCNSource.Location = new System.Drawing.Point(150, 104);
             this.txtCNSource.Name = "txtCNSource";
             this.txtCNSource.Size = new System.Drawing.Size(72, 20);
-            this.txtCNSource.TabIndex = 212;
+            this.txtCNSource.TabIndex = 210;
             // 
             // butMmrSource
             // 
             this.butMmrSource.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.butMmrSource.Location = new System.Drawing.Point(227, 128);
+            this.butMmrSource.Location = new System.Drawing.Point(227, 104);
             this.butMmrSource.Name = "butMmrSource";
             this.butMmrSource.Size = new System.Drawing.Size(20, 20);
-            this.butMmrSource.TabIndex = 213;
+            this.butMmrSource.TabIndex = 211;
             this.butMmrSource.Click += new System.EventHandler(this.butMmrSource_Click);
             // 
             // label90
             // 
-            this.label90.Location = new System.Drawing.Point(10, 154);
+            this.label90.Location = new System.Drawing.Point(10, 130);
             this.label90.Name = "label90";
             this.label90.Size = new System.Drawing.Size(135, 16);
-            this.label90.TabIndex = 214;
+            this.label90.TabIndex = 212;
             this.label90.Text = "BL Default Mssv Source";
             this.label90.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txtMsSource
             // 
-            this.txtMsSource.Location = new System.Drawing.Point(150, 152);
+            this.txtMsSource.Location = new System.Drawing.Point(150, 128);
             this.txtMsSource.Name = "txtMsSource";
             this.txtMsSource.Size = new System.Drawing.Size(72, 20);
-            this.txtMsSource.TabIndex = 215;
+            this.txtMsSource.TabIndex = 213;
             this.txtMsSource.TextChanged += new System.EventHandler(this.txtMsSource_TextChanged);
             // 
             // butMsSource
             // 
             this.butMsSource.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.butMsSource.Location = new System.Drawing.Point(227, 152);
+            this.butMsSource.Location = new System.Drawing.Point(227, 128);
             this.butMsSource.Name = "butMsSource";
             this.butMsSource.Size = new System.Drawing.Size(20, 20);
-            this.butMsSource.TabIndex = 216;
+            this.butMsSource.TabIndex = 214;
             this.butMsSource.Click += new System.EventHandler(this.butMsSource_Click);
             // 
             // lblMssvSource
             // 
-            this.lblMssvSource.Location = new System.Drawing.Point(252, 154);
+            this.lblMssvSource.Location = new System.Drawing.Point(252, 130);
             this.lblMssvSource.Name = "lblMssvSource";
             this.lblMssvSource.Size = new System.Drawing.Size(300, 16);
-            this.lblMssvSource.TabIndex = 217;
+            this.lblMssvSource.TabIndex = 215;
             // 
             // label88
             // 
-            this.label88.Location = new System.Drawing.Point(10, 178);
+            this.label88.Location = new System.Drawing.Point(10, 154);
             this.label88.Name = "label88";
             this.label88.Size = new System.Drawing.Size(135, 16);
-            this.label88.TabIndex = 218;
+            this.label88.TabIndex = 216;
             this.label88.Text = "BL Default Export Source";
             this.label88.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txtExpSource
             // 
-            this.txtExpSource.Location = new System.Drawing.Point(150, 176);
+            this.txtExpSource.Location = new System.Drawing.Point(150, 152);
             this.txtExpSource.Name = "txtExpSource";
             this.txtExpSource.Size = new System.Drawing.Size(72, 20);
-            this.txtExpSource.TabIndex = 219;
+            this.txtExpSource.TabIndex = 217;
             this.txtExpSource.TextChanged += new System.EventHandler(this.txtExpSource_TextChanged);
             // 
             // butExpSource
             // 
             this.butExpSource.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.butExpSource.Location = new System.Drawing.Point(227, 176);
+            this.butExpSource.Location = new System.Drawing.Point(227, 152);
             this.butExpSource.Name = "butExpSource";
             this.butExpSource.Size = new System.Drawing.Size(20, 20);
-            this.butExpSource.TabIndex = 220;
+            this.butExpSource.TabIndex = 218;
             this.butExpSource.Click += new System.EventHandler(this.butExpSource_Click);
             // 
             // lblExpSource
             // 
-            this.lblExpSource.Location = new System.Drawing.Point(252, 178);
+            this.lblExpSource.Location = new System.Drawing.Point(252, 154);
             this.lblExpSource.Name = "lblExpSource";
             this.lblExpSource.Size = new System.Drawing.Size(300, 16);
-            this.lblExpSource.TabIndex = 221;
+            this.lblExpSource.TabIndex = 219;
             // 
             // label86
             // 
-            this.label86.Location = new System.Drawing.Point(10, 202);
+            this.label86.Location = new System.Drawing.Point(10, 178);
             this.label86.Name = "label86";
             this.label86.Size = new System.Drawing.Size(135, 16);
-            this.label86.TabIndex = 222;
+            this.label86.TabIndex = 220;
             this.label86.Text = "BL Default Import Source";
             this.label86.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txtImpSource
             // 
-            this.txtImpSource.Location = new System.Drawing.Point(150, 200);
+            this.txtImpSource.Location = new System.Drawing.Point(150, 176);
             this.txtImpSource.Name = "txtImpSource";
             this.txtImpSource.Size = new System.Drawing.Size(72, 20);
-            this.txtImpSource.TabIndex = 223;
+            this.txtImpSource.TabIndex = 221;
             this.txtImpSource.TextChanged += new System.EventHandler(this.txtImpSource_TextChanged);
             // 
             // butImpSource
             // 
             this.butImpSource.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.butImpSource.Location = new System.Drawing.Point(227, 200);
+            this.butImpSource.Location = new System.Drawing.Point(227, 176);
             this.butImpSource.Name = "butImpSource";
             this.butImpSource.Size = new System.Drawing.Size(20, 20);
-            this.butImpSource.TabIndex = 224;
+            this.butImpSource.TabIndex = 222;
             this.butImpSource.Click += new System.EventHandler(this.butImpSource_Click);
             // 
             // lblImpSource
             // 
-            this.lblImpSource.Location = new System.Drawing.Point(252, 202);
+            this.lblImpSource.Location = new System.Drawing.Point(252, 178);
             this.lblImpSource.Name = "lblImpSource";
             this.lblImpSource.Size = new System.Drawing.Size(300, 16);
-            this.lblImpSource.TabIndex = 225;
+            this.lblImpSource.TabIndex = 223;
             // 
             // label96
             // 
-            this.label96.Location = new System.Drawing.Point(10, 226);
+            this.label96.Location = new System.Drawing.Point(10, 202);
             this.label96.Name = "label96";
             this.label96.Size = new System.Drawing.Size(135, 16);
-            this.label96.TabIndex = 226;
+            this.label96.TabIndex = 224;
             this.label96.Text = "BL Show Qty";
             this.label96.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -236,10 +219,10 @@ namespace ra.ce.fin.finMaster
             // 
             this.t.Controls.Add(this.rbBShowQtyN);
             this.t.Controls.Add(this.rbBShowQtyY);
-            this.t.Location = new System.Drawing.Point(150, 218);
+            this.t.Location = new System.Drawing.Point(150, 194);
             this.t.Name = "t";
             this.t.Size = new System.Drawing.Size(137, 28);
-            this.t.TabIndex = 227;
+            this.t.TabIndex = 225;
             this.t.TabStop = false;
             // 
             // rbBShowQtyY
@@ -260,10 +243,10 @@ namespace ra.ce.fin.finMaster
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(10, 250);
+            this.label23.Location = new System.Drawing.Point(10, 226);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(135, 16);
-            this.label23.TabIndex = 228;
+            this.label23.TabIndex = 226;
             this.label23.Text = "BL Show Tax";
             this.label23.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -271,10 +254,10 @@ namespace ra.ce.fin.finMaster
             // 
             this.gbxBL3b.Controls.Add(this.rbBShowTaxN);
             this.gbxBL3b.Controls.Add(this.rbBShowTaxY);
-            this.gbxBL3b.Location = new System.Drawing.Point(150, 242);
+            this.gbxBL3b.Location = new System.Drawing.Point(150, 218);
             this.gbxBL3b.Name = "gbxBL3b";
             this.gbxBL3b.Size = new System.Drawing.Size(137, 28);
-            this.gbxBL3b.TabIndex = 229;
+            this.gbxBL3b.TabIndex = 227;
             this.gbxBL3b.TabStop = false;
             // 
             // rbBShowTaxY
@@ -295,76 +278,76 @@ namespace ra.ce.fin.finMaster
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(10, 274);
+            this.label7.Location = new System.Drawing.Point(10, 250);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(135, 16);
-            this.label7.TabIndex = 230;
+            this.label7.TabIndex = 228;
             this.label7.Text = "BL Service Tax";
             this.label7.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txtSalesTax
             // 
-            this.txtSalesTax.Location = new System.Drawing.Point(150, 272);
+            this.txtSalesTax.Location = new System.Drawing.Point(150, 248);
             this.txtSalesTax.Name = "txtSalesTax";
             this.txtSalesTax.Size = new System.Drawing.Size(72, 20);
-            this.txtSalesTax.TabIndex = 231;
+            this.txtSalesTax.TabIndex = 229;
             this.txtSalesTax.TextChanged += new System.EventHandler(this.txtSalesTax_TextChanged);
             // 
             // butBSalesTax
             // 
             this.butBSalesTax.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.butBSalesTax.Location = new System.Drawing.Point(227, 272);
+            this.butBSalesTax.Location = new System.Drawing.Point(227, 248);
             this.butBSalesTax.Name = "butBSalesTax";
             this.butBSalesTax.Size = new System.Drawing.Size(20, 20);
-            this.butBSalesTax.TabIndex = 232;
+            this.butBSalesTax.TabIndex = 230;
             this.butBSalesTax.Click += new System.EventHandler(this.butBSalesTax_Click);
             // 
             // lblBSalesTax
             // 
-            this.lblBSalesTax.Location = new System.Drawing.Point(252, 274);
+            this.lblBSalesTax.Location = new System.Drawing.Point(252, 250);
             this.lblBSalesTax.Name = "lblBSalesTax";
             this.lblBSalesTax.Size = new System.Drawing.Size(300, 16);
-            this.lblBSalesTax.TabIndex = 233;
+            this.lblBSalesTax.TabIndex = 231;
             // 
             // lblCapBLTax
             // 
-            this.lblCapBLTax.Location = new System.Drawing.Point(10, 298);
+            this.lblCapBLTax.Location = new System.Drawing.Point(10, 274);
             this.lblCapBLTax.Name = "lblCapBLTax";
             this.lblCapBLTax.Size = new System.Drawing.Size(135, 16);
-            this.lblCapBLTax.TabIndex = 234;
+            this.lblCapBLTax.TabIndex = 232;
             this.lblCapBLTax.Text = "BL Default Source";
             this.lblCapBLTax.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txtBSource
             // 
-            this.txtBSource.Location = new System.Drawing.Point(150, 296);
+            this.txtBSource.Location = new System.Drawing.Point(150, 272);
             this.txtBSource.Name = "txtBSource";
             this.txtBSource.Size = new System.Drawing.Size(72, 20);
-            this.txtBSource.TabIndex = 235;
+            this.txtBSource.TabIndex = 233;
             this.txtBSource.TextChanged += new System.EventHandler(this.txtBSource_TextChanged);
             // 
             // butBSource
             // 
             this.butBSource.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.butBSource.Location = new System.Drawing.Point(227, 296);
+            this.butBSource.Location = new System.Drawing.Point(227, 272);
             this.butBSource.Name = "butBSource";
             this.butBSource.Size = new System.Drawing.Size(20, 20);
-            this.butBSource.TabIndex = 236;
+            this.butBSource.TabIndex = 234;
             this.butBSource.Click += new System.EventHandler(this.butBSource_Click);
             // 
             // lblBSource
             // 
-            this.lblBSource.Location = new System.Drawing.Point(252, 298);
+            this.lblBSource.Location = new System.Drawing.Point(252, 274);
             this.lblBSource.Name = "lblBSource";
             this.lblBSource.Size = new System.Drawing.Size(300, 16);
-            this.lblBSource.TabIndex = 237;
+            this.lblBSource.TabIndex = 235;
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(10, 322);
+            this.label24.Location = new System.Drawing.Point(10, 298);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(135, 16);
-            this.label24.TabIndex = 238;
+            this.label24.TabIndex = 236;
             this.label24.Text = "Billing Auto Post";
             this.label24.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -372,10 +355,10 @@ namespace ra.ce.fin.finMaster
             // 
             this.groupBox22.Controls.Add(this.rbBLAutoN);
             this.groupBox22.Controls.Add(this.rbBLAutoY);
-            this.groupBox22.Location = new System.Drawing.Point(150, 314);
+            this.groupBox22.Location = new System.Drawing.Point(150, 290);
             this.groupBox22.Name = "groupBox22";
             this.groupBox22.Size = new System.Drawing.Size(137, 28);
-            this.groupBox22.TabIndex = 239;
+            this.groupBox22.TabIndex = 237;
             this.groupBox22.TabStop = false;
             // 
             // rbBLAutoY
@@ -394,33 +377,40 @@ namespace ra.ce.fin.finMaster
             this.rbBLAutoN.TabIndex = 1;
             this.rbBLAutoN.Text = "No";
             // 
+            // label100
+            // 
+            this.label100.Location = new System.Drawing.Point(10, 322);
+            this.label100.Name = "label100";
+            this.label100.Size = new System.Drawing.Size(0, 0);
+            this.label100.TabIndex = 238;
+            // 
             // label102
             // 
-            this.label102.Location = new System.Drawing.Point(10, 346);
+            this.label102.Location = new System.Drawing.Point(10, 322);
             this.label102.Name = "label102";
             this.label102.Size = new System.Drawing.Size(0, 0);
-            this.label102.TabIndex = 240;
+            this.label102.TabIndex = 239;
             // 
             // label89
             // 
-            this.label89.Location = new System.Drawing.Point(10, 346);
+            this.label89.Location = new System.Drawing.Point(10, 322);
             this.label89.Name = "label89";
             this.label89.Size = new System.Drawing.Size(0, 0);
-            this.label89.TabIndex = 241;
+            this.label89.TabIndex = 240;
             // 
             // lblMmrSource
             // 
-            this.lblMmrSource.Location = new System.Drawing.Point(10, 346);
+            this.lblMmrSource.Location = new System.Drawing.Point(10, 322);
             this.lblMmrSource.Name = "lblMmrSource";
             this.lblMmrSource.Size = new System.Drawing.Size(0, 0);
-            this.lblMmrSource.TabIndex = 242;
+            this.lblMmrSource.TabIndex = 241;
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(10, 346);
+            this.label3.Location = new System.Drawing.Point(10, 322);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(0, 0);
-            this.label3.TabIndex = 243;
+            this.label3.TabIndex = 242;
             // 
             // ultraTabPageControl3
             // 
@@ -490,31 +480,22 @@ namespace ra.ce.fin.finMaster
             this.gbxAR1.TabIndex = 202;
             this.gbxAR1.TabStop = false;
             // 
-            // label136
-            // 
-            this.label136.Location = new System.Drawing.Point(10, 22);
-            this.label136.Name = "label136";
-            this.label136.Size = new System.Drawing.Size(135, 16);
-            this.label136.TabIndex = 201;
-            this.label136.Text = "AR Tied Note Doc Before Post";
-            this.label136.TextAlign = System.Drawing.ContentAlignment.TopRight;
-            // 
             // chkARTightDoc
             // 
             this.chkARTightDoc.Location = new System.Drawing.Point(150, 20);
             this.chkARTightDoc.Name = "chkARTightDoc";
             this.chkARTightDoc.Size = new System.Drawing.Size(400, 20);
-            this.chkARTightDoc.TabIndex = 202;
+            this.chkARTightDoc.TabIndex = 201;
             this.chkARTightDoc.Text = "AR Tied Note Doc Before Post";
             // 
-            // label135
+            // label136
             // 
-            this.label135.Location = new System.Drawing.Point(10, 46);
-            this.label135.Name = "label135";
-            this.label135.Size = new System.Drawing.Size(135, 16);
-            this.label135.TabIndex = 203;
-            this.label135.Text = "AR Print Doc Before Posting";
-            this.label135.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.label136.Location = new System.Drawing.Point(10, 46);
+            this.label136.Name = "label136";
+            this.label136.Size = new System.Drawing.Size(135, 16);
+            this.label136.TabIndex = 202;
+            this.label136.Text = "AR Print Doc Before Posting";
+            this.label136.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // groupBox28
             // 
@@ -523,7 +504,7 @@ namespace ra.ce.fin.finMaster
             this.groupBox28.Location = new System.Drawing.Point(150, 38);
             this.groupBox28.Name = "groupBox28";
             this.groupBox28.Size = new System.Drawing.Size(137, 28);
-            this.groupBox28.TabIndex = 204;
+            this.groupBox28.TabIndex = 203;
             this.groupBox28.TabStop = false;
             // 
             // rbARPreprintYes
@@ -542,14 +523,14 @@ namespace ra.ce.fin.finMaster
             this.rbARPreprintNo.TabIndex = 1;
             this.rbARPreprintNo.Text = "No";
             // 
-            // label121
+            // label135
             // 
-            this.label121.Location = new System.Drawing.Point(10, 70);
-            this.label121.Name = "label121";
-            this.label121.Size = new System.Drawing.Size(135, 16);
-            this.label121.TabIndex = 205;
-            this.label121.Text = "AR Posting Method";
-            this.label121.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.label135.Location = new System.Drawing.Point(10, 70);
+            this.label135.Name = "label135";
+            this.label135.Size = new System.Drawing.Size(135, 16);
+            this.label135.TabIndex = 204;
+            this.label135.Text = "AR Posting Method";
+            this.label135.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // cboPostingMethodAR
             // 
@@ -560,14 +541,14 @@ namespace ra.ce.fin.finMaster
             this.cboPostingMethodAR.Location = new System.Drawing.Point(150, 68);
             this.cboPostingMethodAR.Name = "cboPostingMethodAR";
             this.cboPostingMethodAR.Size = new System.Drawing.Size(106, 20);
-            this.cboPostingMethodAR.TabIndex = 206;
+            this.cboPostingMethodAR.TabIndex = 205;
             // 
             // label72
             // 
             this.label72.Location = new System.Drawing.Point(10, 94);
             this.label72.Name = "label72";
             this.label72.Size = new System.Drawing.Size(135, 16);
-            this.label72.TabIndex = 207;
+            this.label72.TabIndex = 206;
             this.label72.Text = "AR Default Adj Code";
             this.label72.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -576,7 +557,7 @@ namespace ra.ce.fin.finMaster
             this.umeARAdj.Location = new System.Drawing.Point(150, 92);
             this.umeARAdj.Name = "umeARAdj";
             this.umeARAdj.Size = new System.Drawing.Size(120, 20);
-            this.umeARAdj.TabIndex = 208;
+            this.umeARAdj.TabIndex = 207;
             this.umeARAdj.TextChanged += new System.EventHandler(this.umeARAdj_TextChanged);
             // 
             // butARAdjCode
@@ -585,7 +566,7 @@ namespace ra.ce.fin.finMaster
             this.butARAdjCode.Location = new System.Drawing.Point(275, 92);
             this.butARAdjCode.Name = "butARAdjCode";
             this.butARAdjCode.Size = new System.Drawing.Size(20, 20);
-            this.butARAdjCode.TabIndex = 209;
+            this.butARAdjCode.TabIndex = 208;
             this.butARAdjCode.Click += new System.EventHandler(this.butARAdjCode_Click);
             // 
             // lblARAdjCode
@@ -593,14 +574,14 @@ namespace ra.ce.fin.finMaster
             this.lblARAdjCode.Location = new System.Drawing.Point(300, 94);
             this.lblARAdjCode.Name = "lblARAdjCode";
             this.lblARAdjCode.Size = new System.Drawing.Size(300, 16);
-            this.lblARAdjCode.TabIndex = 210;
+            this.lblARAdjCode.TabIndex = 209;
             // 
             // label56
             // 
             this.label56.Location = new System.Drawing.Point(10, 118);
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(135, 16);
-            this.label56.TabIndex = 211;
+            this.label56.TabIndex = 210;
             this.label56.Text = "Bad Debt 150 Days (%)";
             this.label56.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -609,14 +590,14 @@ namespace ra.ce.fin.finMaster
             this.txt150Days.Location = new System.Drawing.Point(150, 116);
             this.txt150Days.Name = "txt150Days";
             this.txt150Days.Size = new System.Drawing.Size(72, 20);
-            this.txt150Days.TabIndex = 212;
+            this.txt150Days.TabIndex = 211;
             // 
             // label64
             // 
             this.label64.Location = new System.Drawing.Point(10, 142);
             this.label64.Name = "label64";
             this.label64.Size = new System.Drawing.Size(135, 16);
-            this.label64.TabIndex = 213;
+            this.label64.TabIndex = 212;
             this.label64.Text = "Bad Debt 120 Days (%)";
             this.label64.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -625,14 +606,14 @@ namespace ra.ce.fin.finMaster
             this.txt120Days.Location = new System.Drawing.Point(150, 140);
             this.txt120Days.Name = "txt120Days";
             this.txt120Days.Size = new System.Drawing.Size(72, 20);
-            this.txt120Days.TabIndex = 214;
+            this.txt120Days.TabIndex = 213;
             // 
             // label49
             // 
             this.label49.Location = new System.Drawing.Point(10, 166);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(135, 16);
-            this.label49.TabIndex = 215;
+            this.label49.TabIndex = 214;
             this.label49.Text = "Bad Debt 90 Days (%)";
             this.label49.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -641,14 +622,14 @@ namespace ra.ce.fin.finMaster
             this.txt90Days.Location = new System.Drawing.Point(150, 164);
             this.txt90Days.Name = "txt90Days";
             this.txt90Days.Size = new System.Drawing.Size(72, 20);
-            this.txt90Days.TabIndex = 216;
+            this.txt90Days.TabIndex = 215;
             // 
             // label48
             // 
             this.label48.Location = new System.Drawing.Point(10, 190);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(135, 16);
-            this.label48.TabIndex = 217;
+            this.label48.TabIndex = 216;
             this.label48.Text = "Bad Debt 60 Days (%)";
             this.label48.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -657,14 +638,14 @@ namespace ra.ce.fin.finMaster
             this.txt60Days.Location = new System.Drawing.Point(150, 188);
             this.txt60Days.Name = "txt60Days";
             this.txt60Days.Size = new System.Drawing.Size(72, 20);
-            this.txt60Days.TabIndex = 218;
+            this.txt60Days.TabIndex = 217;
             // 
             // label33
             // 
             this.label33.Location = new System.Drawing.Point(10, 214);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(135, 16);
-            this.label33.TabIndex = 219;
+            this.label33.TabIndex = 218;
             this.label33.Text = "Bad Debt 30 Days (%)";
             this.label33.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -673,14 +654,14 @@ namespace ra.ce.fin.finMaster
             this.txt30Days.Location = new System.Drawing.Point(150, 212);
             this.txt30Days.Name = "txt30Days";
             this.txt30Days.Size = new System.Drawing.Size(72, 20);
-            this.txt30Days.TabIndex = 220;
+            this.txt30Days.TabIndex = 219;
             // 
             // label17
             // 
             this.label17.Location = new System.Drawing.Point(10, 238);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(135, 16);
-            this.label17.TabIndex = 221;
+            this.label17.TabIndex = 220;
             this.label17.Text = "AR Default Adj Source";
             this.label17.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -689,7 +670,7 @@ namespace ra.ce.fin.finMaster
             this.txtARAdjSC.Location = new System.Drawing.Point(150, 236);
             this.txtARAdjSC.Name = "txtARAdjSC";
             this.txtARAdjSC.Size = new System.Drawing.Size(72, 20);
-            this.txtARAdjSC.TabIndex = 222;
+            this.txtARAdjSC.TabIndex = 221;
             this.txtARAdjSC.TextChanged += new System.EventHandler(this.txtARAdjSC_TextChanged);
             // 
             // butARAdjSC
@@ -698,7 +679,7 @@ namespace ra.ce.fin.finMaster
             this.butARAdjSC.Location = new System.Drawing.Point(227, 236);
             this.butARAdjSC.Name = "butARAdjSC";
             this.butARAdjSC.Size = new System.Drawing.Size(20, 20);
-            this.butARAdjSC.TabIndex = 223;
+            this.butARAdjSC.TabIndex = 222;
             this.butARAdjSC.Click += new System.EventHandler(this.butARAdjSC_Click);
             // 
             // lblARAdjSC
@@ -706,14 +687,14 @@ namespace ra.ce.fin.finMaster
             this.lblARAdjSC.Location = new System.Drawing.Point(252, 238);
             this.lblARAdjSC.Name = "lblARAdjSC";
             this.lblARAdjSC.Size = new System.Drawing.Size(300, 16);
-            this.lblARAdjSC.TabIndex = 224;
+            this.lblARAdjSC.TabIndex = 223;
             // 
             // label66
             // 
             this.label66.Location = new System.Drawing.Point(10, 262);
             this.label66.Name = "label66";
             this.label66.Size = new System.Drawing.Size(135, 16);
-            this.label66.TabIndex = 225;
+            this.label66.TabIndex = 224;
             this.label66.Text = "AR Default Source";
             this.label66.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -722,7 +703,7 @@ namespace ra.ce.fin.finMaster
             this.txtRSource.Location = new System.Drawing.Point(150, 260);
             this.txtRSource.Name = "txtRSource";
             this.txtRSource.Size = new System.Drawing.Size(72, 20);
-            this.txtRSource.TabIndex = 226;
+            this.txtRSource.TabIndex = 225;
             this.txtRSource.TextChanged += new System.EventHandler(this.txtRSource_TextChanged);
             // 
             // butRSource
@@ -731,7 +712,7 @@ namespace ra.ce.fin.finMaster
             this.butRSource.Location = new System.Drawing.Point(227, 260);
             this.butRSource.Name = "butRSource";
             this.butRSource.Size = new System.Drawing.Size(20, 20);
-            this.butRSource.TabIndex = 227;
+            this.butRSource.TabIndex = 226;
             this.butRSource.Click += new System.EventHandler(this.butRSource_Click);
             // 
             // lblRSource
@@ -739,14 +720,14 @@ namespace ra.ce.fin.finMaster
             this.lblRSource.Location = new System.Drawing.Point(252, 262);
             this.lblRSource.Name = "lblRSource";
             this.lblRSource.Size = new System.Drawing.Size(300, 16);
-            this.lblRSource.TabIndex = 228;
+            this.lblRSource.TabIndex = 227;
             // 
             // label10
             // 
             this.label10.Location = new System.Drawing.Point(10, 286);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(135, 16);
-            this.label10.TabIndex = 229;
+            this.label10.TabIndex = 228;
             this.label10.Text = "AR Auto Post GL";
             this.label10.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -757,7 +738,7 @@ namespace ra.ce.fin.finMaster
             this.groupBox3.Location = new System.Drawing.Point(150, 278);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(137, 28);
-            this.groupBox3.TabIndex = 230;
+            this.groupBox3.TabIndex = 229;
             this.groupBox3.TabStop = false;
             // 
             // rbRAutoGLY
@@ -781,7 +762,7 @@ namespace ra.ce.fin.finMaster
             this.lblCapAROPSource.Location = new System.Drawing.Point(10, 310);
             this.lblCapAROPSource.Name = "lblCapAROPSource";
             this.lblCapAROPSource.Size = new System.Drawing.Size(135, 16);
-            this.lblCapAROPSource.TabIndex = 231;
+            this.lblCapAROPSource.TabIndex = 230;
             this.lblCapAROPSource.Text = "AR Open Bal Source";
             this.lblCapAROPSource.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -790,7 +771,7 @@ namespace ra.ce.fin.finMaster
             this.txtROpenBal.Location = new System.Drawing.Point(150, 308);
             this.txtROpenBal.Name = "txtROpenBal";
             this.txtROpenBal.Size = new System.Drawing.Size(72, 20);
-            this.txtROpenBal.TabIndex = 232;
+            this.txtROpenBal.TabIndex = 231;
             this.txtROpenBal.TextChanged += new System.EventHandler(this.txtROpenBal_TextChanged);
             // 
             // butROpenBal
@@ -799,7 +780,7 @@ namespace ra.ce.fin.finMaster
             this.butROpenBal.Location = new System.Drawing.Point(227, 308);
             this.butROpenBal.Name = "butROpenBal";
             this.butROpenBal.Size = new System.Drawing.Size(20, 20);
-            this.butROpenBal.TabIndex = 233;
+            this.butROpenBal.TabIndex = 232;
             this.butROpenBal.Click += new System.EventHandler(this.butROpenBal_Click);
             // 
             // lblROpenBal
@@ -807,7 +788,14 @@ namespace ra.ce.fin.finMaster
             this.lblROpenBal.Location = new System.Drawing.Point(252, 310);
             this.lblROpenBal.Name = "lblROpenBal";
             this.lblROpenBal.Size = new System.Drawing.Size(300, 16);
-            this.lblROpenBal.TabIndex = 234;
+            this.lblROpenBal.TabIndex = 233;
+            // 
+            // label121
+            // 
+            this.label121.Location = new System.Drawing.Point(10, 334);
+            this.label121.Name = "label121";
+            this.label121.Size = new System.Drawing.Size(0, 0);
+            this.label121.TabIndex = 234;
             // 
             // label71
             // 
@@ -1151,32 +1139,23 @@ namespace ra.ce.fin.finMaster
             this.gbxAP4.TabIndex = 202;
             this.gbxAP4.TabStop = false;
             // 
-            // label53
-            // 
-            this.label53.Location = new System.Drawing.Point(10, 22);
-            this.label53.Name = "label53";
-            this.label53.Size = new System.Drawing.Size(135, 16);
-            this.label53.TabIndex = 201;
-            this.label53.Text = "Use IRN";
-            this.label53.TextAlign = System.Drawing.ContentAlignment.TopRight;
-            // 
             // chkPIrn
             // 
             this.chkPIrn.Location = new System.Drawing.Point(150, 20);
             this.chkPIrn.Name = "chkPIrn";
             this.chkPIrn.Size = new System.Drawing.Size(400, 20);
-            this.chkPIrn.TabIndex = 202;
+            this.chkPIrn.TabIndex = 201;
             this.chkPIrn.Text = "Use IRN";
             this.chkPIrn.CheckedChanged += new System.EventHandler(this.chkPIrn_CheckedChanged);
             // 
-            // label52
+            // label53
             // 
-            this.label52.Location = new System.Drawing.Point(10, 46);
-            this.label52.Name = "label52";
-            this.label52.Size = new System.Drawing.Size(135, 16);
-            this.label52.TabIndex = 203;
-            this.label52.Text = "IRN Auto Number";
-            this.label52.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.label53.Location = new System.Drawing.Point(10, 46);
+            this.label53.Name = "label53";
+            this.label53.Size = new System.Drawing.Size(135, 16);
+            this.label53.TabIndex = 202;
+            this.label53.Text = "IRN Auto Number";
+            this.label53.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // gbxAP4a
             // 
@@ -1185,7 +1164,7 @@ namespace ra.ce.fin.finMaster
             this.gbxAP4a.Location = new System.Drawing.Point(150, 38);
             this.gbxAP4a.Name = "gbxAP4a";
             this.gbxAP4a.Size = new System.Drawing.Size(137, 28);
-            this.gbxAP4a.TabIndex = 204;
+            this.gbxAP4a.TabIndex = 203;
             this.gbxAP4a.TabStop = false;
             // 
             // rbPIrnY
@@ -1204,21 +1183,21 @@ namespace ra.ce.fin.finMaster
             this.rbPIrnN.TabIndex = 1;
             this.rbPIrnN.Text = "No";
             // 
-            // label105
+            // label52
             // 
-            this.label105.Location = new System.Drawing.Point(10, 70);
-            this.label105.Name = "label105";
-            this.label105.Size = new System.Drawing.Size(135, 16);
-            this.label105.TabIndex = 205;
-            this.label105.Text = "IRN Source";
-            this.label105.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.label52.Location = new System.Drawing.Point(10, 70);
+            this.label52.Name = "label52";
+            this.label52.Size = new System.Drawing.Size(135, 16);
+            this.label52.TabIndex = 204;
+            this.label52.Text = "IRN Source";
+            this.label52.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txtPIrnPrefix
             // 
             this.txtPIrnPrefix.Location = new System.Drawing.Point(150, 68);
             this.txtPIrnPrefix.Name = "txtPIrnPrefix";
             this.txtPIrnPrefix.Size = new System.Drawing.Size(72, 20);
-            this.txtPIrnPrefix.TabIndex = 206;
+            this.txtPIrnPrefix.TabIndex = 205;
             this.txtPIrnPrefix.TextChanged += new System.EventHandler(this.txtPIrnPrefix_TextChanged);
             // 
             // butIRNSource
@@ -1227,7 +1206,7 @@ namespace ra.ce.fin.finMaster
             this.butIRNSource.Location = new System.Drawing.Point(227, 68);
             this.butIRNSource.Name = "butIRNSource";
             this.butIRNSource.Size = new System.Drawing.Size(20, 20);
-            this.butIRNSource.TabIndex = 207;
+            this.butIRNSource.TabIndex = 206;
             this.butIRNSource.Click += new System.EventHandler(this.butIRNSource_Click);
             // 
             // lblAPIRNSc
@@ -1235,7 +1214,14 @@ namespace ra.ce.fin.finMaster
             this.lblAPIRNSc.Location = new System.Drawing.Point(252, 70);
             this.lblAPIRNSc.Name = "lblAPIRNSc";
             this.lblAPIRNSc.Size = new System.Drawing.Size(300, 16);
-            this.lblAPIRNSc.TabIndex = 208;
+            this.lblAPIRNSc.TabIndex = 207;
+            // 
+            // label105
+            // 
+            this.label105.Location = new System.Drawing.Point(10, 94);
+            this.label105.Name = "label105";
+            this.label105.Size = new System.Drawing.Size(0, 0);
+            this.label105.TabIndex = 208;
             // 
             // label61
             // 
@@ -1498,7 +1484,7 @@ namespace ra.ce.fin.finMaster
             this.lblInterests.Name = "lblInterests";
             this.lblInterests.Size = new System.Drawing.Size(135, 16);
             this.lblInterests.TabIndex = 207;
-            this.lblInterests.Text = "GL Income Sum";
+            this.lblInterests.Text = "GL Bank Charges";
             this.lblInterests.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // umeBankCharges
@@ -1883,22 +1869,20 @@ namespace ra.ce.fin.finMaster
             this.rbGLSumN.TabIndex = 1;
             this.rbGLSumN.Text = "No";
             // 
-            // label76
-            // 
-            this.label76.Location = new System.Drawing.Point(10, 46);
-            this.label76.Name = "label76";
-            this.label76.Size = new System.Drawing.Size(135, 16);
-            this.label76.TabIndex = 203;
-            this.label76.Text = "GL Print All Glcode";
-            this.label76.TextAlign = System.Drawing.ContentAlignment.TopRight;
-            // 
             // cbPrintAllGLCode
             // 
             this.cbPrintAllGLCode.Location = new System.Drawing.Point(150, 44);
             this.cbPrintAllGLCode.Name = "cbPrintAllGLCode";
             this.cbPrintAllGLCode.Size = new System.Drawing.Size(400, 20);
-            this.cbPrintAllGLCode.TabIndex = 204;
+            this.cbPrintAllGLCode.TabIndex = 203;
             this.cbPrintAllGLCode.Text = "GL Print All Glcode";
+            // 
+            // label76
+            // 
+            this.label76.Location = new System.Drawing.Point(10, 70);
+            this.label76.Name = "label76";
+            this.label76.Size = new System.Drawing.Size(0, 0);
+            this.label76.TabIndex = 204;
             // 
             // ultraTabPageControl2
             // 
@@ -1991,7 +1975,7 @@ namespace ra.ce.fin.finMaster
             this.ultraTabControl1.Location = new System.Drawing.Point(8, 32);
             this.ultraTabControl1.Name = "ultraTabControl1";
             this.ultraTabControl1.SharedControlsPage = this.ultraTabSharedControlsPage2;
-            this.ultraTabControl1.Size = new System.Drawing.Size(660, 586);
+            this.ultraTabControl1.Size = new System.Drawing.Size(660, 526);
             this.ultraTabControl1.TabIndex = 1;
             ultraTabCB1.Key = "Receipt";
             ultraTabCB1.TabPage = this.ultraTabPageControl11;
@@ -2011,7 +1995,7 @@ namespace ra.ce.fin.finMaster
             // 
             this.ultraTabSharedControlsPage1.Location = new System.Drawing.Point(-10000, -10000);
             this.ultraTabSharedControlsPage1.Name = "ultraTabSharedControlsPage1";
-            this.ultraTabSharedControlsPage1.Size = new System.Drawing.Size(676, 614);
+            this.ultraTabSharedControlsPage1.Size = new System.Drawing.Size(676, 554);
             // 
             // uTabSetting
             // 
@@ -2027,7 +2011,7 @@ namespace ra.ce.fin.finMaster
             this.uTabSetting.Location = new System.Drawing.Point(8, 32);
             this.uTabSetting.Name = "uTabSetting";
             this.uTabSetting.SharedControlsPage = this.ultraTabSharedControlsPage1;
-            this.uTabSetting.Size = new System.Drawing.Size(690, 640);
+            this.uTabSetting.Size = new System.Drawing.Size(690, 580);
             this.uTabSetting.TabIndex = 1;
             this.uTabSetting.SelectedTabChanged += new Infragistics.Win.UltraWinTabControl.SelectedTabChangedEventHandler(this.uTabSetting_SelectedTabChanged);
             ultraTab1.Key = "Page10";
@@ -2069,7 +2053,7 @@ namespace ra.ce.fin.finMaster
             this.gbxGeneral.Controls.Add(this.butSave);
             this.gbxGeneral.Controls.Add(this.butRefresh);
             this.gbxGeneral.Controls.Add(this.butExit);
-            this.gbxGeneral.Location = new System.Drawing.Point(8, 676);
+            this.gbxGeneral.Location = new System.Drawing.Point(8, 616);
             this.gbxGeneral.Name = "gbxGeneral";
             this.gbxGeneral.Size = new System.Drawing.Size(690, 56);
             this.gbxGeneral.TabIndex = 2;
@@ -2124,7 +2108,7 @@ namespace ra.ce.fin.finMaster
             // frmSetting
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-            this.ClientSize = new System.Drawing.Size(706, 740);
+            this.ClientSize = new System.Drawing.Size(706, 678);
             this.Controls.Add(this.lblUser);
             this.Controls.Add(this.lblTitle);
             this.Controls.Add(this.gbxGeneral);

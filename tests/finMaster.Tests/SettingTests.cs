@@ -118,4 +118,63 @@ public class SettingTests
 			FinancialSetting.GLCodeFormat = oldGL;
 		}
 	}
+
+	[Fact]
+	public void AReportGroupMovedUpAndDownKeepsItsOrderAfterSaving()
+	{
+		Arrange();
+		Db.Exec("Finance", "INSERT INTO Fin_Table (Category, Code, Descr, Type, print_order) VALUES " +
+			"('GLC', 'A', 'Assets', 'BS', 1), ('GLC', 'B', 'Liabilities', 'BS', 2), ('GLC', 'C', 'Income', 'PL', 3)");
+		try
+		{
+			frmSetting frm = OpenSettings();
+			ShowTab(frm, "Page5");
+			Ui.Run(() =>
+			{
+				UltraGrid grid = Ui.Find<UltraGrid>(frm, "ugSetting");
+				Ui.ClickRow(grid, grid.Rows[2]);
+				Ui.Click(frm, "butUp");
+				Ui.ClickRow(grid, grid.Rows[0]);
+				Ui.Click(frm, "butDown");
+				Assert.Equal(new[] { "Income", "Assets", "Liabilities" }, grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["Descr"].Value.ToString()).ToArray());
+				Ui.Click(frm, "butSave");
+				frm.Close();
+			});
+			Assert.Equal(new[] { "C", "A", "B" },
+				Db.Query("Finance", "SELECT Code FROM Fin_Table WHERE Category = 'GLC' ORDER BY print_order").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+
+			frm = OpenSettings();
+			ShowTab(frm, "Page5");
+			Ui.Run(() =>
+			{
+				UltraGrid grid = Ui.Find<UltraGrid>(frm, "ugSetting");
+				Assert.Equal(new[] { "Income", "Assets", "Liabilities" }, grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["Descr"].Value.ToString()).ToArray());
+				frm.Close();
+			});
+		}
+		finally
+		{
+			Db.Exec("Finance", "DELETE FROM DefValueSetting; DELETE FROM Fin_Table WHERE Category = 'GLC'");
+		}
+	}
+
+	[Fact]
+	public void AnUnknownSourceOrOneOfAnotherModuleShowsNoDescription()
+	{
+		Arrange();
+		frmSetting frm = OpenSettings();
+		ShowTab(frm, "Page1");
+		Ui.Run(() =>
+		{
+			TextBox source = Ui.Find<TextBox>(frm, "txtBSource");
+			Label descr = Ui.Find<Label>(frm, "lblBSource");
+			source.Text = "BIL";
+			Assert.Equal("Billing invoices", descr.Text);
+			source.Text = "XYZ";
+			Assert.Equal("", descr.Text);
+			source.Text = "ARS";
+			Assert.Equal("", descr.Text);
+			frm.Close();
+		});
+	}
 }
