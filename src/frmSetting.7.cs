@@ -97,6 +97,7 @@ namespace ra.ce.fin.finMaster
             this.txtCNSource.Name = "txtCNSource";
             this.txtCNSource.Size = new System.Drawing.Size(72, 20);
             this.txtCNSource.TabIndex = 210;
+            this.txtCNSource.TextChanged += new System.EventHandler(this.txtMmrSource_TextChanged);
             // 
             // butMmrSource
             // 
@@ -107,12 +108,19 @@ namespace ra.ce.fin.finMaster
             this.butMmrSource.TabIndex = 211;
             this.butMmrSource.Click += new System.EventHandler(this.butMmrSource_Click);
             // 
+            // lblMmrSource
+            // 
+            this.lblMmrSource.Location = new System.Drawing.Point(252, 106);
+            this.lblMmrSource.Name = "lblMmrSource";
+            this.lblMmrSource.Size = new System.Drawing.Size(300, 16);
+            this.lblMmrSource.TabIndex = 212;
+            // 
             // label90
             // 
             this.label90.Location = new System.Drawing.Point(10, 130);
             this.label90.Name = "label90";
             this.label90.Size = new System.Drawing.Size(135, 16);
-            this.label90.TabIndex = 212;
+            this.label90.TabIndex = 213;
             this.label90.Text = "BL Default Mssv Source";
             this.label90.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -121,7 +129,7 @@ namespace ra.ce.fin.finMaster
             this.txtMsSource.Location = new System.Drawing.Point(150, 128);
             this.txtMsSource.Name = "txtMsSource";
             this.txtMsSource.Size = new System.Drawing.Size(72, 20);
-            this.txtMsSource.TabIndex = 213;
+            this.txtMsSource.TabIndex = 214;
             this.txtMsSource.TextChanged += new System.EventHandler(this.txtMsSource_TextChanged);
             // 
             // butMsSource
@@ -130,7 +138,7 @@ namespace ra.ce.fin.finMaster
             this.butMsSource.Location = new System.Drawing.Point(227, 128);
             this.butMsSource.Name = "butMsSource";
             this.butMsSource.Size = new System.Drawing.Size(20, 20);
-            this.butMsSource.TabIndex = 214;
+            this.butMsSource.TabIndex = 215;
             this.butMsSource.Click += new System.EventHandler(this.butMsSource_Click);
             // 
             // lblMssvSource
@@ -138,14 +146,14 @@ namespace ra.ce.fin.finMaster
             this.lblMssvSource.Location = new System.Drawing.Point(252, 130);
             this.lblMssvSource.Name = "lblMssvSource";
             this.lblMssvSource.Size = new System.Drawing.Size(300, 16);
-            this.lblMssvSource.TabIndex = 215;
+            this.lblMssvSource.TabIndex = 216;
             // 
             // label88
             // 
             this.label88.Location = new System.Drawing.Point(10, 154);
             this.label88.Name = "label88";
             this.label88.Size = new System.Drawing.Size(135, 16);
-            this.label88.TabIndex = 216;
+            this.label88.TabIndex = 217;
             this.label88.Text = "BL Default Export Source";
             this.label88.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -154,7 +162,7 @@ namespace ra.ce.fin.finMaster
             this.txtExpSource.Location = new System.Drawing.Point(150, 152);
             this.txtExpSource.Name = "txtExpSource";
             this.txtExpSource.Size = new System.Drawing.Size(72, 20);
-            this.txtExpSource.TabIndex = 217;
+            this.txtExpSource.TabIndex = 218;
             this.txtExpSource.TextChanged += new System.EventHandler(this.txtExpSource_TextChanged);
             // 
             // butExpSource
@@ -163,7 +171,7 @@ namespace ra.ce.fin.finMaster
             this.butExpSource.Location = new System.Drawing.Point(227, 152);
             this.butExpSource.Name = "butExpSource";
             this.butExpSource.Size = new System.Drawing.Size(20, 20);
-            this.butExpSource.TabIndex = 218;
+            this.butExpSource.TabIndex = 219;
             this.butExpSource.Click += new System.EventHandler(this.butExpSource_Click);
             // 
             // lblExpSource
@@ -171,14 +179,14 @@ namespace ra.ce.fin.finMaster
             this.lblExpSource.Location = new System.Drawing.Point(252, 154);
             this.lblExpSource.Name = "lblExpSource";
             this.lblExpSource.Size = new System.Drawing.Size(300, 16);
-            this.lblExpSource.TabIndex = 219;
+            this.lblExpSource.TabIndex = 220;
             // 
             // label86
             // 
             this.label86.Location = new System.Drawing.Point(10, 178);
             this.label86.Name = "label86";
             this.label86.Size = new System.Drawing.Size(135, 16);
-            this.label86.TabIndex = 220;
+            this.label86.TabIndex = 221;
             this.label86.Text = "BL Default Import Source";
             this.label86.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -187,7 +195,7 @@ namespace ra.ce.fin.finMaster
             this.txtImpSource.Location = new System.Drawing.Point(150, 176);
             this.txtImpSource.Name = "txtImpSource";
             this.txtImpSource.Size = new System.Drawing.Size(72, 20);
-            this.txtImpSource.TabIndex = 221;
+            this.txtImpSource.TabIndex = 222;
             this.txtImpSource.TextChanged += new System.EventHandler(this.txtImpSource_TextChanged);
             // 
             // butImpSource
@@ -196,7 +204,7 @@ namespace ra.ce.fin.finMaster
             this.butImpSource.Location = new System.Drawing.Point(227, 176);
             this.butImpSource.Name = "butImpSource";
             this.butImpSource.Size = new System.Drawing.Size(20, 20);
-            this.butImpSource.TabIndex = 222;
+            this.butImpSource.TabIndex = 223;
             this.butImpSource.Click += new System.EventHandler(this.butImpSource_Click);
             // 
             // lblImpSource
@@ -204,14 +212,14 @@ namespace ra.ce.fin.finMaster
             this.lblImpSource.Location = new System.Drawing.Point(252, 178);
             this.lblImpSource.Name = "lblImpSource";
             this.lblImpSource.Size = new System.Drawing.Size(300, 16);
-            this.lblImpSource.TabIndex = 223;
+            this.lblImpSource.TabIndex = 224;
             // 
             // label96
             // 
             this.label96.Location = new System.Drawing.Point(10, 202);
             this.label96.Name = "label96";
             this.label96.Size = new System.Drawing.Size(135, 16);
-            this.label96.TabIndex = 224;
+            this.label96.TabIndex = 225;
             this.label96.Text = "BL Show Qty";
             this.label96.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -222,7 +230,7 @@ namespace ra.ce.fin.finMaster
             this.t.Location = new System.Drawing.Point(150, 194);
             this.t.Name = "t";
             this.t.Size = new System.Drawing.Size(137, 28);
-            this.t.TabIndex = 225;
+            this.t.TabIndex = 226;
             this.t.TabStop = false;
             // 
             // rbBShowQtyY
@@ -246,7 +254,7 @@ namespace ra.ce.fin.finMaster
             this.label23.Location = new System.Drawing.Point(10, 226);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(135, 16);
-            this.label23.TabIndex = 226;
+            this.label23.TabIndex = 227;
             this.label23.Text = "BL Show Tax";
             this.label23.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -257,7 +265,7 @@ namespace ra.ce.fin.finMaster
             this.gbxBL3b.Location = new System.Drawing.Point(150, 218);
             this.gbxBL3b.Name = "gbxBL3b";
             this.gbxBL3b.Size = new System.Drawing.Size(137, 28);
-            this.gbxBL3b.TabIndex = 227;
+            this.gbxBL3b.TabIndex = 228;
             this.gbxBL3b.TabStop = false;
             // 
             // rbBShowTaxY
@@ -281,7 +289,7 @@ namespace ra.ce.fin.finMaster
             this.label7.Location = new System.Drawing.Point(10, 250);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(135, 16);
-            this.label7.TabIndex = 228;
+            this.label7.TabIndex = 229;
             this.label7.Text = "BL Service Tax";
             this.label7.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -290,7 +298,7 @@ namespace ra.ce.fin.finMaster
             this.txtSalesTax.Location = new System.Drawing.Point(150, 248);
             this.txtSalesTax.Name = "txtSalesTax";
             this.txtSalesTax.Size = new System.Drawing.Size(72, 20);
-            this.txtSalesTax.TabIndex = 229;
+            this.txtSalesTax.TabIndex = 230;
             this.txtSalesTax.TextChanged += new System.EventHandler(this.txtSalesTax_TextChanged);
             // 
             // butBSalesTax
@@ -299,7 +307,7 @@ namespace ra.ce.fin.finMaster
             this.butBSalesTax.Location = new System.Drawing.Point(227, 248);
             this.butBSalesTax.Name = "butBSalesTax";
             this.butBSalesTax.Size = new System.Drawing.Size(20, 20);
-            this.butBSalesTax.TabIndex = 230;
+            this.butBSalesTax.TabIndex = 231;
             this.butBSalesTax.Click += new System.EventHandler(this.butBSalesTax_Click);
             // 
             // lblBSalesTax
@@ -307,14 +315,14 @@ namespace ra.ce.fin.finMaster
             this.lblBSalesTax.Location = new System.Drawing.Point(252, 250);
             this.lblBSalesTax.Name = "lblBSalesTax";
             this.lblBSalesTax.Size = new System.Drawing.Size(300, 16);
-            this.lblBSalesTax.TabIndex = 231;
+            this.lblBSalesTax.TabIndex = 232;
             // 
             // lblCapBLTax
             // 
             this.lblCapBLTax.Location = new System.Drawing.Point(10, 274);
             this.lblCapBLTax.Name = "lblCapBLTax";
             this.lblCapBLTax.Size = new System.Drawing.Size(135, 16);
-            this.lblCapBLTax.TabIndex = 232;
+            this.lblCapBLTax.TabIndex = 233;
             this.lblCapBLTax.Text = "BL Default Source";
             this.lblCapBLTax.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -323,7 +331,7 @@ namespace ra.ce.fin.finMaster
             this.txtBSource.Location = new System.Drawing.Point(150, 272);
             this.txtBSource.Name = "txtBSource";
             this.txtBSource.Size = new System.Drawing.Size(72, 20);
-            this.txtBSource.TabIndex = 233;
+            this.txtBSource.TabIndex = 234;
             this.txtBSource.TextChanged += new System.EventHandler(this.txtBSource_TextChanged);
             // 
             // butBSource
@@ -332,7 +340,7 @@ namespace ra.ce.fin.finMaster
             this.butBSource.Location = new System.Drawing.Point(227, 272);
             this.butBSource.Name = "butBSource";
             this.butBSource.Size = new System.Drawing.Size(20, 20);
-            this.butBSource.TabIndex = 234;
+            this.butBSource.TabIndex = 235;
             this.butBSource.Click += new System.EventHandler(this.butBSource_Click);
             // 
             // lblBSource
@@ -340,14 +348,14 @@ namespace ra.ce.fin.finMaster
             this.lblBSource.Location = new System.Drawing.Point(252, 274);
             this.lblBSource.Name = "lblBSource";
             this.lblBSource.Size = new System.Drawing.Size(300, 16);
-            this.lblBSource.TabIndex = 235;
+            this.lblBSource.TabIndex = 236;
             // 
             // label24
             // 
             this.label24.Location = new System.Drawing.Point(10, 298);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(135, 16);
-            this.label24.TabIndex = 236;
+            this.label24.TabIndex = 237;
             this.label24.Text = "Billing Auto Post";
             this.label24.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -358,7 +366,7 @@ namespace ra.ce.fin.finMaster
             this.groupBox22.Location = new System.Drawing.Point(150, 290);
             this.groupBox22.Name = "groupBox22";
             this.groupBox22.Size = new System.Drawing.Size(137, 28);
-            this.groupBox22.TabIndex = 237;
+            this.groupBox22.TabIndex = 238;
             this.groupBox22.TabStop = false;
             // 
             // rbBLAutoY
@@ -382,28 +390,21 @@ namespace ra.ce.fin.finMaster
             this.label100.Location = new System.Drawing.Point(10, 322);
             this.label100.Name = "label100";
             this.label100.Size = new System.Drawing.Size(0, 0);
-            this.label100.TabIndex = 238;
+            this.label100.TabIndex = 239;
             // 
             // label102
             // 
             this.label102.Location = new System.Drawing.Point(10, 322);
             this.label102.Name = "label102";
             this.label102.Size = new System.Drawing.Size(0, 0);
-            this.label102.TabIndex = 239;
+            this.label102.TabIndex = 240;
             // 
             // label89
             // 
             this.label89.Location = new System.Drawing.Point(10, 322);
             this.label89.Name = "label89";
             this.label89.Size = new System.Drawing.Size(0, 0);
-            this.label89.TabIndex = 240;
-            // 
-            // lblMmrSource
-            // 
-            this.lblMmrSource.Location = new System.Drawing.Point(10, 322);
-            this.lblMmrSource.Name = "lblMmrSource";
-            this.lblMmrSource.Size = new System.Drawing.Size(0, 0);
-            this.lblMmrSource.TabIndex = 241;
+            this.label89.TabIndex = 241;
             // 
             // label3
             // 
@@ -1478,14 +1479,14 @@ namespace ra.ce.fin.finMaster
             this.lblDepreciation.Size = new System.Drawing.Size(300, 16);
             this.lblDepreciation.TabIndex = 206;
             // 
-            // lblInterests
+            // label107
             // 
-            this.lblInterests.Location = new System.Drawing.Point(10, 70);
-            this.lblInterests.Name = "lblInterests";
-            this.lblInterests.Size = new System.Drawing.Size(135, 16);
-            this.lblInterests.TabIndex = 207;
-            this.lblInterests.Text = "GL Bank Charges";
-            this.lblInterests.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.label107.Location = new System.Drawing.Point(10, 70);
+            this.label107.Name = "label107";
+            this.label107.Size = new System.Drawing.Size(135, 16);
+            this.label107.TabIndex = 207;
+            this.label107.Text = "GL Bank Charges";
+            this.label107.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // umeBankCharges
             // 
@@ -1511,14 +1512,14 @@ namespace ra.ce.fin.finMaster
             this.lblBankCharges.Size = new System.Drawing.Size(300, 16);
             this.lblBankCharges.TabIndex = 210;
             // 
-            // label107
+            // label98
             // 
-            this.label107.Location = new System.Drawing.Point(10, 94);
-            this.label107.Name = "label107";
-            this.label107.Size = new System.Drawing.Size(135, 16);
-            this.label107.TabIndex = 211;
-            this.label107.Text = "GL Interests";
-            this.label107.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.label98.Location = new System.Drawing.Point(10, 94);
+            this.label98.Name = "label98";
+            this.label98.Size = new System.Drawing.Size(135, 16);
+            this.label98.TabIndex = 211;
+            this.label98.Text = "GL Interests";
+            this.label98.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // umeInterests
             // 
@@ -1526,6 +1527,7 @@ namespace ra.ce.fin.finMaster
             this.umeInterests.Name = "umeInterests";
             this.umeInterests.Size = new System.Drawing.Size(120, 20);
             this.umeInterests.TabIndex = 212;
+            this.umeInterests.TextChanged += new System.EventHandler(this.umeInterest_TextChanged);
             // 
             // butIntersts
             // 
@@ -1536,21 +1538,28 @@ namespace ra.ce.fin.finMaster
             this.butIntersts.TabIndex = 213;
             this.butIntersts.Click += new System.EventHandler(this.butIntersts_Click);
             // 
-            // label98
+            // lblInterests
             // 
-            this.label98.Location = new System.Drawing.Point(10, 118);
-            this.label98.Name = "label98";
-            this.label98.Size = new System.Drawing.Size(135, 16);
-            this.label98.TabIndex = 214;
-            this.label98.Text = "GL Report Groups";
-            this.label98.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.lblInterests.Location = new System.Drawing.Point(300, 94);
+            this.lblInterests.Name = "lblInterests";
+            this.lblInterests.Size = new System.Drawing.Size(300, 16);
+            this.lblInterests.TabIndex = 214;
+            // 
+            // label95
+            // 
+            this.label95.Location = new System.Drawing.Point(10, 118);
+            this.label95.Name = "label95";
+            this.label95.Size = new System.Drawing.Size(135, 16);
+            this.label95.TabIndex = 215;
+            this.label95.Text = "GL Report Groups";
+            this.label95.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // ugSetting
             // 
             this.ugSetting.Location = new System.Drawing.Point(150, 116);
             this.ugSetting.Name = "ugSetting";
             this.ugSetting.Size = new System.Drawing.Size(380, 150);
-            this.ugSetting.TabIndex = 215;
+            this.ugSetting.TabIndex = 216;
             this.ugSetting.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.ugSetting_InitializeLayout);
             // 
             // butUp
@@ -1559,7 +1568,7 @@ namespace ra.ce.fin.finMaster
             this.butUp.Location = new System.Drawing.Point(535, 116);
             this.butUp.Name = "butUp";
             this.butUp.Size = new System.Drawing.Size(24, 24);
-            this.butUp.TabIndex = 216;
+            this.butUp.TabIndex = 217;
             this.butUp.Click += new System.EventHandler(this.butUp_Click);
             // 
             // butDown
@@ -1568,24 +1577,24 @@ namespace ra.ce.fin.finMaster
             this.butDown.Location = new System.Drawing.Point(535, 146);
             this.butDown.Name = "butDown";
             this.butDown.Size = new System.Drawing.Size(24, 24);
-            this.butDown.TabIndex = 217;
+            this.butDown.TabIndex = 218;
             this.butDown.Click += new System.EventHandler(this.butDown_Click);
             // 
-            // label95
+            // label93
             // 
-            this.label95.Location = new System.Drawing.Point(10, 272);
-            this.label95.Name = "label95";
-            this.label95.Size = new System.Drawing.Size(135, 16);
-            this.label95.TabIndex = 218;
-            this.label95.Text = "GL Dividend";
-            this.label95.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.label93.Location = new System.Drawing.Point(10, 272);
+            this.label93.Name = "label93";
+            this.label93.Size = new System.Drawing.Size(135, 16);
+            this.label93.TabIndex = 219;
+            this.label93.Text = "GL Dividend";
+            this.label93.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // umeDividend
             // 
             this.umeDividend.Location = new System.Drawing.Point(150, 270);
             this.umeDividend.Name = "umeDividend";
             this.umeDividend.Size = new System.Drawing.Size(120, 20);
-            this.umeDividend.TabIndex = 219;
+            this.umeDividend.TabIndex = 220;
             this.umeDividend.TextChanged += new System.EventHandler(this.umeDividend_TextChanged);
             // 
             // butDividend
@@ -1594,7 +1603,7 @@ namespace ra.ce.fin.finMaster
             this.butDividend.Location = new System.Drawing.Point(275, 270);
             this.butDividend.Name = "butDividend";
             this.butDividend.Size = new System.Drawing.Size(20, 20);
-            this.butDividend.TabIndex = 220;
+            this.butDividend.TabIndex = 221;
             this.butDividend.Click += new System.EventHandler(this.butDividend_Click);
             // 
             // lblDividend
@@ -1602,23 +1611,23 @@ namespace ra.ce.fin.finMaster
             this.lblDividend.Location = new System.Drawing.Point(300, 272);
             this.lblDividend.Name = "lblDividend";
             this.lblDividend.Size = new System.Drawing.Size(300, 16);
-            this.lblDividend.TabIndex = 221;
+            this.lblDividend.TabIndex = 222;
             // 
-            // label93
+            // label92
             // 
-            this.label93.Location = new System.Drawing.Point(10, 296);
-            this.label93.Name = "label93";
-            this.label93.Size = new System.Drawing.Size(135, 16);
-            this.label93.TabIndex = 222;
-            this.label93.Text = "GL Retained Earn";
-            this.label93.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.label92.Location = new System.Drawing.Point(10, 296);
+            this.label92.Name = "label92";
+            this.label92.Size = new System.Drawing.Size(135, 16);
+            this.label92.TabIndex = 223;
+            this.label92.Text = "GL Retained Earn";
+            this.label92.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // umeRE
             // 
             this.umeRE.Location = new System.Drawing.Point(150, 294);
             this.umeRE.Name = "umeRE";
             this.umeRE.Size = new System.Drawing.Size(120, 20);
-            this.umeRE.TabIndex = 223;
+            this.umeRE.TabIndex = 224;
             this.umeRE.TextChanged += new System.EventHandler(this.umeRE_TextChanged);
             // 
             // butRE
@@ -1627,7 +1636,7 @@ namespace ra.ce.fin.finMaster
             this.butRE.Location = new System.Drawing.Point(275, 294);
             this.butRE.Name = "butRE";
             this.butRE.Size = new System.Drawing.Size(20, 20);
-            this.butRE.TabIndex = 224;
+            this.butRE.TabIndex = 225;
             this.butRE.Click += new System.EventHandler(this.butRE_Click);
             // 
             // lblRE
@@ -1635,23 +1644,23 @@ namespace ra.ce.fin.finMaster
             this.lblRE.Location = new System.Drawing.Point(300, 296);
             this.lblRE.Name = "lblRE";
             this.lblRE.Size = new System.Drawing.Size(300, 16);
-            this.lblRE.TabIndex = 225;
+            this.lblRE.TabIndex = 226;
             // 
-            // label92
+            // label78
             // 
-            this.label92.Location = new System.Drawing.Point(10, 320);
-            this.label92.Name = "label92";
-            this.label92.Size = new System.Drawing.Size(135, 16);
-            this.label92.TabIndex = 226;
-            this.label92.Text = "GL Income Sum";
-            this.label92.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.label78.Location = new System.Drawing.Point(10, 320);
+            this.label78.Name = "label78";
+            this.label78.Size = new System.Drawing.Size(135, 16);
+            this.label78.TabIndex = 227;
+            this.label78.Text = "GL Income Sum";
+            this.label78.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // umeIncSum
             // 
             this.umeIncSum.Location = new System.Drawing.Point(150, 318);
             this.umeIncSum.Name = "umeIncSum";
             this.umeIncSum.Size = new System.Drawing.Size(120, 20);
-            this.umeIncSum.TabIndex = 227;
+            this.umeIncSum.TabIndex = 228;
             this.umeIncSum.TextChanged += new System.EventHandler(this.umeIncSum_TextChanged);
             // 
             // butIncSum
@@ -1660,7 +1669,7 @@ namespace ra.ce.fin.finMaster
             this.butIncSum.Location = new System.Drawing.Point(275, 318);
             this.butIncSum.Name = "butIncSum";
             this.butIncSum.Size = new System.Drawing.Size(20, 20);
-            this.butIncSum.TabIndex = 228;
+            this.butIncSum.TabIndex = 229;
             this.butIncSum.Click += new System.EventHandler(this.butIncSum_Click);
             // 
             // lblIncSum
@@ -1668,23 +1677,23 @@ namespace ra.ce.fin.finMaster
             this.lblIncSum.Location = new System.Drawing.Point(300, 320);
             this.lblIncSum.Name = "lblIncSum";
             this.lblIncSum.Size = new System.Drawing.Size(300, 16);
-            this.lblIncSum.TabIndex = 229;
+            this.lblIncSum.TabIndex = 230;
             // 
-            // label78
+            // label77
             // 
-            this.label78.Location = new System.Drawing.Point(10, 344);
-            this.label78.Name = "label78";
-            this.label78.Size = new System.Drawing.Size(135, 16);
-            this.label78.TabIndex = 230;
-            this.label78.Text = "GL Open Bal Source";
-            this.label78.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.label77.Location = new System.Drawing.Point(10, 344);
+            this.label77.Name = "label77";
+            this.label77.Size = new System.Drawing.Size(135, 16);
+            this.label77.TabIndex = 231;
+            this.label77.Text = "GL Open Bal Source";
+            this.label77.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txtGLOpenSC
             // 
             this.txtGLOpenSC.Location = new System.Drawing.Point(150, 342);
             this.txtGLOpenSC.Name = "txtGLOpenSC";
             this.txtGLOpenSC.Size = new System.Drawing.Size(72, 20);
-            this.txtGLOpenSC.TabIndex = 231;
+            this.txtGLOpenSC.TabIndex = 232;
             this.txtGLOpenSC.TextChanged += new System.EventHandler(this.txtGLOpenSC_TextChanged);
             // 
             // butGLOpenSC
@@ -1693,7 +1702,7 @@ namespace ra.ce.fin.finMaster
             this.butGLOpenSC.Location = new System.Drawing.Point(227, 342);
             this.butGLOpenSC.Name = "butGLOpenSC";
             this.butGLOpenSC.Size = new System.Drawing.Size(20, 20);
-            this.butGLOpenSC.TabIndex = 232;
+            this.butGLOpenSC.TabIndex = 233;
             this.butGLOpenSC.Click += new System.EventHandler(this.butGLOpenSC_Click);
             // 
             // lblGLOpenSC
@@ -1701,14 +1710,14 @@ namespace ra.ce.fin.finMaster
             this.lblGLOpenSC.Location = new System.Drawing.Point(252, 344);
             this.lblGLOpenSC.Name = "lblGLOpenSC";
             this.lblGLOpenSC.Size = new System.Drawing.Size(300, 16);
-            this.lblGLOpenSC.TabIndex = 233;
+            this.lblGLOpenSC.TabIndex = 234;
             // 
             // label45
             // 
             this.label45.Location = new System.Drawing.Point(10, 368);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(135, 16);
-            this.label45.TabIndex = 234;
+            this.label45.TabIndex = 235;
             this.label45.Text = "GL Default Source";
             this.label45.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -1717,7 +1726,7 @@ namespace ra.ce.fin.finMaster
             this.txtGLSource.Location = new System.Drawing.Point(150, 366);
             this.txtGLSource.Name = "txtGLSource";
             this.txtGLSource.Size = new System.Drawing.Size(72, 20);
-            this.txtGLSource.TabIndex = 235;
+            this.txtGLSource.TabIndex = 236;
             this.txtGLSource.TextChanged += new System.EventHandler(this.txtGLSource_TextChanged);
             // 
             // butGLSource
@@ -1726,7 +1735,7 @@ namespace ra.ce.fin.finMaster
             this.butGLSource.Location = new System.Drawing.Point(227, 366);
             this.butGLSource.Name = "butGLSource";
             this.butGLSource.Size = new System.Drawing.Size(20, 20);
-            this.butGLSource.TabIndex = 236;
+            this.butGLSource.TabIndex = 237;
             this.butGLSource.Click += new System.EventHandler(this.butGLSource_Click);
             // 
             // lblGLSource
@@ -1734,14 +1743,14 @@ namespace ra.ce.fin.finMaster
             this.lblGLSource.Location = new System.Drawing.Point(252, 368);
             this.lblGLSource.Name = "lblGLSource";
             this.lblGLSource.Size = new System.Drawing.Size(300, 16);
-            this.lblGLSource.TabIndex = 237;
+            this.lblGLSource.TabIndex = 238;
             // 
             // label15
             // 
             this.label15.Location = new System.Drawing.Point(10, 392);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(135, 16);
-            this.label15.TabIndex = 238;
+            this.label15.TabIndex = 239;
             this.label15.Text = "System Auto Post";
             this.label15.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -1752,7 +1761,7 @@ namespace ra.ce.fin.finMaster
             this.groupBox5.Location = new System.Drawing.Point(150, 384);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Size = new System.Drawing.Size(137, 28);
-            this.groupBox5.TabIndex = 239;
+            this.groupBox5.TabIndex = 240;
             this.groupBox5.TabStop = false;
             // 
             // rbGLAutoY
@@ -1776,7 +1785,7 @@ namespace ra.ce.fin.finMaster
             this.label5.Location = new System.Drawing.Point(10, 416);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(135, 16);
-            this.label5.TabIndex = 240;
+            this.label5.TabIndex = 241;
             this.label5.Text = "GL Chart Format";
             this.label5.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -1785,21 +1794,14 @@ namespace ra.ce.fin.finMaster
             this.txtGLFormat.Location = new System.Drawing.Point(150, 414);
             this.txtGLFormat.Name = "txtGLFormat";
             this.txtGLFormat.Size = new System.Drawing.Size(72, 20);
-            this.txtGLFormat.TabIndex = 241;
+            this.txtGLFormat.TabIndex = 242;
             // 
             // label111
             // 
             this.label111.Location = new System.Drawing.Point(10, 440);
             this.label111.Name = "label111";
             this.label111.Size = new System.Drawing.Size(0, 0);
-            this.label111.TabIndex = 242;
-            // 
-            // label77
-            // 
-            this.label77.Location = new System.Drawing.Point(10, 440);
-            this.label77.Name = "label77";
-            this.label77.Size = new System.Drawing.Size(0, 0);
-            this.label77.TabIndex = 243;
+            this.label111.TabIndex = 243;
             // 
             // label46
             // 
