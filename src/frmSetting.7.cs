@@ -7,6 +7,8 @@ namespace ra.ce.fin.finMaster
         /// </summary>
         private void InitializeComponentPart3()
         {
+            this.label122.Text = "BL Default Inward Source";
+            this.label122.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txtInwSource
             // 
