@@ -67,6 +67,7 @@ namespace ra.ce.fin.finMaster
 			AddItem("&Templates", "Charge Templates", delegate { Open(new frmTemplateChgr()); });
 			AddItem("&Templates", "Template Charge Payees", delegate { Open(new frmTemplateChrgPayee()); });
 			AddItem("&Templates", "Rebate Templates", delegate { Open(new frmTemplateRebList()); });
+			AddItem("&Settings", "System Settings", delegate { Open(new frmSetting()); });
 		}
 
 		private void Open(Form frm)

@@ -322,5 +322,19 @@ namespace ra.ce.fin.finMasterLib
 		{
 			adTemplateRebate = Adapter(sqlFinance.GetConnection, "TemplateRebate", "branch,code,sales_Frm", "sales_To");
 		}
+
+		public static SqlDataAdapter adBadDebt;
+		public static SqlDataAdapter adCurrency;
+
+		/// <summary>The bad-debt provision (bad_debt) of each ageing bucket (Days).</summary>
+		public static void SetBadDebtAdapter()
+		{
+			adBadDebt = Adapter(sqlFinance.GetConnection, "BadDebt", "Days", "bad_debt");
+		}
+
+		public static void SetCurrencyAdapter()
+		{
+			adCurrency = Adapter(sqlFinance.GetConnection, "Currency", "code", "descr");
+		}
 	}
 }

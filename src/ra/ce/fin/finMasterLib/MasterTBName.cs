@@ -43,5 +43,6 @@ namespace ra.ce.fin.finMasterLib
 		/// <summary>The customers' template charges (the headers of TempChgCust_Cont and TempChgCust_Ton).</summary>
 		public const string TempChgCust = "TempChgCust";
 		public const string templateRebate = "templateRebate";
+		public const string Currency = "Currency";
 	}
 }
