@@ -15,11 +15,10 @@ namespace ra.ce.fin.finMasterLib
 		/// <summary>Lets the user pick a code, descr row of the table that fits filter.</summary>
 		private static bool Pick(string title, DataTable table, string filter)
 		{
-			frmLookup lookup = new frmLookup();
-			lookup.FillList("Lookup Table - " + title, table, filter, "code,descr", "Code,Description", "100,250", ",");
-			lookup.ShowDialog();
-			if (lookup.bSelect) sReturn = lookup.sSelected[0];
-			return lookup.bSelect;
+			string[] picked = null;
+			if (!Pick(title, table, filter, "code,descr", "Code,Description", "100,250", ref picked)) return false;
+			sReturn = picked[0];
+			return true;
 		}
 
 		/// <summary>The financial years of MasterAdapter.ds (opened by the caller).</summary>
@@ -34,7 +33,7 @@ namespace ra.ce.fin.finMasterLib
 		/// </summary>
 		public static bool Chart(string branch, string module)
 		{
-			return Pick("Chart", MasterAdapter.ds.Tables[MasterTBName.Chart], "branch = '" + branch.Replace("'", "''") + "'");
+			return Pick("Chart", MasterAdapter.ds.Tables[MasterTBName.Chart], "branch = '" + Quote(branch) + "'");
 		}
 
 		/// <summary>Lets the user pick a row of the table that fits filter, showing columns; its values then in picked.</summary>
