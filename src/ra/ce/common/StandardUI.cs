@@ -28,7 +28,7 @@ namespace ra.ce.common
 		public static Color ugBCrApp = Color.WhiteSmoke;
 		public static Font DefKeyFont = new Font(FontFamily.GenericSansSerif, 8.25f);
 		public static Font KeyFont = new Font(FontFamily.GenericSansSerif, 8.25f, FontStyle.Bold);
-		public static Size LargeBtnSize = new Size(75, 60);
+		public static Size LargeBtnSize = new Size(44, 36);
 		public static Size SmallBtnSize = new Size(24, 22);
 
 		/// <summary>Grids sort on a header click, on several columns with Shift.</summary>
