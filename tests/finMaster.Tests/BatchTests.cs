@@ -10,9 +10,7 @@ public class BatchTests
 		Db.Exec("Finance", "DELETE FROM BatchSetting; DELETE FROM ARBatch");
 		Db.Exec("Finance", "INSERT INTO BatchSetting VALUES ('HQ', 'AR', 1, 7)");
 
-		Ui.Post(() => Ui.Menu("Batch", "New Batch AR"));
-		frmNewBatch frm = Ui.WaitFor<frmNewBatch>();
-		Ui.Run(() =>
+		Ui.Dialog<frmNewBatch>(() => Ui.Menu("Batch", "New Batch AR"), frm =>
 		{
 			Assert.Equal("    7", Ui.Find<TextBox>(frm, "txtBatchNo").Text);
 			Ui.Find<TextBox>(frm, "txtBatchDesc").Text = "December receipts";
@@ -25,9 +23,7 @@ public class BatchTests
 		Assert.Equal(8, Db.Query("Finance", "SELECT next_batch_no FROM BatchSetting WHERE module_id = 'AR'").Rows[0][0]);
 
 		Db.Exec("Finance", "UPDATE BatchSetting SET auto_batch_no = 0");
-		Ui.Post(() => Ui.Menu("Batch", "New Batch AR"));
-		frm = Ui.WaitFor<frmNewBatch>();
-		Ui.Run(() =>
+		Ui.Dialog<frmNewBatch>(() => Ui.Menu("Batch", "New Batch AR"), frm =>
 		{
 			Ui.Find<TextBox>(frm, "txtBatchDesc").Text = "Again";
 			Ui.Click(frm, "butSave");

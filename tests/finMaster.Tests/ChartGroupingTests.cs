@@ -73,9 +73,7 @@ public class ChartGroupingTests
 		Assert.Equal(new object[] { "REV", "REV", DBNull.Value },
 			Db.Query("Finance", "SELECT rptGpSummGL FROM Chart ORDER BY code").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
 
-		Ui.Post(() => Ui.Click(frm, "butLookup"));
-		frmULookupDoc lookup = Ui.WaitFor<frmULookupDoc>();
-		Ui.Run(() =>
+		Ui.Dialog<frmULookupDoc>(() => Ui.Click(frm, "butLookup"), lookup =>
 		{
 			ListView groups = Ui.Find<ListView>(lookup, "lvList");
 			Assert.Equal("Revenue", groups.Items.Cast<ListViewItem>().Single().SubItems[1].Text);

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
@@ -20,17 +19,12 @@ public static class CodeScreens
 	/// <summary>Clicks the form's lookup button, picks the row of the pick list with this code and presses OK.</summary>
 	public static void Pick(Form form, string button, string code)
 	{
-		bool done = false;
-		Ui.Post(() => { Ui.Click(form, button); done = true; });
-		frmLookup lookup = Ui.WaitFor<frmLookup>();
-		Ui.Run(() =>
+		Ui.Dialog<frmLookup>(() => Ui.Click(form, button), lookup =>
 		{
 			ListView list = Ui.Find<ListView>(lookup, "lvList");
 			list.Items.Cast<ListViewItem>().Single(i => i.Text == code).Selected = true;
 			Ui.Click(lookup, "butOK");
 		});
-		for (int i = 0; i < 200 && !done; i++) Thread.Sleep(50);
-		Assert.True(done, "the lookup button's handler did not return");
 	}
 
 	/// <summary>The row of the grid whose column holds value.</summary>

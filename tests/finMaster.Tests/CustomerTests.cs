@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
@@ -53,26 +52,6 @@ public class CustomerTests
 	static void Tab(frmCust frm, int index)
 	{
 		Ui.Find<UltraTabControl>(frm, "uTabCtrlCust").Tabs[index].Selected = true;
-	}
-
-	/// <summary>Clicks the lookup button of the screen and picks the row with this first value in the pick list.</summary>
-	static void Pick(Form frm, string button, string value)
-	{
-		Ui.Post(() => Ui.Click(frm, button));
-		frmLookup lookup = Ui.WaitFor<frmLookup>();
-		Ui.Run(() =>
-		{
-			ListView list = Ui.Find<ListView>(lookup, "lvList");
-			list.Items.Cast<ListViewItem>().Single(i => i.Text == value).Selected = true;
-			Ui.Click(lookup, "butOK");
-		});
-		for (int i = 0; i < 100; i++)
-		{
-			bool open = true;
-			Ui.Run(() => open = Application.OpenForms.OfType<frmLookup>().Any(f => f.Visible));
-			if (!open) return;
-			Thread.Sleep(50);
-		}
 	}
 
 	/// <summary>Presses the right mouse button on the row, as a user does to open the row's menu.</summary>
@@ -154,8 +133,8 @@ public class CustomerTests
 			Tab(cust, 1);
 			Ui.Find<UltraNumericEditor>(cust, "uneCreditLimit").Value = 25000;
 		});
-		Pick(cust, "butTerms", "60D");
-		Pick(cust, "butCtrlAcct", "300100001");
+		CodeScreens.Pick(cust, "butTerms", "60D");
+		CodeScreens.Pick(cust, "butCtrlAcct", "300100001");
 		Ui.Run(() =>
 		{
 			try
@@ -287,10 +266,12 @@ public class CustomerTests
 				Ui.Click(list, "butNew");
 				cust = Ui.Open<frmCust>();
 			});
-			Ui.Post(() => Ui.Click(cust, "butImport"));
-			frmLookup lookup = Ui.WaitFor<frmLookup>();
-			Ui.Run(() => Assert.Equal(new[] { "FAST" }, Ui.Find<ListView>(lookup, "lvList").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray()));
-			Ui.Run(() => { Ui.Find<ListView>(lookup, "lvList").Items[0].Selected = true; Ui.Click(lookup, "butOK"); });
+			Ui.Dialog<frmLookup>(() => Ui.Click(cust, "butImport"), lookup =>
+			{
+				Assert.Equal(new[] { "FAST" }, Ui.Find<ListView>(lookup, "lvList").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+				Ui.Find<ListView>(lookup, "lvList").Items[0].Selected = true;
+				Ui.Click(lookup, "butOK");
+			});
 			Ui.Run(() =>
 			{
 				Assert.Equal("FAST", Ui.Find<TextBox>(cust, "txtCode").Text);
@@ -302,7 +283,7 @@ public class CustomerTests
 				Assert.Contains("Record saved", Ui.LastMessage);
 				Ui.Click(cust, "butNew");
 			});
-			Pick(cust, "butImpCRM", "PC1");
+			CodeScreens.Pick(cust, "butImpCRM", "PC1");
 			Ui.Run(() =>
 			{
 				try

@@ -43,20 +43,6 @@ public class FinancialPeriodTests
 		Ui.Click(frm, "butSave");
 	}
 
-	/// <summary>Picks the code in the screen's code lookup.</summary>
-	static void LookUp(frmFinancialPeriod frm, string code)
-	{
-		Ui.Post(() => Ui.Click(frm, "butCode"));
-		frmLookup lookup = Ui.WaitFor<frmLookup>();
-		Ui.Run(() =>
-		{
-			ListView list = Ui.Find<ListView>(lookup, "lvList");
-			list.Items.Cast<ListViewItem>().Single(i => i.Text == code).Selected = true;
-			Ui.Click(lookup, "butOK");
-		});
-		for (int i = 0; i < 100 && Ui.Find<TextBox>(frm, "txtCode").Text != code; i++) System.Threading.Thread.Sleep(50);
-	}
-
 	/// <summary>Ticks or unticks the closed box of a grid row with a mouse click on it, as a user does.</summary>
 	static void ToggleClosed(UltraGrid grid, int row)
 	{
@@ -106,7 +92,7 @@ public class FinancialPeriodTests
 
 		Ui.Run(() => frm.Close());
 		frm = OpenScreen();
-		LookUp(frm, "FY1");
+		CodeScreens.Pick(frm, "butCode", "FY1");
 		Ui.Run(() =>
 		{
 			Assert.Equal("Calendar year", Ui.Find<TextBox>(frm, "txtCodeDesc").Text);
@@ -175,7 +161,7 @@ public class FinancialPeriodTests
 		Assert.Equal(12, Periods("FY2").Rows.Count);
 
 		frm = OpenScreen();
-		LookUp(frm, "FY1");
+		CodeScreens.Pick(frm, "butCode", "FY1");
 		Ui.Run(() =>
 		{
 			Ui.Click(frm, "butDelete");

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
@@ -42,26 +41,6 @@ public class SettingTests
 		});
 	}
 
-	/// <summary>Clicks the lookup button and picks the row whose first column is value, as a user does.</summary>
-	static void Pick(Form frm, string button, string value)
-	{
-		Ui.Post(() => Ui.Click(frm, button));
-		frmLookup lookup = Ui.WaitFor<frmLookup>();
-		Ui.Run(() =>
-		{
-			ListView list = Ui.Find<ListView>(lookup, "lvList");
-			list.Items.Cast<ListViewItem>().Single(i => i.Text == value).Selected = true;
-			Ui.Click(lookup, "butOK");
-		});
-		for (int i = 0; i < 100; i++)
-		{
-			bool open = true;
-			Ui.Run(() => open = Application.OpenForms.OfType<frmLookup>().Any(f => f.Visible));
-			if (!open) return;
-			Thread.Sleep(50);
-		}
-	}
-
 	[Fact]
 	public void SettingsArePickedSavedReopenedAndCached()
 	{
@@ -76,12 +55,12 @@ public class SettingTests
 				Ui.Find<TextBox>(frm, "txt30Days").Text = "12.5";
 			});
 			ShowTab(frm, "Page1");
-			Pick(frm, "butBSource", "BIL");
+			CodeScreens.Pick(frm, "butBSource", "BIL");
 			ShowTab(frm, "Page3");
-			Pick(frm, "butRSource", "ARS");
+			CodeScreens.Pick(frm, "butRSource", "ARS");
 			ShowTab(frm, "Page7");
-			Pick(frm, "butRCBank", "DBS");
-			Pick(frm, "butRCBankAcct", "001-1");
+			CodeScreens.Pick(frm, "butRCBank", "DBS");
+			CodeScreens.Pick(frm, "butRCBankAcct", "001-1");
 			ShowTab(frm, "Page5");
 			Ui.Run(() =>
 			{

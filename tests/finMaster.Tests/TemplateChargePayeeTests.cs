@@ -30,25 +30,19 @@ public class TemplateChargePayeeTests
 			frm = Ui.Open<frmTemplateChrgPayee>();
 			Assert.Equal("GEN", Ui.Find<ComboBox>(frm, "cmbGroup").Text);
 		});
-		Ui.Post(() => Ui.Click(frm, "butSA"));
-		frmLookup traders = Ui.WaitFor<frmLookup>();
-		Ui.Run(() =>
+		Ui.Dialog<frmLookup>(() => Ui.Click(frm, "butSA"), traders =>
 		{
 			ListView list = Ui.Find<ListView>(traders, "lvList");
 			Assert.Equal(new[] { "MSK" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
 			list.Items[0].Selected = true;
 			Ui.Click(traders, "butOK");
 		});
-		Until(() => Ui.Find<TextBox>(frm, "txtSA").Text != "");
-		Ui.Post(() => Ui.Click(frm, "butPort"));
-		frmULookup ports = Ui.WaitFor<frmULookup>();
-		Ui.Run(() =>
+		Ui.Dialog<frmULookup>(() => Ui.Click(frm, "butPort"), ports =>
 		{
 			Assert.Equal("Port Listing", ports.Text);
 			UltraGrid grid = Ui.Find<UltraGrid>(ports, "ugList");
 			Ui.ClickRow(grid, grid.Rows.Cast<UltraGridRow>().Single(r => r.Cells["descr"].Value.ToString() == port), 2);
 		});
-		Until(() => Ui.Find<TextBox>(frm, "txtPort").Text != "");
 		Ui.Run(() =>
 		{
 			Assert.Equal(sa, Ui.Find<TextBox>(frm, "txtSA").Text);
@@ -56,18 +50,6 @@ public class TemplateChargePayeeTests
 			Ui.Click(frm, "butFilter");
 		});
 		return frm;
-	}
-
-	/// <summary>Waits until the lookup has closed and the screen has taken its pick.</summary>
-	static void Until(System.Func<bool> done)
-	{
-		for (int i = 0; i < 100; i++)
-		{
-			bool ok = false;
-			Ui.Run(() => ok = done());
-			if (ok) return;
-			System.Threading.Thread.Sleep(50);
-		}
 	}
 
 	static UltraGridRow Charge(UltraGrid grid, string salesCode)

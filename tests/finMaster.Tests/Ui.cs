@@ -43,6 +43,15 @@ public static class Ui
 		thread.SetApartmentState(ApartmentState.STA);
 		thread.IsBackground = true;
 		thread.Start();
+		// When the tests end, the program's message loop ends with its open forms and dialogs, so
+		// that its thread has returned before the test host unloads or exits.
+		EventHandler end = delegate
+		{
+			try { main.BeginInvoke((MethodInvoker)Application.ExitThread); } catch { }
+			thread.Join(10000);
+		};
+		AppDomain.CurrentDomain.DomainUnload += end;
+		AppDomain.CurrentDomain.ProcessExit += end;
 		if (!shown.WaitOne(60000)) throw new Exception("the main window did not open");
 	}
 
@@ -57,10 +66,18 @@ public static class Ui
 		if (error != null) throw new Exception("on the UI thread: " + error.Message, error);
 	}
 
-	/// <summary>Starts the action on the UI thread and returns at once (for what opens a modal dialog).</summary>
-	public static void Post(Action action)
+	/// <summary>
+	/// Does what opens a modal dialog of type T on the UI thread, answers the dialog there, and
+	/// returns once the action that opened it has returned, so that what it fills can be checked.
+	/// </summary>
+	public static void Dialog<T>(Action open, Action<T> answer) where T : Form
 	{
-		Main.BeginInvoke(action);
+		var returned = new ManualResetEvent(false);
+		Main.BeginInvoke((MethodInvoker)delegate { try { open(); } finally { returned.Set(); } });
+		T dialog = WaitFor<T>();
+		Run(() => answer(dialog));
+		if (!returned.WaitOne(30000)) throw new Exception("the action that opened " + typeof(T).Name + " did not return");
+		Run(() => { });
 	}
 
 	/// <summary>Waits until a form of type T is open and visible, and returns it.</summary>

@@ -31,22 +31,8 @@ public class VendDirectCostTests
 	/// <summary>Picks the vendor through the screen's lookup, as a user does.</summary>
 	static void PickVendor(frmVendDirectCost frm, string code)
 	{
-		Ui.Post(() => Ui.Click(frm, "butLkpCode"));
-		frmLookup lk = Ui.WaitFor<frmLookup>();
-		Ui.Run(() =>
-		{
-			ListView list = Ui.Find<ListView>(lk, "lvList");
-			list.Items.Cast<ListViewItem>().Single(i => i.Text == code).Selected = true;
-			Ui.Click(lk, "butOK");
-		});
-		// The rest of the lookup button's click runs once the dialog's loop has ended.
-		string picked = "";
-		for (int i = 0; i < 100 && picked != code; i++)
-		{
-			System.Threading.Thread.Sleep(50);
-			Ui.Run(() => picked = Ui.Find<TextBox>(frm, "txtVendCode").Text);
-		}
-		Assert.Equal(code, picked);
+		CodeScreens.Pick(frm, "butLkpCode", code);
+		Ui.Run(() => Assert.Equal(code, Ui.Find<TextBox>(frm, "txtVendCode").Text));
 	}
 
 	static void SetLine(UltraGridRow row, string code, decimal c20, decimal c40, decimal c45, string gl)
