@@ -6,6 +6,9 @@ CREATE TABLE dbo.BatchSetting (
 	next_batch_no int NOT NULL,
 	PRIMARY KEY (branch, module_id)
 );
+-- The start's branch numbers the batches of every module of the menu itself, from 1.
+INSERT INTO dbo.BatchSetting (branch, module_id, auto_batch_no, next_batch_no) VALUES
+	('HQ', 'BL', 1, 1), ('HQ', 'AR', 1, 1), ('HQ', 'AP', 1, 1), ('HQ', 'CBRC', 1, 1), ('HQ', 'CBPV', 1, 1), ('HQ', 'GL', 1, 1);
 CREATE TABLE dbo.InvBatch (
 	branch varchar(3) NOT NULL,
 	batch_no varchar(5) NOT NULL,
@@ -448,6 +451,9 @@ CREATE TABLE dbo.DefValueSetting (
 	descr varchar(100) NULL,
 	PRIMARY KEY (branch, type)
 );
+-- The start's branch runs job-related, with operation link CC.
+INSERT INTO dbo.DefValueSetting (branch, type, def_value, descr) VALUES
+	('HQ', 'SystemJobRelated', 'TRUE', 'SYSTEM JOB RELATED'), ('HQ', 'SystemOpLink', 'CC', 'SYSTEM OPERATION LINK');
 CREATE TABLE dbo.TempChgCust (
 	branch varchar(3) NOT NULL,
 	cust_code varchar(6) NOT NULL,
@@ -554,6 +560,7 @@ CREATE TABLE dbo.BadDebt (
 	bad_debt numeric(18,2) NULL,
 	PRIMARY KEY (Days)
 );
+INSERT INTO dbo.BadDebt (Days, bad_debt) VALUES (30, 0), (60, 0), (90, 0), (120, 0), (150, 0);
 CREATE TABLE dbo.Currency (
 	code varchar(3) NOT NULL,
 	descr varchar(35) NULL,

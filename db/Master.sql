@@ -5,3 +5,5 @@ CREATE TABLE dbo.DefaultPara (
 	description varchar(50) NULL,
 	PRIMARY KEY (Type, code)
 );
+-- The operation links (FOL) that the settings offer and the code compares with.
+INSERT INTO dbo.DefaultPara (Type, code, description) VALUES ('FOL', 'CC', 'CC'), ('FOL', 'CMS', 'CMS');

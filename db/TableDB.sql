@@ -74,10 +74,6 @@ CREATE TABLE dbo.GLBatch (
 	PostedBy char(10) NULL,
 	PRIMARY KEY (BranchID, BatchNo, FinancePeriod)
 );
-CREATE TABLE dbo.Financial (
-	code varchar(10) NOT NULL,
-	descr varchar(35) NULL,
-	period int NULL,
-	closed bit NULL,
-	PRIMARY KEY (code)
-);
+-- The finance periods are Finance's financial years, which Periods > Financial Periods keeps.
+CREATE VIEW dbo.Financial AS
+SELECT code, descr, period, Closed AS closed FROM Finance.dbo.Financial;

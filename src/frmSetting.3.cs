@@ -28,6 +28,7 @@ namespace ra.ce.fin.finMaster
                 cboPostingMethodAR.SelectedIndex = 0;
                 cboPostingMethodAP.SelectedIndex = 0;
                 cboPostingMethodCB.SelectedIndex = 0;
+                cboPostingMethodGL.SelectedIndex = 0;
                 // Every Get*Value call reads MasterAdapter.ds. If OpenTable fails, the form closes
                 // here so that no lookup runs against tables that were never loaded.
                 if (!OpenTable())
@@ -406,9 +407,9 @@ namespace ra.ce.fin.finMaster
             cbPrintAllGLCode.Checked = GetBoolValue(MasterTbDefValueTb.GLPRINTALL);
             // The index-as-text rule applies here too. If this throws, LoadBadDebt and LoadAM are
             // skipped.
-            if (GetStrValue(MasterTbDefValueTb.CBPOSTMTD) != "")
+            if (GetStrValue(MasterTbDefValueTb.GLPOSTMTD) != "")
             {
-                cboPostingMethodGL.SelectedIndex = Convert.ToInt32(GetStrValue(MasterTbDefValueTb.CBPOSTMTD));
+                cboPostingMethodGL.SelectedIndex = Convert.ToInt32(GetStrValue(MasterTbDefValueTb.GLPOSTMTD));
             }
             else
             {

@@ -73,6 +73,7 @@ static class Catalogs
                 foreach (var sql in SqlTranslator.TranslateSchema(File.ReadAllText(Path.Combine(schemaDir, name + ".sql"))))
                 {
                     if (IsView(sql)) continue;   // made on each connection, see Open
+                    if (exists && Starts(sql, "INSERT")) continue;   // the schema's rows go only into a new file
                     try { Exec(c, exists ? System.Text.RegularExpressions.Regex.Replace(sql, @"^\s*CREATE\s+TABLE\s", "CREATE TABLE IF NOT EXISTS ", System.Text.RegularExpressions.RegexOptions.IgnoreCase) : sql, tx); }
                     catch (SqliteException e) { Console.Error.WriteLine($"schema {name}: {e.Message}\n  in: {sql}"); }
                 }
@@ -112,7 +113,10 @@ static class Catalogs
     static readonly System.Text.RegularExpressions.Regex CreateView = new(@"\bCREATE\s+VIEW\s", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
     /// <summary>A CREATE VIEW statement, after any comments.</summary>
-    static bool IsView(string sql) =>
-        System.Text.RegularExpressions.Regex.IsMatch(sql, @"^(\s*--[^\n]*\n|\s*/\*.*?\*/)*\s*CREATE\s+VIEW\s",
+    static bool IsView(string sql) => Starts(sql, @"CREATE\s+VIEW");
+
+    /// <summary>The statement begins with these words, after any comments.</summary>
+    static bool Starts(string sql, string words) =>
+        System.Text.RegularExpressions.Regex.IsMatch(sql, @"^(\s*--[^\n]*\n|\s*/\*.*?\*/)*\s*" + words + @"\s",
             System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
 }

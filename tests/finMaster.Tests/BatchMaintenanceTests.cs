@@ -11,8 +11,10 @@ public class BatchMaintenanceTests
 	[Fact]
 	public void ABatchOfAnOpenPeriodIsAddedEditedAndDeletedButAPostedOrUsedBatchIsKept()
 	{
-		Db.Exec("TableDB", "DELETE FROM ARBatch; DELETE FROM Financial");
-		Db.Exec("TableDB", "INSERT INTO Financial VALUES ('P01', 'January', 1, 0), ('P02', 'February', 2, 1)");
+		Db.Exec("TableDB", "DELETE FROM ARBatch");
+		// The financial years as Periods > Financial Periods keeps them.
+		Db.Exec("Finance", "DELETE FROM Financial");
+		Db.Exec("Finance", "INSERT INTO Financial (branch, code, descr, period, Closed) VALUES ('HQ', 'P01', 'January', 1, 0), ('HQ', 'P02', 'February', 2, 1)");
 		Db.Exec("TableDB", "INSERT INTO ARBatch (BranchID, BatchNo, FinancePeriod, Description, TotalTrx, PostedYN) VALUES ('HQ', 'B8', 'P01', 'Posted', 0, 'Y'), ('HQ', 'B9', 'P01', 'Used', 3, 'N')");
 		Ui.Run(() =>
 		{

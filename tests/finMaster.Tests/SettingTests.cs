@@ -12,14 +12,16 @@ public class SettingTests
 {
 	static void Arrange()
 	{
-		Db.Exec("Finance", "DELETE FROM DefValueSetting; DELETE FROM BadDebt; DELETE FROM Source; DELETE FROM ModuleAccess; " +
+		Db.Exec("Finance", Clear + "; UPDATE BadDebt SET bad_debt = 0; DELETE FROM Source; DELETE FROM ModuleAccess; " +
 			"DELETE FROM Bank; DELETE FROM BankDetail; DELETE FROM Fin_Table WHERE Category = 'GLC'");
 		Db.Exec("Finance", "INSERT INTO Source (branch, code, descr) VALUES ('HQ', 'BIL', 'Billing invoices'), ('HQ', 'ARS', 'AR receipts')");
 		Db.Exec("Finance", "INSERT INTO ModuleAccess (branch, code, module_id, type) VALUES ('HQ', 'BIL', 'BL', 's'), ('HQ', 'ARS', 'AR', 's')");
 		Db.Exec("Finance", "INSERT INTO Bank (branch, code, descr) VALUES ('HQ', 'DBS', 'DBS Bank')");
 		Db.Exec("Finance", "INSERT INTO BankDetail (branch, code, acct_no) VALUES ('HQ', 'DBS', '001-1')");
-		Db.Exec("Finance", "INSERT INTO BadDebt (Days, bad_debt) VALUES (30, 0), (60, 0), (90, 0), (120, 0), (150, 0)");
 	}
+
+	/// <summary>Clears the settings but the branch's job-related mode and operation link, which the module ships.</summary>
+	const string Clear = "DELETE FROM DefValueSetting WHERE type NOT IN ('SystemJobRelated', 'SystemOpLink')";
 
 	static frmSetting OpenSettings()
 	{
@@ -53,6 +55,7 @@ public class SettingTests
 			{
 				Ui.Find<TextBox>(frm, "txtGDateFormat").Text = "yyyy-MM-dd";
 				Ui.Find<TextBox>(frm, "txt30Days").Text = "12.5";
+				Ui.Find<ComboBox>(frm, "cboPostingMethodGL").SelectedIndex = 1;
 			});
 			ShowTab(frm, "Page1");
 			CodeScreens.Pick(frm, "butBSource", "BIL");
@@ -87,12 +90,17 @@ public class SettingTests
 				Assert.Equal("DBS", Ui.Find<TextBox>(frm, "txtRCBank").Text);
 				Assert.Equal("001-1", Ui.Find<TextBox>(frm, "txtRCBankAcct").Text);
 				Assert.Equal("12.50", Ui.Find<TextBox>(frm, "txt30Days").Text);
+				Assert.Equal(1, Ui.Find<ComboBox>(frm, "cboPostingMethodGL").SelectedIndex);
+				Assert.True(Ui.Find<RadioButton>(frm, "rbGJobRelatedY").Checked);
+				ComboBox opLink = Ui.Find<ComboBox>(frm, "cmbOpLink");
+				Assert.Equal(new[] { "CC", "CMS" }, ((DataTable)opLink.DataSource).Rows.Cast<DataRow>().Select(r => r["code"].ToString()));
+				Assert.Equal("CC", opLink.SelectedValue);
 				frm.Close();
 			});
 		}
 		finally
 		{
-			Db.Exec("Finance", "DELETE FROM DefValueSetting");
+			Db.Exec("Finance", Clear);
 			SystemSetting.DateFormat = oldDate;
 			FinancialSetting.GLCodeFormat = oldGL;
 		}
@@ -133,7 +141,7 @@ public class SettingTests
 		}
 		finally
 		{
-			Db.Exec("Finance", "DELETE FROM DefValueSetting; DELETE FROM Fin_Table WHERE Category = 'GLC'");
+			Db.Exec("Finance", Clear + "; DELETE FROM Fin_Table WHERE Category = 'GLC'");
 		}
 	}
 

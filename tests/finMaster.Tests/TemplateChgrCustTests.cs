@@ -12,7 +12,8 @@ public class TemplateChgrCustTests
 {
 	/// <summary>
 	/// Two customers, three sales codes and no charges. The transaction types (FinMasterFixArray's
-	/// invoice types) are listed in job-related mode with the CC link, as the settings give them.
+	/// invoice types) are listed in job-related mode with the CC link, which the start reads from
+	/// the branch's settings as the module ships them.
 	/// </summary>
 	static void Arrange()
 	{
@@ -26,8 +27,7 @@ public class TemplateChgrCustTests
 		}
 		Db.Exec("Finance", "INSERT INTO SaleCode (branch, code, descr) VALUES ('HQ', 'FRT', 'Freight'), ('HQ', 'THC', 'Terminal Handling'), ('HQ', 'HAUL', 'Haulage')");
 		Ui.Run(() => { foreach (Form open in Application.OpenForms.OfType<frmTemplateChgrCust>().ToList()) open.Close(); });
-		SystemSetting.bJobRelated = true;
-		SystemSetting.sOpLink = "CC";
+		Assert.True(SetSystemValue.Start());
 		FinFixArray.ds.Tables.Clear();
 	}
 
