@@ -89,8 +89,12 @@ static class Catalogs
         using var cmd = c.CreateCommand(); cmd.CommandText = sql; cmd.Transaction = tx; cmd.ExecuteNonQuery();
     }
 
-    static void AddFunctions(SqliteConnection c) =>
+    static void AddFunctions(SqliteConnection c)
+    {
         c.CreateFunction("getdate", () => DateTime.Now.ToString(SqlTranslator.DateFormat), isDeterministic: false);
+        // Text compares as SQL Server's default collation does: without regard to case or trailing blanks.
+        c.CreateCollation("NOCASE_RTRIM", (x, y) => string.Compare(x.TrimEnd(' '), y.TrimEnd(' '), StringComparison.OrdinalIgnoreCase));
+    }
 
     /// <summary>Opens the catalog's file as main with every other catalog attached under its own name; null if there is none.</summary>
     public static SqliteConnection Open(string catalog, out string properName)

@@ -165,4 +165,19 @@ public class TemplateChargeTests
 		});
 		Assert.Equal(0, Db.Query("Finance", "SELECT * FROM Inv_Template_charge").Rows.Count);
 	}
+
+	[Fact]
+	public void ThePortListOffersTheImportAndExportPortsWhateverTrailingBlanksTheirTypeHas()
+	{
+		Arrange();
+		Db.Exec("Work", "DELETE FROM SystemParam; INSERT INTO SystemParam (type, Code, Description) VALUES ('IDP', 'MYPKG', 'PKG'), ('EDP ', 'MYPEN', 'PEN')");
+		Ui.Run(() =>
+		{
+			Ui.Menu("Templates", "Charge Templates");
+			frmTemplateChgr frm = Ui.Open<frmTemplateChgr>();
+			UltraDropDown ports = Ui.Find<UltraDropDown>(frm, "uddPort");
+			Assert.Equal(new[] { "PEN", "PKG" }, ports.Rows.Cast<UltraGridRow>().Select(r => r.Cells["descr"].Value.ToString()).OrderBy(d => d));
+			frm.Close();
+		});
+	}
 }
