@@ -445,16 +445,23 @@ namespace ra.ce.fin.finMaster
 			try
 			{
 				//Update
-				string tableName = "";
-				bool bUpdateTable = false;
+				string tableName = MasterTBName.Chart;
 
 				#region Insert New Row
-				if(bUpdateTable)
-					ds.Tables[tableName].Rows.Add(drUpdateRow);
+				// Each ticked code goes to Chart without the format's dashes, and leaves the list.
+				foreach(DataRow dr in ds.Tables["dtChart"].Select("[select] = true"))
+				{
+					drUpdateRow = MasterAdapter.ds.Tables[tableName].NewRow();
+					drUpdateRow["branch"] = Profile.pBranch;
+					drUpdateRow["code"] = dr["code"].ToString().Replace("-", "");
+					drUpdateRow["descr"] = dr["descr"];
+					MasterAdapter.ds.Tables[tableName].Rows.Add(drUpdateRow);
+					dr.Delete();
+				}
 				#endregion
 				#region Update Row
 				if(!sqlFinance.UpdateTable(tableName, 
-					ref MasterAdapter.adFinTable, ref this.ds))
+					ref MasterAdapter.adChart, ref MasterAdapter.ds))
 				{
 					StandardMsgBox.UpdateError(tableName, sqlFinance.GetErrorMsg);
 					bResult = false;

@@ -28,4 +28,29 @@ public class ChartGenWzdTests
 			template.Close();
 		});
 	}
+
+	[Fact]
+	public void SaveAddsTheTickedCodesToChartAndTheListNoLongerOffersThem()
+	{
+		Db.Exec("Finance", "DELETE FROM Fin_Table; DELETE FROM Chart");
+		Db.Exec("Finance", "INSERT INTO Fin_Table (Category, Code, Descr) VALUES ('CAC', '100', 'Head office'), ('CAC', '200', 'Branch'), " +
+			"('CAD', '10', 'Sales'), ('CAA', '1000', 'Revenue'), ('CAA', '2000', 'Expenses')");
+		FinancialSetting.GLCodeFormat = "###-##-####";
+		Ui.Run(() =>
+		{
+			Ui.Menu("Chart", "Chart Template");
+			frmChartTemplate template = Ui.Open<frmChartTemplate>();
+			Ui.Click(template, "btnWzd");
+			frmChartGenWzd frm = Ui.Open<frmChartGenWzd>();
+			UltraGrid list = Ui.Find<UltraGrid>(frm, "ugList");
+			list.Rows[0].Cells["select"].Value = true;
+			list.Rows[3].Cells["select"].Value = true;
+			Ui.Click(frm, "butSave");
+			Assert.Equal(new[] { "100-10-2000", "200-10-1000" }, list.Rows.Cast<UltraGridRow>().Select(r => r.Cells["code"].Value.ToString()).ToArray());
+			frm.Close();
+			template.Close();
+		});
+		Assert.Equal(new[] { "100101000 Head office", "200102000 Branch" }, Db.Query("Finance", "SELECT code, descr FROM Chart WHERE branch = 'HQ' ORDER BY code").Rows
+			.Cast<System.Data.DataRow>().Select(r => r[0] + " " + r[1]).ToArray());
+	}
 }
