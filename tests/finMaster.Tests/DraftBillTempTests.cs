@@ -125,4 +125,28 @@ public class DraftBillTempTests
 		});
 		Assert.Equal(new[] { "1 HAUL Haulage", "2 LOLO Lift on lift off" }, Stored());
 	}
+
+	[Fact]
+	public void DeleteAfterASaveThatAddedLinesNumbersTheRestFromOne()
+	{
+		ArrangeSaleCodes();
+		Ui.Run(() =>
+		{
+			Ui.Menu("Settings", "Draft Bill Template");
+			frmDraftBillTemp frm = Ui.Open<frmDraftBillTemp>();
+			UltraGrid grid = Ui.Find<UltraGrid>(frm, "ugDraftTemp");
+			foreach (string code in new[] { "HAUL", "LOLO", "STOR", "WASH" })
+			{
+				Press(frm, "butNew");
+				PickCode(frm, grid, grid.Rows[grid.Rows.Count - 1], code);
+			}
+			Press(frm, "butSave");
+			Ui.ClickRow(grid, grid.Rows[1]);
+			Press(frm, "butDelete");
+			Assert.Equal(new[] { "1 HAUL Haulage", "2 STOR Storage", "3 WASH Container wash" }, Lines(grid).OrderBy(l => l).ToArray());
+			Assert.EndsWith("Delete the selected record?", Ui.LastMessage);
+			frm.Close();
+		});
+		Assert.Equal(new[] { "1 HAUL Haulage", "2 STOR Storage", "3 WASH Container wash" }, Stored());
+	}
 }

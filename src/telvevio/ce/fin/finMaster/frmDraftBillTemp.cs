@@ -744,13 +744,14 @@ namespace ra.ce.fin.finMaster
 			}
 			try
 			{
-				// The loop walks the DraftBillTemplate rows in their table order. While Y is still
+				// The loop walks the DraftBillTemplate rows in line order. While Y is still
 				// 1 it takes the current row's line number as its starting value. Each row that is
 				// still in DraftTb gets the next consecutive number in both tables. For example,
 				// deleting line 3 of 1 to 5 leaves 1, 2, 3, 4. Rows no longer in DraftTb are
-				// deleted and sent to the database at once.
+				// deleted. Each row is sent to the database at once, so a line moves up only once
+				// the line above it is free.
 				int Y=1;
-				foreach(DataRow rws1 in MasterAdapter.ds.Tables["DraftBillTemplate"].Select())
+				foreach(DataRow rws1 in MasterAdapter.ds.Tables["DraftBillTemplate"].Select("", "line_no ASC"))
 				{
 					if(Y.Equals(1)) Y=(int)rws1["Line_no"];
 					DataRow [] searchRows = ds.Tables["DraftTb"].Select("line_no ='"+ rws1["Line_no"].ToString()  + "'");
@@ -767,18 +768,15 @@ namespace ra.ce.fin.finMaster
 					else
 					{
 						DataRow [] searchRow = MasterAdapter.ds.Tables[MasterTBName.DraftBillTemplate].Select("line_no ='"+ rws1["Line_no"].ToString()  + "'");
-						if (searchRow.Length> 0)
-						{
-							searchRow[0].Delete();
-							if(!ceSqlMethod.sqlFinance.UpdateTable(MasterTBName.DraftBillTemplate, ref MasterAdapter.adDraftBillTemp, ref MasterAdapter.ds))
-							{
-								StandardMsgBox.UpdateError(MasterTBName.DraftBillTemplate, ceSqlMethod.sqlFinance.GetErrorMsg);
-								return;
-							}
-						}
+						if (searchRow.Length> 0) searchRow[0].Delete();
+					}
+					if(!ceSqlMethod.sqlFinance.UpdateTable(MasterTBName.DraftBillTemplate, ref MasterAdapter.adDraftBillTemp, ref MasterAdapter.ds))
+					{
+						StandardMsgBox.UpdateError(MasterTBName.DraftBillTemplate, ceSqlMethod.sqlFinance.GetErrorMsg);
+						return;
 					}
 				}
-				// Once the loop finishes, the renumbered lines are sent to the database and all
+				// Once the loop finishes, anything still pending is sent to the database and all
 				// changes are accepted.
 				if(!ceSqlMethod.sqlFinance.UpdateTable(MasterTBName.DraftBillTemplate, ref MasterAdapter.adDraftBillTemp, ref MasterAdapter.ds))
 				{
