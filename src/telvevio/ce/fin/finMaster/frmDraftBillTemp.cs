@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using Infragistics.Win.UltraWinGrid;
 using ra.ce.common;
 using ra.ce.fin.finMasterLib;
+using ra.ce.fin.masterRpt;
 
 namespace ra.ce.fin.finMaster
 {
@@ -935,6 +936,20 @@ namespace ra.ce.fin.finMaster
 
 		private void StartPreview()
 		{
+			try
+			{
+				DataSet dsPreview = new DataSet();
+				new FinanceMasterReports().PrepareDraftBillPreview(ref dsPreview);
+				CrystalDecisions.CrystalReports.Engine.ReportDocument oRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+				oRpt.Load(AppDomain.CurrentDomain.BaseDirectory + @"Reports\Master\RptDraftBillTemp.rpt");
+				oRpt.SetDataSource(dsPreview.Tables["DraftBillTemplate"]);
+				MasterRpt.fMdi = this;
+				MasterRpt.ShowReport(sTitle.Trim(), oRpt, false);
+			}
+			catch(Exception ex)
+			{
+				StdMsgBox.GeneralErr(ex.Source + "\n" + ex.Message, "Preview");
+			}
 		}
 		
 		#endregion
