@@ -956,19 +956,19 @@ namespace ra.ce.fin.finMaster
 
 		/// <summary>
 		/// Builds a LIKE filter on the chosen column, with the text's quotes doubled. An empty text
-		/// matches every row. The filter acts on dvFilter, which is the view over
-		/// DraftBillTemplate.
+		/// matches every row. The grid then shows dvFilter, a view over DraftTb in line order.
 		/// </summary>
 		private void butFillter_Click(object sender, System.EventArgs e)
 		{
 			string filterStr="";
 			if(cmbFillerBy.SelectedIndex == 0 )//Line No
-				filterStr="Line_No like '%" + EscapeQuotes(txtFillter.Text) + "%'";
+				filterStr="Convert(Line_No, 'System.String') like '%" + EscapeQuotes(txtFillter.Text) + "%'";
 			else if(cmbFillerBy.SelectedIndex == 1 )//Code
 				filterStr="sales_code like '%" + EscapeQuotes(txtFillter.Text) + "%'";
 			else if(cmbFillerBy.SelectedIndex == 2 )//Description
 				filterStr="Sales_Descr like '%" + EscapeQuotes(txtFillter.Text) + "%'";
-			dvFilter.RowFilter=filterStr;
+			dvFilter = new DataView(ds.Tables["DraftTb"], filterStr, "Line_no ASC", DataViewRowState.CurrentRows);
+			ugDraftTemp.DataSource = dvFilter;
 		}
 
 		private void ultraDropDown1_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
