@@ -649,7 +649,6 @@ namespace ra.ce.fin.finMaster
 				StdMsgBox.OpenTableErr(ceSqlMethod.sqlFinance.GetErrorMsg,MasterTBName.Chart);
 				return false;
 			}
-			ugPurchase.DataSource = MasterAdapter.ds.Tables[MasterTBName.PurchaseCode];
 			return true;
 		}
 		private void butExit_Click(object sender, System.EventArgs e)
