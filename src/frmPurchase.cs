@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using ra.ce.common;
 using ra.ce.fin.finLib;
 using ra.ce.fin.finMasterLib;
+using ra.ce.fin.masterRpt;
 using System.Data;
 
 namespace ra.ce.fin.finMaster
@@ -960,7 +961,7 @@ namespace ra.ce.fin.finMaster
 		#region Print
 		private void butPrint_Click(object sender, System.EventArgs e)
 		{
-			
+			StartPrint();
 		}
 		private void butPrintF_Click(object sender, System.EventArgs e)
 		{
@@ -968,7 +969,21 @@ namespace ra.ce.fin.finMaster
 		}
 		private void StartPrint()
 		{
-			
+			try
+			{
+				DataSet dsPurchase = new DataSet();
+				new FinanceMasterReports().PreparePurchaseRpt(ref dsPurchase);
+				CrystalDecisions.CrystalReports.Engine.ReportDocument oRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+				oRpt.Load(AppDomain.CurrentDomain.BaseDirectory + @"Reports\Master\RptPurchaseCode.rpt");
+				oRpt.SetDataSource(dsPurchase.Tables["PurchaseSql"]);
+				oRpt.DataDefinition.FormulaFields["User"].Text = "'" + Profile.pUser + "'";
+				MasterRpt.fMdi = this;
+				MasterRpt.ShowReport("Purchase Code Listing", oRpt, false);
+			}
+			catch(Exception ex)
+			{
+				StdMsgBox.GeneralErr(ex.Source + "\n" + ex.Message, "CallReport");
+			}
 		}
 		#endregion
 
