@@ -70,6 +70,8 @@ namespace Infragistics.Win.UltraWinGrid
         internal DataView RootView;
         internal readonly List<GridPane> Panes = new List<GridPane>();
         UltraGridRow activeRow;
+        UltraGridCell pickCell;     // a drop-down pick shown in its cell, not yet in the row
+        object pickValue;
         int suppress;
         Control popup;
         Action<bool> popupClosed;
@@ -501,6 +503,7 @@ namespace Infragistics.Win.UltraWinGrid
         // ---------------------------------------------------------------- cells
         internal void OnCellValueSetByCode(UltraGridCell cell)
         {
+            if (cell == pickCell) pickCell = null;
             var p = PaneOf(cell.Row);
             if (p != null) { int i = p.IndexOf(cell.Row.DataRow); if (i >= 0) p.InvalidateRow(i); }
             RaiseAfterCellUpdate(cell);
@@ -509,6 +512,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool TryGetEditText(UltraGridCell cell, out string text)
         {
             text = null;
+            if (cell == pickCell) { text = cell.Column.FormatValue(pickValue); return true; }
             var p = PaneOf(cell.Row);
             if (p == null || !p.IsCurrentCellInEditMode || p.CurrentCell == null) return false;
             var v = p.RowViewAt(p.CurrentCell.RowIndex);
@@ -522,6 +526,17 @@ namespace Infragistics.Win.UltraWinGrid
         internal virtual void RaiseAfterCellUpdate(UltraGridCell cell) { }
         internal virtual void RaiseCellChange(UltraGridCell cell) { }
         internal virtual void RaiseAfterCellListCloseUp(UltraGridCell cell) { }
+
+        /// <summary>
+        /// Shows a drop-down pick in its cell while AfterCellListCloseUp runs, then writes it to the row as
+        /// the cell's edit ends, unless the handler has set the cell itself.
+        /// </summary>
+        internal void ClosedUpWith(UltraGridCell cell, object value)
+        {
+            pickCell = cell; pickValue = value;
+            RaiseAfterCellListCloseUp(cell);
+            if (pickCell == cell) { pickCell = null; cell.Value = value; }
+        }
 
         UltraGridCell CellAt(GridPane p, int row, int col)
         {
@@ -919,8 +934,8 @@ namespace Infragistics.Win.UltraWinGrid
             grid.EndPopup(true);
             ActiveRow = row;
             if (RowSelected != null) RowSelected(this, new RowSelectedEventArgs(row));
-            if (!string.IsNullOrEmpty(ValueKey) && row.Band.Columns.Exists(ValueKey)) cell.Value = row.Cells[ValueKey].Value;
-            grid.RaiseAfterCellListCloseUp(cell);
+            if (!string.IsNullOrEmpty(ValueKey) && row.Band.Columns.Exists(ValueKey)) grid.ClosedUpWith(cell, row.Cells[ValueKey].Value);
+            else grid.RaiseAfterCellListCloseUp(cell);
             if (pane != null) pane.Focus();
         }
 

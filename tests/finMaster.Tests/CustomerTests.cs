@@ -459,4 +459,30 @@ public class CustomerTests
 		Assert.Empty(Db.Query("Finance", "SELECT * FROM Quo_Hdr").Rows);
 		Assert.Empty(Db.Query("Finance", "SELECT * FROM Quo_Info").Rows);
 	}
+
+	[Fact]
+	public void ASalesCodePickedFromTheListOfANewSalesCodeLineIsSavedWithTheCustomer()
+	{
+		Clean();
+		Trader("HQ", "ACME", "Acme Shipping", true);
+		Ui.Run(() =>
+		{
+			frmCustList list = OpenList();
+			UltraGrid custs = Ui.Find<UltraGrid>(list, "ugCust");
+			Ui.ClickRow(custs, Row(custs, "ACME"), 2);
+			frmCust cust = Ui.Open<frmCust>();
+			try
+			{
+				Tab(cust, 5);
+				UltraGrid wording = Ui.Find<UltraGrid>(cust, "ugCustSales");
+				Ui.Click(cust, "butCustDescAdd");
+				CellList.Pick(wording, wording.Rows[0].Cells["sales_code"], Ui.Find<UltraDropDown>(cust, "uddCustSales"), "code", "FRT");
+				Assert.Equal("Freight", wording.Rows[0].Cells["sales_descr"].Value);
+				Ui.Click(cust, "butSave");
+				Assert.Contains("Record saved", Ui.LastMessage);
+			}
+			finally { cust.Close(); list.Close(); }
+		});
+		Assert.Equal("FRT", Db.Query("WorkRef", "SELECT sales_code FROM CustSales_Info WHERE cust_code = 'ACME'").Rows[0][0]);
+	}
 }
