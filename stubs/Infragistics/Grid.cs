@@ -659,7 +659,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         void CheckBoxToggled(GridPane p, int row, int col)
         {
-            if (row < 0 || col < 0 || !(p.Columns[col] is DataGridViewCheckBoxColumn) || p.IsCurrentCellDirty) return;
+            if (row < 0 || col < 0 || !(p.Columns[col] is DataGridViewCheckBoxColumn) || p.IsCurrentCellDirty || p[col, row].ReadOnly) return;
             var cell = CellAt(p, row, col);
             if (cell == null || object.Equals(p[col, row].EditedFormattedValue, cell.Value is bool && (bool)cell.Value)) return;
             RaiseCellChange(cell);

@@ -276,7 +276,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                return activation == Activation.AllowEdit && Band.Layout.Override.AllowUpdate != DefaultableBoolean.False
+                // A check box of a NoEdit column still ticks with a click.
+                return (activation == Activation.AllowEdit || activation == Activation.NoEdit && DataType == typeof(bool) && ListSource == null)
+                    && Band.Layout.Override.AllowUpdate != DefaultableBoolean.False
                     && !(DataColumn != null && (DataColumn.ReadOnly || DataColumn.Expression.Length > 0));
             }
         }

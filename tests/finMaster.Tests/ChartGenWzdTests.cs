@@ -1,4 +1,7 @@
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using ra.ce.fin.finLib;
 using ra.ce.fin.finMaster;
@@ -52,5 +55,29 @@ public class ChartGenWzdTests
 		});
 		Assert.Equal(new[] { "100101000 Head office", "200102000 Branch" }, Db.Query("Finance", "SELECT code, descr FROM Chart WHERE branch = 'HQ' ORDER BY code").Rows
 			.Cast<System.Data.DataRow>().Select(r => r[0] + " " + r[1]).ToArray());
+	}
+
+	[Fact]
+	public void AClickOnTheSelectBoxOfAGeneratedRowTicksIt()
+	{
+		Db.Exec("Finance", "DELETE FROM Fin_Table; DELETE FROM Chart");
+		Db.Exec("Finance", "INSERT INTO Fin_Table (Category, Code, Descr) VALUES ('CAC', '100', 'Head office'), ('CAD', '10', 'Sales'), ('CAA', '1000', 'Revenue')");
+		FinancialSetting.GLCodeFormat = "###-##-####";
+		Ui.Run(() =>
+		{
+			Ui.Menu("Chart", "Chart Template");
+			frmChartTemplate template = Ui.Open<frmChartTemplate>();
+			Ui.Click(template, "btnWzd");
+			frmChartGenWzd frm = Ui.Open<frmChartGenWzd>();
+			UltraGrid list = Ui.Find<UltraGrid>(frm, "ugList");
+			DataGridView pane = list.Controls.OfType<DataGridView>().First();
+			Rectangle box = pane.GetCellDisplayRectangle(pane.Columns["select"].Index, 0, false);
+			MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+			foreach (string step in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+				typeof(DataGridView).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane, new object[] { at });
+			Assert.Equal(true, list.Rows[0].Cells["select"].Value);
+			frm.Close();
+			template.Close();
+		});
 	}
 }
