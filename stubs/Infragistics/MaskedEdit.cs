@@ -209,6 +209,21 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             set { if (info == null) base.Text = value; else Value = value; }
         }
 
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            // Mono gives no focus to a clicked field once a message box or another tab had it.
+            if (!Focused) Focus();
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            // As the vendor's editor does, typing goes on from the first free place, not from past it.
+            int free = info == null ? -1 : Shown.IndexOf(PromptChar);
+            if (free >= 0 && SelectionLength == 0 && SelectionStart > free) Select(free, 0);
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }
