@@ -58,7 +58,17 @@ namespace Infragistics.Win.UltraWinGrid
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
             if (Owner.HandlePaneKey(this, e.KeyData)) return true;
-            return base.ProcessDataGridViewKey(e);
+            bool done = base.ProcessDataGridViewKey(e);
+            // Mono's Escape takes the focus away with the editor it removes: the pane keeps it.
+            if (e.KeyData == Keys.Escape && !ContainsFocus) Focus();
+            return done;
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            // Mono gives no focus to a clicked pane once a message box had it: keys would go nowhere.
+            if (!ContainsFocus) Focus();
+            base.OnMouseDown(e);
         }
     }
 
