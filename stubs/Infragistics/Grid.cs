@@ -565,6 +565,13 @@ namespace Infragistics.Win.UltraWinGrid
                 if (suppress == 0 && cur != null && p.ContainsFocus) SetActive(GetRow(p.Band, cur.Row));
             };
             p.CellMouseDown += (s, e) => { if (e.RowIndex >= 0) { var v = p.RowViewAt(e.RowIndex); if (v != null) SetActive(GetRow(p.Band, v.Row)); } };
+            // Mono raises no cell mouse-down on a row selector: its row becomes the active one here.
+            p.MouseDown += (s, e) =>
+            {
+                var hit = p.HitTest(e.X, e.Y);
+                var v = hit.Type == DataGridViewHitTestType.RowHeader ? p.RowViewAt(hit.RowIndex) : null;
+                if (v != null) ActiveRow = GetRow(p.Band, v.Row);
+            };
             p.Leave += delegate { if (IsDropDown) LeftAsDropDown(); else if (popup == null) CommitEdits(); };
             p.CellFormatting += (s, e) =>
             {
