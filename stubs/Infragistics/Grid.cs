@@ -573,6 +573,11 @@ namespace Infragistics.Win.UltraWinGrid
                 if (v != null) ActiveRow = GetRow(p.Band, v.Row);
             };
             p.Leave += delegate { if (IsDropDown) LeftAsDropDown(); else if (popup == null) CommitEdits(); };
+            // Mono's DataView can miss announcing a deleted row once its table was reloaded, and the
+            // pane would keep it as an empty line: the panes are rebuilt from their views then.
+            DataRowChangeEventHandler deleted = (s, e) => { var v = p.DataSource as DataView; if (v != null && p.Rows.Count != v.Count) ResetPanes(); };
+            p.Band.Table.RowDeleted += deleted;
+            p.Disposed += delegate { p.Band.Table.RowDeleted -= deleted; };
             p.CellFormatting += (s, e) =>
             {
                 if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
