@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
@@ -23,6 +24,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal Control EditControl;
         internal string EditText;
         internal bool EditByCode;   // an edit the grid's code asks for (PerformAction), not a click
+        static readonly FieldInfo FirstColumn = typeof(DataGridView).GetField("first_col_index", BindingFlags.NonPublic | BindingFlags.Instance);
 
         internal GridPane(UltraGridBase owner, UltraGridBand band)
         {
@@ -36,6 +38,25 @@ namespace Infragistics.Win.UltraWinGrid
             BackgroundColor = SystemColors.Window;
             BorderStyle = BorderStyle.FixedSingle;
             if (band.Index > 0) Caption = new Label { Text = band.Key, Height = 18, BackColor = SystemColors.ControlDark, ForeColor = SystemColors.ControlLightLight, TextAlign = ContentAlignment.MiddleLeft };
+            HorizontalScrollBar.Scroll += (s, e) => ScrollColumns(e.NewValue);
+        }
+
+        /// <summary>
+        /// Mono's grid scrolls by whole columns, counts hidden ones and can't reach the last ones: the first
+        /// shown column is the first visible one that starts at or past the scroll bar's place.
+        /// </summary>
+        void ScrollColumns(int offset)
+        {
+            DataGridViewColumn first = null;
+            int x = 0;
+            foreach (DataGridViewColumn c in Columns)
+            {
+                if (!c.Visible) continue;
+                first = c;
+                if (x >= offset) break;
+                x += c.Width;
+            }
+            if (first != null && FirstColumn != null) { FirstColumn.SetValue(this, first.Index); Invalidate(); }
         }
 
         internal DataRowView RowViewAt(int i) { return i >= 0 && i < Rows.Count ? Rows[i].DataBoundItem as DataRowView : null; }
