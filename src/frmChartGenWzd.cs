@@ -220,8 +220,8 @@ namespace ra.ce.fin.finMaster
 			{
 				foreach (Infragistics.Win.UltraWinGrid.UltraGridColumn col in Band.Columns)
 				{
-					// Every column is read-only, so the grid only lists the codes.
-					col.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
+					// Every column but the select box is read-only: the grid lists the codes to tick.
+					if (col.Key != "select") col.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
 				}
 			}
 			#endregion

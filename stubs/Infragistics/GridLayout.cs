@@ -276,9 +276,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                // A check box of a NoEdit column still ticks with a click.
-                return (activation == Activation.AllowEdit || activation == Activation.NoEdit && DataType == typeof(bool) && ListSource == null)
-                    && Band.Layout.Override.AllowUpdate != DefaultableBoolean.False
+                return activation == Activation.AllowEdit && Band.Layout.Override.AllowUpdate != DefaultableBoolean.False
                     && !(DataColumn != null && (DataColumn.ReadOnly || DataColumn.Expression.Length > 0));
             }
         }
