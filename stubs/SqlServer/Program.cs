@@ -92,8 +92,9 @@ static class Catalogs
     static void AddFunctions(SqliteConnection c)
     {
         c.CreateFunction("getdate", () => DateTime.Now.ToString(SqlTranslator.DateFormat), isDeterministic: false);
-        // Text compares as SQL Server's default collation does: without regard to case or trailing blanks.
-        c.CreateCollation("NOCASE_RTRIM", (x, y) => string.Compare(x.TrimEnd(' '), y.TrimEnd(' '), StringComparison.OrdinalIgnoreCase));
+        // Text columns (COLLATE NOCASE) compare as SQL Server's default collation does: without regard
+        // to case or trailing blanks. This replaces SQLite's own NOCASE on the connection.
+        c.CreateCollation("NOCASE", (x, y) => string.Compare(x.TrimEnd(' '), y.TrimEnd(' '), StringComparison.OrdinalIgnoreCase));
     }
 
     /// <summary>Opens the catalog's file as main with every other catalog attached under its own name; null if there is none.</summary>

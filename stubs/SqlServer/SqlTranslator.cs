@@ -243,7 +243,7 @@ static class SqlTranslator
             // The declared type keeps its size in the name (numeric(18,2) -> numeric_18_2), because
             // Microsoft.Data.Sqlite reports the declared type without its parenthesis.
             string decl = args.Count > 0 ? type + "_" + string.Join("_", args) : type;
-            if (CharTypes.Contains(type)) decl += " COLLATE NOCASE_RTRIM";
+            if (CharTypes.Contains(type)) decl += " COLLATE NOCASE";
             outItems.Add($"{name.Text} {decl} {restSql}".TrimEnd());
         }
         if (dropTablePk) outItems.RemoveAll(s => s.Contains("PRIMARY KEY", StringComparison.OrdinalIgnoreCase) && !s.Contains("AUTOINCREMENT"));
