@@ -1,6 +1,7 @@
 // Stands in for Microsoft SQL Server in tests (a test double: TDS front end over SQLite).
 // Program.cs: command line, the listener, and the catalogs (one SQLite file per catalog).
-//   dotnet SqlServer.dll --port 14330 --data <dataDir> --schema <schemaDir>
+//   dotnet SqlServer.dll --port 14330 --data <dataDir> --schema <schemaDir> [--parent <pid>]
+//   With --parent it ends when that process has ended, however it ended (the tests' host).
 using System.Net;
 using System.Net.Sockets;
 using Microsoft.Data.Sqlite;
@@ -11,15 +12,18 @@ static class Program
 {
     static int Main(string[] args)
     {
-        int port = 14330; string data = "data", schema = "schema";
+        int port = 14330, parent = 0; string data = "data", schema = "schema";
         for (int i = 0; i + 1 < args.Length; i += 2)
             switch (args[i])
             {
                 case "--port": port = int.Parse(args[i + 1]); break;
                 case "--data": data = args[i + 1]; break;
                 case "--schema": schema = args[i + 1]; break;
+                case "--parent": parent = int.Parse(args[i + 1]); break;
                 default: Console.Error.WriteLine($"unknown option {args[i]}"); return 2;
             }
+        if (parent > 0)
+            new Thread(() => { while (Alive(parent)) Thread.Sleep(500); Environment.Exit(0); }) { IsBackground = true }.Start();
         Catalogs.Init(data, schema);
         var listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
@@ -31,6 +35,12 @@ static class Program
             var session = new Session(client, Interlocked.Increment(ref spid));
             new Thread(session.Run) { IsBackground = true }.Start();
         }
+    }
+
+    static bool Alive(int pid)
+    {
+        try { using var p = System.Diagnostics.Process.GetProcessById(pid); return !p.HasExited; }
+        catch (ArgumentException) { return false; }
     }
 }
 

@@ -39,8 +39,8 @@ public static class Db
 		// The newest build, which the test build has just made.
 		string[] builds = Directory.GetFiles(Path.Combine(Root, "stubs", "SqlServer", "bin"), "SqlServer.dll", SearchOption.AllDirectories)
 			.OrderByDescending(File.GetLastWriteTime).ToArray();
-		server = Process.Start(new ProcessStartInfo("dotnet", string.Format("\"{0}\" --port {1} --data \"{2}\" --schema \"{3}\"",
-			builds[0], Port, data, Path.Combine(Root, "db"))) { UseShellExecute = false });
+		server = Process.Start(new ProcessStartInfo("dotnet", string.Format("\"{0}\" --port {1} --data \"{2}\" --schema \"{3}\" --parent {4}",
+			builds[0], Port, data, Path.Combine(Root, "db"), Process.GetCurrentProcess().Id)) { UseShellExecute = false });
 		EventHandler stop = delegate { try { server.Kill(); } catch { } };
 		AppDomain.CurrentDomain.ProcessExit += stop;
 		AppDomain.CurrentDomain.DomainUnload += stop;
