@@ -232,9 +232,8 @@ namespace ra.ce.fin.finMaster
             this.Fields_Batch.PrintedYN = false;
 
             this.Fields_Batch.CreatedBy = Profile.pUser;
-            // The date is formatted to a string and parsed back so that DateCreated holds today's
-            // date with no time part.
-            this.Fields_Batch.DateCreated = ConvertUtil.ConvertStrToDateTime(DateTime.Today.ToString("MM/dd/yyyy"));
+            // DateCreated holds today's date with no time part.
+            this.Fields_Batch.DateCreated = DateTime.Today;
             this.Fields_Batch.PostedYN = "N";
         }
 
@@ -437,6 +436,7 @@ namespace ra.ce.fin.finMaster
 
                 this.EnableControlButton(false);
                 this.txtBatchID.Enabled = false;
+                this.txtFinancePeriod.Enabled = false;
                 this.txtDescription.Enabled = true;
                 this.txtDescription.Focus();
                 this.EntryMode = "EDIT";
@@ -452,17 +452,18 @@ namespace ra.ce.fin.finMaster
             {
                 if (this.mPointer[0] != focusedRowHandle)
                 {
-                    // The focused row handle is used as an index into the table's Rows collection.
-                    // The two match only while the grid is neither sorted nor filtered.
-                    DataRow dataRow = this.TableDBDataset.Tables[this.DBTable].Rows[this.mPointer[0]];
-                    dataRow["SELECT"] = false;
+                    // Every ticked row is cleared: once the grid is sorted or filtered, the
+                    // remembered handle no longer names the row that was ticked.
+                    foreach (DataRow dataRow in this.TableDBDataset.Tables[this.DBTable].Select("SELECT = 'true'"))
+                        dataRow["SELECT"] = false;
                     this.mPointer[0] = focusedRowHandle;
                 }
             }
             else
                 this.mPointer[0] = focusedRowHandle;
             DataRow dr = this.gridViewListing.GetDataRow(focusedRowHandle);
-            this.DisplayRecord(dr);
+            if (dr != null)
+                this.DisplayRecord(dr);
         }
 
         private void DisplayRecord(DataRow dr)
@@ -481,17 +482,19 @@ namespace ra.ce.fin.finMaster
             {
                 if (this.mPointer[0] != focusedRowHandle)
                 {
-                    DataRow dataRow = this.TableDBDataset.Tables[this.DBTable].Rows[this.mPointer[0]];
-                    dataRow["SELECT"] = false;
+                    foreach (DataRow dataRow in this.TableDBDataset.Tables[this.DBTable].Select("SELECT = 'true'"))
+                        dataRow["SELECT"] = false;
                     this.mPointer[0] = focusedRowHandle;
                 }
                 // Ticking a row is written straight into the table, because the Edit and Delete
                 // buttons find their target through SELECT = 'true'.
-                DataRow row1 = this.TableDBDataset.Tables[this.DBTable].Rows[focusedRowHandle];
-                row1["SELECT"] = true;
+                DataRow row1 = this.gridViewListing.GetDataRow(focusedRowHandle);
+                if (row1 != null)
+                    row1["SELECT"] = true;
             }
             DataRow dr = this.gridViewListing.GetDataRow(focusedRowHandle);
-            this.DisplayRecord(dr);
+            if (dr != null)
+                this.DisplayRecord(dr);
         }
 
         private void DeleteButton_Click(object sender, EventArgs e)
