@@ -661,6 +661,8 @@ namespace ra.ce.fin.finMaster
 				if (! ceSqlMethod.sqlFinance.UpdateTable(tableName	, ref MasterAdapter.adFinTable, ref MasterAdapter.ds))
 				{
 					StandardMsgBox.UpdateError(tableName, ceSqlMethod.sqlFinance.GetErrorMsg);
+					// Discards the failed row so that the grid matches the database again.
+					MasterAdapter.ds.Tables[tableName].RejectChanges();
 					retVal = false;
 				}
 
