@@ -138,37 +138,35 @@ namespace ra.ce.fin.finMaster
 						if(!ceSqlMethod.sqlCRM.OpenTable("Status",sqlCmd,ref ds))
 						{
 							StdMsgBox.GeneralErr(ceSqlMethod.sqlCRM.GetErrorMsg,"Open table-Status");
-							bRet = false;
+							return false;
 						}
 
 						// With no "Converted" status in the CRM, the prospect is left unchanged
 						// and the user is told to add it.
 						if(ds.Tables["Status"].Rows.Count>0)
 						{
-							// DateTime.Today is written using the current culture's date format,
-							// so the database must accept that format.
+							// DateTime.Today is written in a culture-independent form.
 							sqlCmd = "UPDATE StatusForAccountHolderConversion set statusMaintenanceID='"
 								+ SqlQuote(ds.Tables["Status"].Rows[0]["StatusMaintenanceID"].ToString()) + "', CompanyCode='"
 								+ SqlQuote(txtCode.Text) + "', LastModifiedDate='"
-								+ DateTime.Today
+								+ DateTime.Today.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)
 								+ "' WHERE CompanyID='"
 								+ SqlQuote(sCompanyID.ToString()) + "'";
 
 							if(!ceSqlMethod.sqlCRM.ExecuteNonQuery(sqlCmd))
 							{
 								StdMsgBox.GeneralErr(ceSqlMethod.sqlCRM.GetErrorMsg,"Update StatusForAccountHolderConversion");
-								bRet = false;
+								return false;
 							}
 						}
 						else
 						{
 							StdMsgBox.GeneralInfo("Fail to Update Customer to CRM - Please add the Converted Status at CRM.");
-							bRet = false;
+							return false;
 						}
 					}
 				}
-				// Reached on every path that does not throw, so the failure branches above that
-				// set bRet false still return true.
+				// Reached only when no failure branch above has returned and nothing has thrown.
 				bRet = true;
 
 			}
