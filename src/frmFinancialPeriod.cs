@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -467,7 +468,7 @@ namespace ra.ce.fin.finMaster
 
 			if (!lAdd) 
 			{
-				DataRow[] dsr = MasterAdapter.ds.Tables[MasterTBName.Period].Select("f_code='" + txtCode.Text.Trim() + "'") ;
+				DataRow[] dsr = MasterAdapter.ds.Tables[MasterTBName.Period].Select("f_code='" + SqlText(txtCode.Text.Trim()) + "'") ;
 				foreach(DataRow dr in dsr) 
 				{
 					DataRow drLocal = localds.Tables[Period].NewRow() ;
@@ -653,7 +654,7 @@ namespace ra.ce.fin.finMaster
 		{
 			if (lAdd == false)
 			{
-				DataRow[] dra = MasterAdapter.ds.Tables[MasterTBName.Financial].Select("code='" + txtCode.Text + "'");
+				DataRow[] dra = MasterAdapter.ds.Tables[MasterTBName.Financial].Select("code='" + SqlText(txtCode.Text) + "'");
 				if (dra.Length == 0) 
 				{
 					this.txtCodeDesc.Text = "";
@@ -699,7 +700,7 @@ namespace ra.ce.fin.finMaster
 		/// <summary>
 		/// Writes the header row, then the period rows keyed by the old code, then unclosed audit
 		/// rows. The three tables are pushed in the order Financial, Period, UnclosedAudit. A later
-		/// failure does not roll back tables already written, and the form still switches to edit
+		/// failure does not roll back tables already written, and the form stays in its current
 		/// mode.
 		/// </summary>
 		private void butSave_Click(object sender, System.EventArgs e)
@@ -841,18 +842,26 @@ namespace ra.ce.fin.finMaster
 				if (! sqlFinance.UpdateTable(MasterTBName.Financial, ref MasterAdapter.adFinancialYear, ref MasterAdapter.ds)) 
 				{
 					StandardMsgBox.UpdateError(MasterTBName.Financial, sqlFinance.GetErrorMsg);
+					MasterAdapter.ds.Tables[MasterTBName.Financial].RejectChanges() ;
+					MasterAdapter.ds.Tables[MasterTBName.Period].RejectChanges() ;
+					MasterAdapter.ds.Tables[MasterTBName.UnclosedAudit].RejectChanges() ;
 				}
 				else 
 				{
 					if (! sqlFinance.UpdateTable(MasterTBName.Period, ref MasterAdapter.adPeriod, ref MasterAdapter.ds)) 
 					{
 						StandardMsgBox.UpdateError(MasterTBName.Period, sqlFinance.GetErrorMsg);
+						MasterAdapter.ds.Tables[MasterTBName.Period].RejectChanges() ;
+						MasterAdapter.ds.Tables[MasterTBName.UnclosedAudit].RejectChanges() ;
+						return ;
 					}
 					else 
 					{
 						if (! sqlFinance.UpdateTable(MasterTBName.UnclosedAudit, ref MasterAdapter.adUnclosedAudit, ref MasterAdapter.ds)) 
 						{
 							StandardMsgBox.UpdateError(MasterTBName.UnclosedAudit, sqlFinance.GetErrorMsg);
+							MasterAdapter.ds.Tables[MasterTBName.UnclosedAudit].RejectChanges() ;
+							return ;
 						}
 					}
 
@@ -876,6 +885,11 @@ namespace ra.ce.fin.finMaster
 		private static string SqlText(string value)
 		{
 			return value == null ? null : value.Replace("'", "''");
+		}
+
+		private static string SqlDate(DateTime value)
+		{
+			return value.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -961,7 +975,7 @@ namespace ra.ce.fin.finMaster
 		/// <summary>
 		/// Deletion is refused while any GL header, current (GLHdr) or history (HGLHdr), for this
 		/// branch has a transaction or document date inside the year's dtpFrom..dtpTo range. The
-		/// range is compared as date strings formatted by the current culture.
+		/// range is compared as culture-invariant date strings.
 		/// </summary>
 		private void butDelete_Click(object sender, System.EventArgs e)
 		{
@@ -976,7 +990,7 @@ namespace ra.ce.fin.finMaster
 			// Check Document Created
 				int iCnt =0 ;
 
-				string strSql = "Select count(*) from GLHdr where branch='"+SqlText(Profile.pBranch)+"' and ((trx_date >= '" + dtpFrom.Value + "' and trx_date <= '"+ dtpTo.Value +"') or (doc_date >= '" + dtpFrom.Value + "' and doc_date <= '" + dtpTo.Value + "'))";
+				string strSql = "Select count(*) from GLHdr where branch='"+SqlText(Profile.pBranch)+"' and ((trx_date >= '" + SqlDate(dtpFrom.Value) + "' and trx_date <= '"+ SqlDate(dtpTo.Value) +"') or (doc_date >= '" + SqlDate(dtpFrom.Value) + "' and doc_date <= '" + SqlDate(dtpTo.Value) + "'))";
 				if (! sqlFinance.ExecuteScalarNumRec(strSql, ref iCnt)) 
 				{
 					StandardMsgBox.GeneralError(sqlFinance.GetErrorMsg.ToString(),"Record Deleted Fail") ;
@@ -991,7 +1005,7 @@ namespace ra.ce.fin.finMaster
 
 				iCnt =0 ;
 
-				strSql = "Select count(*) from HGLHdr where branch='"+SqlText(Profile.pBranch)+"' and ((trx_date >= '" + dtpFrom.Value + "' and trx_date <= '"+ dtpTo.Value +"') or (doc_date >= '" + dtpFrom.Value + "' and doc_date <= '" + dtpTo.Value + "'))";
+				strSql = "Select count(*) from HGLHdr where branch='"+SqlText(Profile.pBranch)+"' and ((trx_date >= '" + SqlDate(dtpFrom.Value) + "' and trx_date <= '"+ SqlDate(dtpTo.Value) +"') or (doc_date >= '" + SqlDate(dtpFrom.Value) + "' and doc_date <= '" + SqlDate(dtpTo.Value) + "'))";
 				if (! sqlFinance.ExecuteScalarNumRec(strSql, ref iCnt)) 
 				{
 					StandardMsgBox.GeneralError(sqlFinance.GetErrorMsg.ToString(),"Record Deleted Fail") ;
@@ -1028,18 +1042,26 @@ namespace ra.ce.fin.finMaster
 				if (! sqlFinance.UpdateTable(MasterTBName.Financial, ref MasterAdapter.adFinancialYear, ref MasterAdapter.ds)) 
 				{
 					 StandardMsgBox.UpdateError(MasterTBName.Financial, sqlFinance.GetErrorMsg);
+					MasterAdapter.ds.Tables[MasterTBName.Financial].RejectChanges() ;
+					MasterAdapter.ds.Tables[MasterTBName.Period].RejectChanges() ;
+					MasterAdapter.ds.Tables[MasterTBName.UnclosedAudit].RejectChanges() ;
 				}
 				else 
 				{
 					if (! sqlFinance.UpdateTable(MasterTBName.Period, ref MasterAdapter.adPeriod, ref MasterAdapter.ds)) 
 					{
 						StandardMsgBox.UpdateError(MasterTBName.Period, sqlFinance.GetErrorMsg);
+						MasterAdapter.ds.Tables[MasterTBName.Period].RejectChanges() ;
+						MasterAdapter.ds.Tables[MasterTBName.UnclosedAudit].RejectChanges() ;
+						return ;
 					}
 					else 
 					{
 						if (! sqlFinance.UpdateTable(MasterTBName.UnclosedAudit, ref MasterAdapter.adUnclosedAudit, ref MasterAdapter.ds)) 
 						{
 							StandardMsgBox.UpdateError(MasterTBName.UnclosedAudit, sqlFinance.GetErrorMsg);
+							MasterAdapter.ds.Tables[MasterTBName.UnclosedAudit].RejectChanges() ;
+							return ;
 						}
 					}
 					StandardMsgBox.GeneralInformation("Record successfully Deleted", "Information");
@@ -1301,7 +1323,16 @@ namespace ra.ce.fin.finMaster
 						// Row index is used as the chain position, so rows must stay in period
 						// order (LoadTable sorts by f_code, period).
 						int iRow = e.Cell.Row.Index;
-						DateTime cellStdDate = System.Convert.ToDateTime(e.Cell.Row.Cells["std_date"].Text);
+						DateTime cellStdDate;
+						try 
+						{
+							cellStdDate = System.Convert.ToDateTime(e.Cell.Row.Cells["std_date"].Text);
+						}
+						catch(FormatException) 
+						{
+							DirectAffect = true ;
+							return ;
+						}
 						DateTime stdDate = cellStdDate;
 						DateTime endDate = stdDate;
 
@@ -1316,7 +1347,7 @@ namespace ra.ce.fin.finMaster
 							// SelectedIndex 0 is "12" in Periods, meaning calendar months; any
 							// other index uses fixed 28-day periods (end minus 27 days).
 							if (cboPeriod.SelectedIndex == 0)
-								stdDate = endDate.AddMonths(-1).AddDays(1);
+								stdDate = endDate.AddDays(1).AddMonths(-1);
 							else
 								stdDate = endDate.AddDays(-27);
 
@@ -1360,7 +1391,16 @@ namespace ra.ce.fin.finMaster
 					case "end_date" :
 						int iRow1 = e.Cell.Row.Index;
 
-						DateTime cellEndDate = System.Convert.ToDateTime(e.Cell.Row.Cells["end_date"].Text);
+						DateTime cellEndDate;
+						try 
+						{
+							cellEndDate = System.Convert.ToDateTime(e.Cell.Row.Cells["end_date"].Text);
+						}
+						catch(FormatException) 
+						{
+							DirectAffect = true ;
+							return ;
+						}
 						DateTime endDate1 = cellEndDate;
 						DateTime stdDate1 = endDate1;
 
@@ -1382,13 +1422,13 @@ namespace ra.ce.fin.finMaster
 
 						// Backward
 						if (cboPeriod.SelectedIndex == 0)
-							stdDate1 = cellEndDate.AddMonths(-1).AddDays(1);
+							stdDate1 = cellEndDate.AddDays(1).AddMonths(-1);
 						else
 							stdDate1 = cellEndDate.AddDays(-27);
 
 						// The edited row's start is recomputed from its end date. With 12 periods
-						// an end of 30 Apr gives 31 Mar, because AddMonths(-1) clamps 30 Apr to 30
-						// Mar before the day is added.
+						// an end of 30 Apr gives 1 Apr: the day is added before the month is taken
+						// off, so AddMonths(-1) does not clamp.
 						this.ultraGrid1.Rows[iRow1].Cells["std_date"].Value = stdDate1;
 
 						//	for the rest of the records
@@ -1397,7 +1437,7 @@ namespace ra.ce.fin.finMaster
 							endDate1 = stdDate1.AddDays(-1);
 							ultraGrid1.Rows[j].Cells["end_date"].Value = endDate1;
 							if (cboPeriod.SelectedIndex == 0)
-								stdDate1 = endDate1.AddMonths(-1).AddDays(1);
+								stdDate1 = endDate1.AddDays(1).AddMonths(-1);
 							else
 								stdDate1 = endDate1.AddDays(-27);
 
