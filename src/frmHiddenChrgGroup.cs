@@ -721,7 +721,7 @@ namespace ra.ce.fin.finMaster
 					StdMsgBox.PrimaryKeyExist("code");
 					return;
 				}
-				DataRow[] rows = MasterAdapter.ds.Tables[MasterTBName.HiddenChrgGroup].Select("code = '"+txtCode.Text+"'");
+				DataRow[] rows = MasterAdapter.ds.Tables[MasterTBName.HiddenChrgGroup].Select("code = '"+SqlText(txtCode.Text)+"'");
 				if(rows.Length ==0)
 				{
 					DataRow newRow = MasterAdapter.ds.Tables[MasterTBName.HiddenChrgGroup].NewRow();
@@ -733,7 +733,7 @@ namespace ra.ce.fin.finMaster
 				// In new mode every sale code staged in the grid becomes a new relation row.
 				// Nothing is checked against existing relations, since the group code did not
 				// exist before.
-				DataRow[] rs = ds.Tables[MasterTBName.DtHiddenChrgRelation].Select("hidden_group = '"+this.txtCode.Text+"'");
+				DataRow[] rs = ds.Tables[MasterTBName.DtHiddenChrgRelation].Select("hidden_group = '"+SqlText(this.txtCode.Text)+"'");
 				foreach(DataRow r in rs)
 				{
 					DataRow newRow = MasterAdapter.ds.Tables[MasterTBName.HiddenChrgRelation].NewRow();
@@ -745,7 +745,7 @@ namespace ra.ce.fin.finMaster
 			}
 			else//edit data
 			{
-				DataRow[] rows = MasterAdapter.ds.Tables[MasterTBName.HiddenChrgGroup].Select("code = '"+txtCode.Text+"'");
+				DataRow[] rows = MasterAdapter.ds.Tables[MasterTBName.HiddenChrgGroup].Select("code = '"+SqlText(txtCode.Text)+"'");
 				if(rows.Length >0) 
 				{//save change to master listing
 					rows[0]["code"] =txtCode.Text;
@@ -754,10 +754,10 @@ namespace ra.ce.fin.finMaster
 				// In edit mode a staged sale code is added only when no relation for this group
 				// and code exists yet. A matching row has its values reassigned instead, so saving
 				// twice does not duplicate rows.
-				DataRow[] rs = ds.Tables[MasterTBName.DtHiddenChrgRelation].Select("hidden_group = '"+this.txtCode.Text+"'");
+				DataRow[] rs = ds.Tables[MasterTBName.DtHiddenChrgRelation].Select("hidden_group = '"+SqlText(this.txtCode.Text)+"'");
 				foreach(DataRow r in rs)
 				{
-					DataRow[] cr= MasterAdapter.ds.Tables[MasterTBName.HiddenChrgRelation].Select("hidden_group = '"+this.txtCode.Text+"' and sales_code = '"+r["sales_code"].ToString()+"'");
+					DataRow[] cr= MasterAdapter.ds.Tables[MasterTBName.HiddenChrgRelation].Select("hidden_group = '"+SqlText(this.txtCode.Text)+"' and sales_code = '"+SqlText(r["sales_code"].ToString())+"'");
 					if(cr.Length==0)
 					{
 						DataRow newRow = MasterAdapter.ds.Tables[MasterTBName.HiddenChrgRelation].NewRow();
@@ -782,10 +782,14 @@ namespace ra.ce.fin.finMaster
 				if(!ceSqlMethod.sqlFinance.UpdateTable(MasterTBName.HiddenChrgGroup,ref MasterAdapter.adHiddenChrgGroup,ref MasterAdapter.ds))
 				{
 					StandardMsgBox.UpdateError(MasterTBName.HiddenChrgGroup,ceSqlMethod.sqlFinance.GetErrorMsg);
+					MasterAdapter.ds.RejectChanges();
+					return;
 				}
 				if(!ceSqlMethod.sqlFinance.UpdateTable(MasterTBName.HiddenChrgRelation,ref MasterAdapter.adHiddenChrgRelation,ref MasterAdapter.ds))
 				{
 					StandardMsgBox.UpdateError(MasterTBName.HiddenChrgRelation,ceSqlMethod.sqlFinance.GetErrorMsg);
+					MasterAdapter.ds.RejectChanges();
+					return;
 				}
 
 				AddMode(false);
@@ -824,7 +828,7 @@ namespace ra.ce.fin.finMaster
 		
 			// The group row is deleted and written first. If that update fails the method returns
 			// before its relation rows are touched.
-			DataRow[] rows = MasterAdapter.ds.Tables[MasterTBName.HiddenChrgGroup].Select("code='"+txtCode.Text+"'");
+			DataRow[] rows = MasterAdapter.ds.Tables[MasterTBName.HiddenChrgGroup].Select("code='"+SqlText(txtCode.Text)+"'");
 			if(rows.Length>0) 
 			{
 				rows[0].Delete();
@@ -835,7 +839,7 @@ namespace ra.ce.fin.finMaster
 				}
 				// The relations are removed only after the group itself has been deleted in the
 				// database.
-				rows =MasterAdapter.ds.Tables[MasterTBName.HiddenChrgRelation].Select("hidden_group = '"+txtCode.Text+"'");
+				rows =MasterAdapter.ds.Tables[MasterTBName.HiddenChrgRelation].Select("hidden_group = '"+SqlText(txtCode.Text)+"'");
 				for(int i =0;i<rows.Length;i++){rows[i].Delete();}
 				if(!ceSqlMethod.sqlFinance.UpdateTable(MasterTBName.HiddenChrgRelation,ref MasterAdapter.adHiddenChrgRelation,ref MasterAdapter.ds))
 				{
@@ -848,11 +852,15 @@ namespace ra.ce.fin.finMaster
 			if(this.ultraGrid1.Rows.Count >0)
 			{
 				this.ultraGrid1.ActiveRow = this.ultraGrid1.Rows[0];
+				LoadGroupDetail();
+				AddMode(false);
+				lblMode.Text = StdLblMode.Deleted;
 				this.ultraGrid1.Rows[0].Selected =true;				
 			}
 			else
 			{
-				AddMode(false);
+				AddMode(true);
+				lblMode.Text = StdLblMode.Deleted;
 			}
 		}
 
@@ -885,7 +893,7 @@ namespace ra.ce.fin.finMaster
 		
 			// Deletes the matching relation rows in the database first, then drops the same rows
 			// from the display table, so the grid matches what was saved.
-			DataRow[] rows = MasterAdapter.ds.Tables[MasterTBName.HiddenChrgRelation].Select("sales_code = '"+ this.ultraGrid2.ActiveRow.Cells["sales_code"].Value.ToString()+"'");
+			DataRow[] rows = MasterAdapter.ds.Tables[MasterTBName.HiddenChrgRelation].Select("hidden_group = '"+SqlText(this.txtCode.Text)+"' and sales_code = '"+ SqlText(this.ultraGrid2.ActiveRow.Cells["sales_code"].Value.ToString())+"'");
 			for(int i =0;i<rows.Length;i++){rows[i].Delete();}
 			if(!ceSqlMethod.sqlFinance.UpdateTable(MasterTBName.HiddenChrgRelation,ref MasterAdapter.adHiddenChrgRelation,ref MasterAdapter.ds))
 			{
@@ -893,7 +901,7 @@ namespace ra.ce.fin.finMaster
 				return;
 			}
 			
-			DataRow[] rs = ds.Tables["dtHiddenChrgRelation"].Select("sales_code = '"+this.ultraGrid2.ActiveRow.Cells["sales_code"].Value.ToString()+"'");
+			DataRow[] rs = ds.Tables["dtHiddenChrgRelation"].Select("sales_code = '"+SqlText(this.ultraGrid2.ActiveRow.Cells["sales_code"].Value.ToString())+"'");
 			foreach(DataRow r in rs)r.Delete();
 			lblMode.Text = StdLblMode.Deleted;
 			if(this.ultraGrid2.Rows.Count >0)
@@ -994,7 +1002,7 @@ namespace ra.ce.fin.finMaster
 					if(m_dropdownRow ==null) return;
 					// m_dropdownRow is set by ultraDropDown1_RowSelected and stays null until a
 					// drop-down row has been picked. Then no description is filled in.
-					DataRow[] rows = MasterAdapter.ds.Tables[salecode].Select("Code = '"+m_dropdownRow.Cells["Code"].Value.ToString()+"'");
+					DataRow[] rows = MasterAdapter.ds.Tables[salecode].Select("Code = '"+SqlText(m_dropdownRow.Cells["Code"].Value.ToString())+"'");
 					if (rows.Length>0)
 					{
 					
