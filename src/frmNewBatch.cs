@@ -224,7 +224,7 @@ namespace ra.ce.fin.finMaster
 
 		private bool ChkMandatory()
 		{
-			if (txtBatchNo.Text == "")			return	StdMsgBox.MandatoryFail(ref txtBatchNo,   "Batch No");
+			if (txtBatchNo.Text.Trim() == "")	return	StdMsgBox.MandatoryFail(ref txtBatchNo,   "Batch No");
 			else if (txtBatchDesc.Text == "")	return	StdMsgBox.MandatoryFail(ref txtBatchDesc, "Batch Description");
 			else									return	true;
 		}
@@ -306,11 +306,11 @@ namespace ra.ce.fin.finMaster
 			{
 				case	"BL":
 					// New batches start empty and unposted: total_rec, total_amt and posted are 0,
-					// and post_in_progress is 0. created_date uses the client clock formatted by
-					// the current culture.
+					// and post_in_progress is 0. created_date uses the client clock formatted in
+					// a culture-independent form.
 					sStatement	=	"Insert Into InvBatch(branch,batch_no,descr,total_rec,total_amt,posted,created_by,created_date,post_in_progress) values ('"
 					+	SqlText(Profile.pBranch)	+	"','"		+   SqlText(txtBatchNo.Text)		+   "','"	+   SqlText(txtBatchDesc.Text)
-					+   "',0,0,0,'"     +   SqlText(Profile.pUser)   +"','"+DateTime.Now+"',0)";
+					+   "',0,0,0,'"     +   SqlText(Profile.pUser)   +"','"+DateTime.Now.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"',0)";
 					break;
 				case	"DM":
 					break;
@@ -319,23 +319,23 @@ namespace ra.ce.fin.finMaster
 					// creating user and time, even though posted is 0.
 					sStatement	=	"Insert Into ARBatch(branch,batch_no,descr,total_rec,total_amt,posted,created_by,created_date,posted_by,posted_date,post_in_progress) values ('"
 					+	SqlText(Profile.pBranch)	+	"','"		+   SqlText(txtBatchNo.Text)		+   "','"	+   SqlText(txtBatchDesc.Text)
-							 +   "',0,0,0,'"     +   SqlText(Profile.pUser)   +"','"+DateTime.Now+"','"+SqlText(Profile.pUser)+"','"+DateTime.Now+"',0)";
+							 +   "',0,0,0,'"     +   SqlText(Profile.pUser)   +"','"+DateTime.Now.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"','"+SqlText(Profile.pUser)+"','"+DateTime.Now.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"',0)";
 					break;
 
 				case	"AP":
 					sStatement	= "Insert Into APBatch(branch,batch_no,descr,total_rec,total_amt,posted,created_by,created_date,posted_by,posted_date,post_in_progress) values ('"
 						+	SqlText(Profile.pBranch)	+	"','"		+   SqlText(txtBatchNo.Text)		+   "','"	+   SqlText(txtBatchDesc.Text)
-							 +   "',0,0,0,'"     +   SqlText(Profile.pUser)   +"','"+DateTime.Now+"','"+SqlText(Profile.pUser)+"','"+DateTime.Now+"',0)";
+							 +   "',0,0,0,'"     +   SqlText(Profile.pUser)   +"','"+DateTime.Now.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"','"+SqlText(Profile.pUser)+"','"+DateTime.Now.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"',0)";
 					break;
 				case	"CBRC":
 					sStatement	= "Insert Into CBBatch(branch,batch_no,cb_type,descr,total_rec,total_amt,posted,created_by,created_date,posted_by,posted_date,post_in_progress) values ('"
 						+	SqlText(Profile.pBranch)	+	"','"		+   SqlText(txtBatchNo.Text)		+   "','" + "R" + "','" +  SqlText(txtBatchDesc.Text)
-							 +   "',0,0,0,'"     +   SqlText(Profile.pUser)   +"','"+DateTime.Now+"','"+SqlText(Profile.pUser)+"','"+DateTime.Now+"',0)";
+							 +   "',0,0,0,'"     +   SqlText(Profile.pUser)   +"','"+DateTime.Now.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"','"+SqlText(Profile.pUser)+"','"+DateTime.Now.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"',0)";
 					break;
 				case	"CBPV":
 					sStatement	= "Insert Into CBBatch(branch,batch_no,cb_type,descr,total_rec,total_amt,posted,created_by,created_date,posted_by,posted_date,post_in_progress) values ('"
 						+	SqlText(Profile.pBranch)	+	"','"		+   SqlText(txtBatchNo.Text)		+   "','" + "P" + "','" +  SqlText(txtBatchDesc.Text)
-							 +   "',0,0,0,'"     +   SqlText(Profile.pUser)   +"','"+DateTime.Now+"','"+SqlText(Profile.pUser)+"','"+DateTime.Now+"',0)";
+							 +   "',0,0,0,'"     +   SqlText(Profile.pUser)   +"','"+DateTime.Now.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"','"+SqlText(Profile.pUser)+"','"+DateTime.Now.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"',0)";
 					break;
                 case    "CBCN":
                     break;
@@ -345,7 +345,7 @@ namespace ra.ce.fin.finMaster
 					// from GL batches with another fr_module value.
 					sStatement	= "Insert Into GLBatch(branch,batch_no,descr,total_rec,total_amt,posted,created_by,created_date,posted_by,posted_date,post_in_progress,fr_module) values ('"
 						+	SqlText(Profile.pBranch)	+	"','"		+   SqlText(txtBatchNo.Text)		+   "','"	+   SqlText(txtBatchDesc.Text)
-							 +   "',0,0,0,'"     +   SqlText(Profile.pUser)   +"','"+DateTime.Now+"','"+SqlText(Profile.pUser)+"','"+DateTime.Now+"',0,'GL')";
+							 +   "',0,0,0,'"     +   SqlText(Profile.pUser)   +"','"+DateTime.Now.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"','"+SqlText(Profile.pUser)+"','"+DateTime.Now.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"',0,'GL')";
 					break;
 	
 
