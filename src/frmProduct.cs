@@ -647,6 +647,8 @@ namespace ra.ce.fin.finMaster
 			if(!ceSqlMethod.sqlFinance.UpdateTable(MasterTBName.Product,ref MasterAdapter.adProduct,ref MasterAdapter.ds))
 			{
 				StandardMsgBox.UpdateError(MasterTBName.Product,ceSqlMethod.sqlFinance.GetErrorMsg);
+				uRow.RejectChanges();
+				return;
 			}
 			// Edit mode is entered after the write so the code box locks on the saved key.
 			AddMode(false);
@@ -654,8 +656,6 @@ namespace ra.ce.fin.finMaster
 			// Pass Save Condition
 			lblMode.Text=StdLblMode.Saved;
 			StdMsgBox.SaveSuccess();
-
-			UltraGridRow crow=ugProd.Rows[ugProd.Rows.Count-1];
 		}
 
 		#endregion
