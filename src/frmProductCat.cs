@@ -321,11 +321,11 @@ namespace ra.ce.fin.finMaster
 					{
 						drow = ds.Tables["ProductCate_Clone"].Rows[i];		
 						sCode = drow["code"].ToString();
-						sDesc = drow["dtlDescr"].ToString();
+						sDesc = drow.RowState == DataRowState.Modified ? drow["dtlDescr", DataRowVersion.Original].ToString() : drow["dtlDescr"].ToString();
 						sbranch = drow["branch"].ToString();
-						// Matching on all three columns means only rows whose description still
-						// appears in the grid are removed here; rows the user deleted were already
-						// removed from ProductCat by deleteRecord.
+						// Matching on all three columns, using the description as loaded, means only
+						// rows still present in the grid are removed here; rows the user deleted were
+						// already removed from ProductCat by deleteRecord.
 						drv = ds.Tables["ProductCat"].Select("code ='" + SqlQuote(sCode) + "' and branch = '" + SqlQuote(sbranch) + "' and dtlDescr ='" + SqlQuote(sDesc) + "' ");
 						if (drv.Length > 0)
 						{
@@ -580,9 +580,9 @@ namespace ra.ce.fin.finMaster
 		private bool SetDataTable()
 		{
 			try{
-				// Only rows for the selected group are loaded, for every branch; grid rows added
-				// here carry the current branch.
-				string Sql = "SELECT * FROM ProductCat WHERE code = '" + SqlQuote(Convert.ToString(cbGroup.SelectedItem)) + "'";
+				// Only rows for the selected group and the current branch are loaded; grid rows
+				// added here carry the current branch.
+				string Sql = "SELECT * FROM ProductCat WHERE code = '" + SqlQuote(Convert.ToString(cbGroup.SelectedItem)) + "' AND branch = '" + SqlQuote(Profile.pBranch) + "'";
 				MasterAdapter.SetInvTemplateCharge();
 				if(!ceSqlMethod.sqlFinance.OpenTable("ProductCat",Sql ,ref ds,ref MasterAdapter.adProductCate))
 				{
@@ -655,7 +655,7 @@ namespace ra.ce.fin.finMaster
 		}
 
 		/// <summary>
-		/// Removes the active row from the grid and marks every matching row, by code, description
+		/// Removes the selected rows from the grid and marks every matching row, by code, description
 		/// and branch, as deleted in both ProductCat and the grid copy; the argument is not used.
 		/// </summary>
 		bool deleteRecord(string statusCharge)
@@ -668,18 +668,36 @@ namespace ra.ce.fin.finMaster
 				DataRow[] drows = null;
 				DataRow[] drowsTemp = null;
 
-				// Key values are read before DeleteSelectedRows, because the active row is gone
+				// Key values are read before DeleteSelectedRows, because the selected rows are gone
 				// after that call.
-				code = ug.ActiveRow.Cells["code"].Value.ToString();
-				dtlDescr = ug.ActiveRow.Cells["dtlDescr"].Value.ToString();
-				branch = ug.ActiveRow.Cells["branch"].Value.ToString();
+				int nSel = ug.Selected.Rows.Count;
+				DataRow[] selRows = new DataRow[nSel];
+				string[] filters = new string[nSel];
+				string[] catFilters = new string[nSel];
+				for(int k = 0; k < nSel; k++)
+				{
+					UltraGridRow selRow = ug.Selected.Rows[k];
+					code = selRow.Cells["code"].Value.ToString();
+					dtlDescr = selRow.Cells["dtlDescr"].Value.ToString();
+					branch = selRow.Cells["branch"].Value.ToString();
+					selRows[k] = ((DataRowView)selRow.ListObject).Row;
+					filters[k] = "code = '" + SqlQuote(code) +"' and dtlDescr ='"+ SqlQuote(dtlDescr) +"' and branch ='" + SqlQuote(branch) +"'";
+					// An edited row is stored under the description it was loaded with.
+					if (selRows[k].RowState == DataRowState.Modified)
+						dtlDescr = selRows[k]["dtlDescr", DataRowVersion.Original].ToString();
+					catFilters[k] = "code = '" + SqlQuote(code) +"' and dtlDescr ='"+ SqlQuote(dtlDescr) +"' and branch ='" + SqlQuote(branch) +"'";
+				}
 
-				drows = ds.Tables["ProductCat"].Select("code = '" + SqlQuote(code) +"' and dtlDescr='"+ SqlQuote(dtlDescr) +"' and branch ='" + SqlQuote(branch) +"'");
-				drowsTemp = ds.Tables["ProductCate_Clone"].Select("code = '" + SqlQuote(code) +"' and dtlDescr ='"+ SqlQuote(dtlDescr) +"' and branch ='" + SqlQuote(branch) +"'");
-
-				// Deletes the selected grid rows, which can differ from the active row whose keys
-				// were read above.
+				// Deletes the selected grid rows; rows kept by the grid, as when the prompt is
+				// cancelled, are left in ProductCat.
 				ug.DeleteSelectedRows();
+
+				for(int k = 0; k < nSel; k++)
+				{
+				if (selRows[k].RowState != DataRowState.Deleted && selRows[k].RowState != DataRowState.Detached)
+					continue;
+				drows = ds.Tables["ProductCat"].Select(catFilters[k]);
+				drowsTemp = ds.Tables["ProductCate_Clone"].Select(filters[k]);
 
 				if(drows!=null){
 					if (drows.Length >0)
@@ -703,6 +721,7 @@ namespace ra.ce.fin.finMaster
 							rowTemp.Delete();
 						}
 					}
+				}
 				}
 				isOk = true;
 			}
