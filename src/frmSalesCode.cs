@@ -728,10 +728,9 @@ namespace ra.ce.fin.finMaster
                 butDelete.Enabled = true;
                 butPrint.Enabled = true;
                 
-                // The category is forced back to direct after the row is loaded, overriding the
-                // stored value just shown.
-                rbDirect.Checked = true;
-				rbNonDirect.Checked = false;
+                // The category keeps the stored value just loaded; with no row it falls back to direct.
+                rbDirect.Checked = (ugRow == null || rbDirect.Checked);
+				rbNonDirect.Checked = !rbDirect.Checked;
 
 				txtSCode.BackColor = StandardUI.clrKey;
                 txtSCode.ForeColor = StandardUI.clrKeyFr;
@@ -967,13 +966,13 @@ namespace ra.ce.fin.finMaster
 			if (!sqlFinance.UpdateTable(MasterTBName.SaleCode, ref MasterAdapter.adSaleCode, ref MasterAdapter.ds))
 			{
 				StandardMsgBox.UpdateError(MasterTBName.SaleCode, sqlFinance.GetErrorMsg);
+				DR.RejectChanges();
+				return;
 			}
 			// AddMode(false) resets the mode label to Edit, so the Saved label is set after it.
-			// The success message is shown even when UpdateTable reported an error.
 			AddMode(false);
             lblMode.Text = StdLblMode.Saved;
 			StandardMsgBox.GeneralInformation("Record successfully saved", "Information");
-			UltraGridRow selectRow = ugSaleCode.Rows[ugSaleCode.Rows.Count -1];
 		}
 
 		private bool ChkValidation()
@@ -1088,6 +1087,8 @@ namespace ra.ce.fin.finMaster
 				{
                     ugSaleCode.ActiveRow = ugSaleCode.Rows[0];
                     ugSaleCode.Rows[0].Selected = true;
+                    AddMode(false);
+                    lblMode.Text = StdLblMode.Deleted;
 				}
 				else
 				{
