@@ -469,11 +469,13 @@ namespace ra.ce.fin.finMaster {
 				if (!ceSqlMethod.sqlFinance.UpdateTable(MasterTBName.DefValueSetting, ref MasterAdapter.adDefValueSetting, ref MasterAdapter.ds)) {
 					StandardMsgBox.UpdateError(MasterTBName.DefValueSetting, ceSqlMethod.sqlFinance.GetErrorMsg);
 					bReturn=false;
+					return bReturn;
 				}
 
 				if (!ceSqlMethod.sqlFinance.UpdateTable("BadDebt", ref MasterAdapter.adBadDebt, ref MasterAdapter.ds)) {
 					StandardMsgBox.UpdateError("BadDebt", ceSqlMethod.sqlFinance.GetErrorMsg);
 					bReturn=false;
+					return bReturn;
 				}
 
 				// AcceptChanges runs after the adapters have written the rows, so the next save
@@ -528,12 +530,11 @@ namespace ra.ce.fin.finMaster {
 					// throws, and the catch reports the failure.
 					intCnt = (int) r["print_order"];
 
-					// The target row is found by print_order alone. The values of the view row are
-					// copied onto the first table row with that order, so two rows sharing an
-					// order write onto the same table row. A new row is created only when no row
-					// has that order.
+					// The values of the view row are written back onto the view row's own table
+					// row, so two rows sharing an order stay separate. A new row is created only
+					// when no row has that order.
 					DataRow[] drTemp = MasterAdapter.ds.Tables[MasterTBName.Fin_Table].Select("print_order ='"+ r["print_order"].ToString()+ "'");
-					dr = drTemp.Length>0 ? drTemp[0] : MasterAdapter.ds.Tables[MasterTBName.Fin_Table].NewRow();
+					dr = drTemp.Length>0 ? r.Row : MasterAdapter.ds.Tables[MasterTBName.Fin_Table].NewRow();
 
 					dr["code"]				= r["code"].ToString();
 					dr["Category"]			= r["Category"].ToString();
@@ -548,6 +549,7 @@ namespace ra.ce.fin.finMaster {
 					if (!ceSqlMethod.sqlFinance.UpdateTable (MasterTBName.Fin_Table, ref MasterAdapter.adFinTable, ref MasterAdapter.ds)) {
 						StandardMsgBox.UpdateError(MasterTBName.Fin_Table, ceSqlMethod.sqlFinance.GetErrorMsg);
 						bReturn=false;
+						return bReturn;
 					}
 					#endregion
 
