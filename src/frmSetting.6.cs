@@ -39,8 +39,9 @@ namespace ra.ce.fin.finMaster
 
 		private void butUp_Click(object sender, System.EventArgs e)
 		{
-			// Assumes a row is active and print_order holds an int; print_order values are taken
+			// Does nothing when no row is active, and assumes print_order holds an int; print_order values are taken
 			// to run 1..n with no gaps, since they are also used as grid row positions below.
+			if (ugSetting.ActiveRow == null) return;
 			int intPrintOrderActiveRow = (int)ugSetting.ActiveRow.Cells["print_order"].Value;
 			// The target slot is one above, clamped at 1. From 3 the target is 2; from 1 or 2 it
 			// is 1.
@@ -84,6 +85,7 @@ namespace ra.ce.fin.finMaster
 
 		private void butDown_Click(object sender, System.EventArgs e)
 		{
+			if (ugSetting.ActiveRow == null) return;
 			int intPrintOrderActiveRow = (int)ugSetting.ActiveRow.Cells["print_order"].Value;
 			string strPrintOrder = ugSetting.ActiveRow.Cells["print_order"].ToString();
 			string strCategory = ugSetting.ActiveRow.Cells["Category"].ToString();
