@@ -321,6 +321,9 @@ namespace ra.ce.fin.finMaster
 					{
 						DataTable dt = ds.Tables["Inv_Template_Dtl"];
 						blOK = UpdateTb();
+						// The saved sales codes are the ones a later change is matched against.
+						if (blOK)
+							ds.Tables["Inv_Charge_Clone"].AcceptChanges();
 					}
 					else
 						blOK = false;
@@ -371,6 +374,24 @@ namespace ra.ce.fin.finMaster
 						{
 							dRow1 = dRow[k];
 							dRow1.Delete();
+						}
+					}
+					// A changed sales code also removes the loaded rows under the old one, and
+					// moves its detail lines to the new one.
+					if (dr.HasVersion(DataRowVersion.Original)
+						&& dr["sales_code", DataRowVersion.Original].ToString() != sales_code)
+					{
+						string old_sales_code = dr["sales_code", DataRowVersion.Original].ToString();
+						string fil = "code ='" + code + "' and sales_code ='" + old_sales_code + "' ";
+						foreach (DataRow drOld in ds.Tables["Inv_Template_charge"].Select(fil))
+							drOld.Delete();
+						// Detail lines carry no port, so they stay while another row keeps the old code.
+						if (ds.Tables["Inv_Charge_Clone"].Select(fil).Length == 0)
+						{
+							foreach (DataRow drOld in ds.Tables["Inv_Template_Dtl"].Select(fil))
+								drOld.Delete();
+							foreach (DataRow drDtl in ds.Tables["Inv_ChgDtl_Clone"].Select(fil))
+								drDtl["sales_code"] = sales_code;
 						}
 					}
 				}
@@ -634,7 +655,10 @@ namespace ra.ce.fin.finMaster
 		{
 			SetUI();
 			if( !LoadTable() )
+			{
 				this.Close();
+				return;
+			}
 			SetCboBox();
 			SetDefaultValue();
 			if( !SetDataTable() )
@@ -1150,8 +1174,7 @@ namespace ra.ce.fin.finMaster
 					{
 						if(checkCode(e.Cell.Row.Cells["port"].Text))
 						{
-							e.Cell.Row.Cells["sales_code"].Value= ChartRow.Cells["code"].Value.ToString();
-							e.Cell.Row.Cells["sales_descr"].Value = ChartRow.Cells["descr"].Value.ToString();
+							e.Cell.Row.Cells["port"].Value = e.Cell.Row.Cells["port"].Text;
 						}
 						else
 							e.Cell.Row.Cells["port"].Value= "" ;
@@ -1284,7 +1307,6 @@ namespace ra.ce.fin.finMaster
 
 						ug.Refresh();
 						ug.ActiveRow = rw;
-						ds.AcceptChanges();
 					}
 				}
 				else
