@@ -23,9 +23,8 @@ namespace ra.ce.fin.finMaster
                 // written and the method returns false.
                 if ((UpdateTb() == true))
                 {
-                    // bAdd picks the add path, which updates rows it finds. The other path only
-                    // inserts rows that are missing, so it never rewrites values already in the
-                    // tables.
+                    // bAdd picks the add path, which updates rows it finds. The other path
+                    // inserts rows that are missing and updates the rates of rows it finds.
                     if ((bAdd == true))
                     {
                         if (rbFixed.Checked == true)
@@ -409,10 +408,10 @@ namespace ra.ce.fin.finMaster
                     {
                         if (rbFixed.Checked == true)
                         {
-                            // This lookup leaves out cc_trxtype. A header for any transaction type
-                            // of the same customer and sale code stops the insert. trxtype is not
+                            // This lookup includes cc_trxtype, so only a header for the same
+                            // transaction type stops the insert. trxtype is not
                             // set on these rows.
-                            DataRow[] R5 = ds.Tables["TempChgCust"].Select("branch='" + ra.ce.common.Profile.pBranch + "' and cust_code='" + txtCustCode.Text.ToString() + "' and Sale_code='" + txtSaleCode.Text.ToString() + "'");
+                            DataRow[] R5 = ds.Tables["TempChgCust"].Select("branch='" + ra.ce.common.Profile.pBranch + "' and cust_code='" + txtCustCode.Text.ToString() + "' and Sale_code='" + txtSaleCode.Text.ToString() + "' and cc_trxtype='" + txtCode.Text.ToString() + "'");
                             if (R5.Length < 1)
                             {
                                 foreach (DataRow Ri in ds.Tables["ContInfo"].Rows)
@@ -428,6 +427,8 @@ namespace ra.ce.fin.finMaster
                                     ds.Tables["TempChgCust"].Rows.Add(R);
                                 }
                             }
+                            else
+                                R5[0]["fixed_rate"] = txtFixRate.Text.ToString();
                         }
                         else
                         {
@@ -453,8 +454,7 @@ namespace ra.ce.fin.finMaster
                                     }
 
                                     // The same band key is used as in the add path. Existing lines
-                                    // are left as they are, so rate changes made here are not
-                                    // saved.
+                                    // have their rates updated.
                                     DataRow[] R6 = ds.Tables["TempChgCust_Cont"].Select("branch='" + ra.ce.common.Profile.pBranch + "' and cust_code='" + Ri["cust_code"].ToString() + "' and Sale_code='" + Ri["sale_code"].ToString() +
                                         "' and cc_trxtype='" + Ri["cc_trxtype"].ToString() + "' and contsize='" + Ri["contsize"].ToString() + "'  and cont_frqty='" + Ri["cont_frqty"].ToString() +
                                         "' and cont_toqty='" + Ri["cont_toqty"].ToString() + "' ");
@@ -471,6 +471,11 @@ namespace ra.ce.fin.finMaster
                                         R["cont_frqty"] = Ri["cont_frqty"].ToString();
                                         R["cont_toqty"] = Ri["cont_toqty"].ToString();
                                         ds.Tables["TempChgCust_Cont"].Rows.Add(R);
+                                    }
+                                    else
+                                    {
+                                        R6[0]["normal_rate"] = Ri["normal_rate"].ToString();
+                                        R6[0]["discount_rate"] = Ri["discount_rate"].ToString();
                                     }
                                 }
                             }
@@ -489,8 +494,7 @@ namespace ra.ce.fin.finMaster
                                     Running = 1;
                                 }
 
-                                // Unlike the add path, unticking a box here never deletes lines.
-                                // Existing MR, TM and TON lines stay as they are.
+                                // As in the add path, unticking a box deletes its lines.
                                 if (chkMinimumRate.Checked == true)
                                 {
                                     DataRow[] R5 = ds.Tables["TempChgCust"].Select("branch='" + ra.ce.common.Profile.pBranch + "' and cust_code='" + txtCustCode.Text.ToString() + "' and Sale_code='" + txtSaleCode.Text.ToString()+ "' and cc_trxtype='" + txtCode.Text.ToString() + "'");
@@ -507,8 +511,7 @@ namespace ra.ce.fin.finMaster
                                         ds.Tables["TempChgCust"].Rows.Add(R);
                                     }
 
-                                    // An MR line that already exists is not updated, so a changed
-                                    // txtMR is ignored here.
+                                    // An MR line that already exists takes the rate from txtMR.
                                     DataRow[] R5c = ds.Tables["TempChgCust_Ton"].Select("branch='" + ra.ce.common.Profile.pBranch + "' and cust_code='" + txtCustCode.Text.ToString() + "' and Sale_code='" + txtSaleCode.Text.ToString()  + "' and cc_trxtype='" + txtCode.Text.ToString() + "' and discount_type='MR'");
                                     if (R5c.Length < 1)
                                     {
@@ -523,7 +526,19 @@ namespace ra.ce.fin.finMaster
                                         R["totonnage"] = 0;
                                         ds.Tables["TempChgCust_Ton"].Rows.Add(R);
                                     }
+                                    else
+                                    {
+                                        R5c[0]["rate"] = txtMR.Text.ToString();
+                                    }
 
+                                }
+                                else
+                                {
+                                    DataRow[] R6 = ds.Tables["TempChgCust_Ton"].Select("branch='" + ra.ce.common.Profile.pBranch + "' and cust_code='" + txtCustCode.Text.ToString() + "' and Sale_code='" + txtSaleCode.Text.ToString() + "' and cc_trxtype='" + txtCode.Text.ToString() + "' and discount_type='MR'");
+                                    foreach (DataRow Ri in R6)
+                                    {
+                                        Ri.Delete();
+                                    }
                                 }
 
 
@@ -558,7 +573,19 @@ namespace ra.ce.fin.finMaster
                                         R["totonnage"] = 0;
                                         ds.Tables["TempChgCust_Ton"].Rows.Add(R);
                                     }
+                                    else
+                                    {
+                                        R5c[0]["rate"] = txtTM.Text.ToString();
+                                    }
 
+                                }
+                                else
+                                {
+                                    DataRow[] R6 = ds.Tables["TempChgCust_Ton"].Select("branch='" + ra.ce.common.Profile.pBranch + "' and cust_code='" + txtCustCode.Text.ToString() + "' and Sale_code='" + txtSaleCode.Text.ToString() + "' and cc_trxtype='" + txtCode.Text.ToString() + "' and discount_type='TM'");
+                                    foreach (DataRow Ri in R6)
+                                    {
+                                        Ri.Delete();
+                                    }
                                 }
 
                                 if (chkTon.Checked == true)
@@ -603,8 +630,18 @@ namespace ra.ce.fin.finMaster
                                                 ds.Tables["TempChgCust_Ton"].Rows.Add(R);
 
                                             }
+                                            else
+                                                R6[0]["rate"] = Ri["rate"].ToString();
 
                                         }
+                                    }
+                                }
+                                else
+                                {
+                                    DataRow[] R6 = ds.Tables["TempChgCust_Ton"].Select("branch='" + ra.ce.common.Profile.pBranch + "' and cust_code='" + txtCustCode.Text.ToString() + "' and Sale_code='" + txtSaleCode.Text.ToString() + "' and cc_trxtype='" + txtCode.Text.ToString() + "' and discount_type='TON'");
+                                    foreach (DataRow Ri in R6)
+                                    {
+                                        Ri.Delete();
                                     }
                                 }
                             }
