@@ -371,7 +371,7 @@ namespace ra.ce.fin.finMaster
                                 "c.normal_rate, c.cont_toqty, c.discount_rate,T.rate_option,T.print_order " +
                                 "FROM TempChgCust T inner join TempchgCust_Cont c on t.cc_trxType=c.CC_TrxType and t.cust_code=c.cust_code and t.sale_code=c.sale_code inner join #.dbo.Traders TR on T.cust_code = TR.Trader " +
                                 " inner join SaleCode S on T.sale_code = S.code " +
-                                " where T.branch='" + ra.ce.common.Profile.pBranch + "' and T.cust_code='" + this.txtCode.Text.Replace("'", "''") + "' ";
+                                " where T.branch='" + ra.ce.common.Profile.pBranch + "' and T.CC_TrxType='" + this.txtCode.Text.Replace("'", "''") + "' ";
                 else
                     SQLStatement = "SELECT T.CC_TrxType,T.branch,T.cust_code, T.sale_code, S.descr, TR.name,c.contsize, c.cont_frqty," +
                                    "c.normal_rate, c.cont_toqty, c.discount_rate,T.rate_option,T.print_order " +
