@@ -144,7 +144,7 @@ namespace ra.ce.fin.finMaster
 			if (ug.ActiveRow.Band == ug.DisplayLayout.Bands[0])
 				this.removeRecord(true);
 			else
-				this.removeRecord(false);
+				this.removeRecord(true);
 		}
 		/// <summary>
 		/// Every branch requires pBlnMain, so a call with false deletes nothing and only saves and
@@ -320,8 +320,8 @@ namespace ra.ce.fin.finMaster
                     oDRow["print_order"] = roww;                                       
                     // A fixed rate does not depend on container size, so Contsize is stored as 0.
                     oDRow["Contsize"] = 0;
-                    // Throws if no transaction type is selected, since SelectedValue is then null.
-                    oDRow["trxtype"] = this.cbotrxType.SelectedValue.ToString();
+                    // An empty string is stored if no transaction type is selected.
+                    oDRow["trxtype"] = Convert.ToString(this.cbotrxType.SelectedValue);
 
                     ds.Tables["ContInfo"].Rows.Add(oDRow);
                 }
@@ -596,13 +596,13 @@ namespace ra.ce.fin.finMaster
                     for (int rowCnt = 0; rowCnt < drRows.Length; rowCnt++)
                        drRows[rowCnt].Delete();
                 }
-                ds.AcceptChanges();
+                ds.Tables["continfo"].AcceptChanges();
 
 
                 //Checking Fixed Rate TempCharge Cust2
                 DataRow[] drSearch = ds.Tables["TempChgCust"].Select("cust_code='" + this.txtCustCode.Text.ToString() +
                                                                          "' and sale_code='" + this.txtSaleCode.Text.ToString() +
-                                                                         "' and rate_option='F' and branch='" + 
+                                                                         "' and rate_option='F' and cc_trxtype='" + this.txtCode.Text.ToString() + "' and branch='" + 
                                                                          Profile.pBranch + "'");
 
                 // Stored fixed-rate charges are deleted and saved; after a successful save
