@@ -127,10 +127,9 @@ namespace ra.ce.fin.finMaster
                     }
                 }
 
-                // Tonnage rows are matched without the transaction code, so tonnage ranges for
-                // this customer and sale code are removed for every transaction type in the
-                // branch.
-                DataRow[] dr3_ = ds.Tables["TempChgCust_Ton"].Select("cust_code='" + txtCustCode.Text.ToString() + "' and sale_code='" + txtSaleCode.Text.ToString() + "' and branch='" + Profile.pBranch + "'");
+                // Tonnage rows are matched by customer, sale code, branch and transaction code,
+                // so other transaction types keep their tonnage ranges.
+                DataRow[] dr3_ = ds.Tables["TempChgCust_Ton"].Select("cust_code='" + txtCustCode.Text.ToString() + "' and sale_code='" + txtSaleCode.Text.ToString() + "' and branch='" + Profile.pBranch + "' and cc_trxtype='" + txtCode.Text.ToString() + "'");
                 if (dr3_.Length > 0)
                 {
                     for (int i = 0; i < dr3_.Length; i++)
@@ -483,11 +482,11 @@ namespace ra.ce.fin.finMaster
             sale = txtSaleCode.Text.Trim();
             code = txtCode.Text.Trim();
 
-            // The rate option is "F" for fixed and "NFCont" otherwise, and is used to keep only
+            // The rate option is "F" for fixed and "NFCon" otherwise, and is used to keep only
             // matching rows in the table.
             ro = "F";
             if (!rbFixed.Checked)
-                ro = "NFCont";
+                ro = "NFCon";
 
             // Rows for other keys or rate options are removed so the table only holds this
             // template before the new range is added; AcceptChanges then drops them locally
@@ -531,10 +530,10 @@ namespace ra.ce.fin.finMaster
                 dr["normal_rate"] = txtNormalRate.Text;
                 dr["cont_toqty"] = txtToQty.Text;
                 dr["discount_rate"] = txtDiscountRate.Text;
-                dr["rate_option"] = "NFCont";
+                dr["rate_option"] = "NFCon";
                 dr["print_order"] = printorder;
                 dr["fixed_rate"] = 0;
-                dr["trxtype"] = cbotrxType.SelectedValue.ToString();
+                dr["trxtype"] = Convert.ToString(cbotrxType.SelectedValue);
                 ds.Tables["ContInfo"].Rows.Add(dr);
             }
             else
@@ -543,8 +542,8 @@ namespace ra.ce.fin.finMaster
 
                 bool allowadd = false;
 
-                // Each existing range for the size is compared with the new one, and the last
-                // comparison decides whether the row is added. With an existing 1 to 10, a new 11
+                // Each existing range for the size is compared with the new one, and the row is
+                // added only if it overlaps none of them. With an existing 1 to 10, a new 11
                 // to 20 is added because 11 is above 10, while 5 to 20 is refused.
                 foreach (DataRow dr4 in dr3)
                 {
@@ -555,10 +554,11 @@ namespace ra.ce.fin.finMaster
                     int frqty = Convert.ToInt32(txtFrQty.Text.ToString());
                     int toqty = Convert.ToInt32(txtToQty.Text.ToString());
 
-                    if ((frqty < row) && (toqty < row2))
+                    if ((frqty < row) && (toqty >= row))
                     {
                         StdMsgBox.GeneralErr("The range is already exist !", "Information");
                         allowadd = false;
+                        break;
                     }
                     else if ((frqty == row) && (toqty == row2))
                     {
@@ -566,18 +566,21 @@ namespace ra.ce.fin.finMaster
                         dr4["normal_rate"] = txtNormalRate.Text;
                         dr4["discount_rate"] = txtDiscountRate.Text;
                         allowadd = false;
+                        break;
                     }
                     else if ((frqty == row) && (toqty > row2))
                     {
                         StdMsgBox.GeneralErr("The range is already exist !", "Information");
                         allowadd = false;
+                        break;
                     }
-                    else if (frqty > row2)
+                    else if ((frqty > row2) || (toqty < row))
                         allowadd = true;
                     else
                     {
                         StdMsgBox.GeneralErr("The range is already exist !", "Information");
                         allowadd = false;
+                        break;
                     }
                 }
                 if (allowadd)
@@ -592,10 +595,10 @@ namespace ra.ce.fin.finMaster
                     dr["normal_rate"] = txtNormalRate.Text;
                     dr["cont_toqty"] = txtToQty.Text;
                     dr["discount_rate"] = txtDiscountRate.Text;
-                    dr["rate_option"] = "NFCont";
+                    dr["rate_option"] = "NFCon";
                     dr["print_order"] = printorder;
                     dr["fixed_rate"] = 0;
-                    dr["trxtype"] = cbotrxType.SelectedValue.ToString();
+                    dr["trxtype"] = Convert.ToString(cbotrxType.SelectedValue);
                     ds.Tables["ContInfo"].Rows.Add(dr);
                 }
             }
