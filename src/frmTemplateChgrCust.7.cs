@@ -27,13 +27,13 @@ namespace ra.ce.fin.finMaster
                 return StdMsgBox.MandatoryFail(ref txtNormalRate, "Normal Price");
             else if (txtDiscountRate.Text.Trim() == "")
                 return StdMsgBox.MandatoryFail(ref txtDiscountRate, "Discount Price");
-            else if (!IsNumber(txtFrQty.Text.Trim()))
+            else if (!IsNumber(txtFrQty.Text.Trim()) || txtFrQty.Text.Contains("."))
             {
                 MessageBox.Show("Invalid From Qty value.", "Invalid Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 txtFrQty.Focus();
                 return false;
             }
-            else if (!IsNumber(txtToQty.Text.Trim()))
+            else if (!IsNumber(txtToQty.Text.Trim()) || txtToQty.Text.Contains("."))
             {
                 MessageBox.Show("Invalid To Qty value.", "Invalid Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 txtToQty.Focus();
@@ -72,13 +72,13 @@ namespace ra.ce.fin.finMaster
 				return StdMsgBox.MandatoryFail(ref txtToTon, "To Tonnage");
 			else if (txtRate.Text.Trim() == "")
 				return StdMsgBox.MandatoryFail(ref txtRate, "Rate");
-			else if (!IsNumber(txtFrTon.Text.Trim()))
+			else if (!IsNumber(txtFrTon.Text.Trim()) || txtFrTon.Text.Contains("."))
 			{
 				MessageBox.Show("Invalid From Tonnage value.", "Invalid Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				txtFrTon.Focus();
 				return false;
 			}
-			else if (!IsNumber(txtToTon.Text.Trim()))
+			else if (!IsNumber(txtToTon.Text.Trim()) || txtToTon.Text.Contains("."))
 			{
 				MessageBox.Show("Invalid To Tonnage value.", "Invalid Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				txtToTon.Focus();
@@ -114,7 +114,7 @@ namespace ra.ce.fin.finMaster
             // Rejects two or more minus signs anywhere in the text.
             Regex objTwoMinusPattern = new Regex("[0-9]*[-][0-9]*[-][0-9]*");
             String strValidRealPattern = "^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
-            String strValidIntegerPattern = "^([-]|[0-9])[0-9]*$";
+            String strValidIntegerPattern = "^[-]?[0-9]+$";
             Regex objNumberPattern = new Regex("(" + strValidRealPattern + ")|(" + strValidIntegerPattern + ")");
 
             // All four tests must pass. Examples: "12" and "1.5" are accepted; "1.2.3" and "1a"
@@ -572,7 +572,7 @@ namespace ra.ce.fin.finMaster
                     row["print_order"] = iPrintOrder;
                     row["fixed_rate"] = 0;
                     row["discount_type"] = "TON";
-                    row["trxtype"] = cbotrxType.SelectedValue.ToString();
+                    row["trxtype"] = Convert.ToString(cbotrxType.SelectedValue);
                     ds.Tables["ContInfo"].Rows.Add(row);
                 }
                 else
@@ -580,22 +580,20 @@ namespace ra.ce.fin.finMaster
                     row = rowtons[0];
 
                     bool blnIsRangeAllowtoAdd;
-                    blnIsRangeAllowtoAdd = false;
+                    blnIsRangeAllowtoAdd = true;
 
-                    // blnIsRangeAllowtoAdd is reassigned on every pass, so its value after the
-                    // loop comes from the last row in rowtons. A message is shown for each row
-                    // that rejects the range.
+                    // blnIsRangeAllowtoAdd starts true and is cleared by any row in rowtons that
+                    // rejects the range. A message is shown for each row that rejects the range.
                     foreach (DataRow rtns in rowtons)
                     {
-                        // Tonnage values go through Convert.ToInt32, so they must be whole numbers
-                        // here even though ChkTonnage accepts decimals.
+                        // Tonnage values are whole numbers: ChkTonnage refuses decimals.
                         int dbFrTon = Convert.ToInt32(rtns["frtonnage"].ToString());
                         int dbToTon = Convert.ToInt32(rtns["totonnage"].ToString());
 
                         int iFrTon = Convert.ToInt32(txtFrTon.Text.ToString());
                         int iToTon = Convert.ToInt32(txtToTon.Text.ToString());
 
-                        if (iFrTon < dbFrTon && iToTon < dbToTon)
+                        if (iFrTon < dbFrTon && iToTon >= dbFrTon)
                         {
                             StdMsgBox.GeneralErr("The range is already exist !", "Information");
                             blnIsRangeAllowtoAdd = false;
@@ -611,14 +609,14 @@ namespace ra.ce.fin.finMaster
                             StdMsgBox.GeneralErr("The range is already exist !", "Information");
                             blnIsRangeAllowtoAdd = false;
                         }
-                        else if (iFrTon <= dbToTon)
+                        else if (iFrTon >= dbFrTon && iFrTon <= dbToTon)
                         {
                             StdMsgBox.GeneralErr("The range is already exist !", "Information");
                             blnIsRangeAllowtoAdd = false;
                         }
                         else
                         {
-                            blnIsRangeAllowtoAdd = true;
+                            continue;
                         }
                     }
 
@@ -637,7 +635,7 @@ namespace ra.ce.fin.finMaster
                         row["print_order"] = iPrintOrder;
                         row["fixed_rate"] = 0;
                         row["discount_type"] = "TON";
-                        row["trxtype"] = cbotrxType.SelectedValue.ToString();
+                        row["trxtype"] = Convert.ToString(cbotrxType.SelectedValue);
                         ds.Tables["ContInfo"].Rows.Add(row);
                     }
                 }
