@@ -407,6 +407,7 @@ namespace ra.ce.fin.finMaster
 				}									
 
 				DataRow drCur = MasterAdapter.ds.Tables["TblResult"].Rows[ii];
+				drCur["sa"] = txtSA.Text.Trim();
 				for (int jj=0; jj < MasterAdapter.ds.Tables["TempChrgPayee"].Rows.Count; jj++) 
 				{
 					DataRow drCurTrn = MasterAdapter.ds.Tables["TempChrgPayee"].Rows[jj];
@@ -631,9 +632,9 @@ namespace ra.ce.fin.finMaster
 					}					
 	
 					DataRow dr = MasterAdapter.ds.Tables["TempChrgPayee"].NewRow();
-					// sa comes from the text box rather than the grid row, because the added sa
-					// column is never filled on the displayed rows.
-					dr["sa"] = txtSA.Text.Trim();
+					// sa comes from the grid row, which holds the SA the lines were loaded for,
+					// rather than the text box, which may have been edited since.
+					dr["sa"] = drCur["sa"];
 					dr["port"] = drCur["port"];
 					dr["sales_code"] = drCur["sales_code"];
 					dr["payee_type"] = drCur["payee_type"];
