@@ -221,14 +221,14 @@ namespace ra.ce.fin.finMaster
 			{
 				common.StandardMsgBox.UpdateError("ServiceCode",
 					common.ceSqlMethod.sqlFinance.GetErrorMsg);
+				ds.Tables["ServiceCode"].RejectChanges();
+				return;
 			}
 
 			AddMode(false);
 			
 			lblMode.Text = common.StdLblMode.Saved;
 			common.StdMsgBox.SaveSuccess();
-
-			UltraGridRow i_row = ugProd.Rows[ugProd.Rows.Count - 1];
 		}
 
 		private void butDelete_Click(object sender, System.EventArgs e)
