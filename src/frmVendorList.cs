@@ -499,10 +499,9 @@ namespace ra.ce.fin.finMaster
                 // with RejectChanges.
                 MasterAdapter.ds.AcceptChanges();
 
-                // After a delete the grid is bound straight to the vendor table instead of
-                // dvFilter, so the search filter no longer applies until the view is bound again,
-                // as RefreshFrm does.
-                ultraGrid1.DataSource = MasterAdapter.ds.Tables[MasterTBName.Vendor];
+                // After a delete the grid is bound to dvFilter again, as RefreshFrm does, so the
+                // search filter keeps applying.
+                ultraGrid1.DataSource = dvFilter;
                 CountRec();
             }
             catch (Exception er)
