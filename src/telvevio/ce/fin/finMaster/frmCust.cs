@@ -107,13 +107,15 @@ namespace ra.ce.fin.finMaster
 
 				// if false, display the related informtion
 				if (!result)
+				{
 					StdMsgBox.GeneralErr ( ceSqlMethod.sqlFinance.GetErrorMsg , "DeleteQuoInfo" );
+					return result;
+				}
 
 				// delete quotaion header in ds
 				dRowAdd = MasterAdapter.ds.Tables[MasterTBName.Quo_Hdr].Select("cust_code = '" + txtCode.Text + "'");
-				// The header delete still runs after a failed detail update, and only the header
-				// result is returned, so a detail failure shows a message but can still end in
-				// true.
+				// The header delete runs only after the detail update succeeded, so a detail
+				// failure shows a message and ends in false.
 				for ( int i = 0 ; i < dRowAdd.Length ; i++ )
 					dRowAdd[i].Delete ();
 				
@@ -382,10 +384,12 @@ namespace ra.ce.fin.finMaster
 				else if (rbGuaranteeCo.Checked)
 					dRowBk["type"] = "CO";
 						
-				// Only the Bk type sets expired_on. CA and CO rows leave it empty, and LoadBankRec
+				// Only the Bk type sets expired_on. CA and CO rows have it emptied, and LoadBankRec
 				// relies on that empty value to pick the type.
 				if (rbGuaranteeBk.Checked)
 					dRowBk["expired_on"] = ConvertUtil.ConvertStrToDateTime( expD );
+				else
+					dRowBk["expired_on"] = DBNull.Value;
 
 				dRowBk["line_no"] = intLine_No + 1;
 				// The new row is added only after all fields are set. An edited row is already in
