@@ -662,7 +662,10 @@ namespace ra.ce.fin.finMaster
 
 			// Without the branch sales codes the dropdowns cannot be built, so the form closes.
 			if (!LoadTable())
+			{
 				Close();
+				return;
+			}
 
 			SetCboBox();
 			SetDefaultValue();
