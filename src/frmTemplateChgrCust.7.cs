@@ -282,7 +282,7 @@ namespace ra.ce.fin.finMaster
 			UltraGridRow row = ug.ActiveRow;
 
 			// Only rows in band 2 can be reordered; for any other band the click does nothing.
-			if (row.Band.Index != 2) return;		
+			if (row == null || row.Band.Index != 2) return;		
 
 			//-- get the new order of the selected row (new order -1, less than 1 then change to 1)
 			int iOrder = (int)row.Cells["print_order"].Value;
@@ -352,7 +352,7 @@ namespace ra.ce.fin.finMaster
             UltraGridRow row = ug.ActiveRow;
 
             // Only band 2 rows can be reordered, as with btnUp_Click.
-            if (row.Band.Index != 2) return;
+            if (row == null || row.Band.Index != 2) return;
 
             //-- store the current selected row order
             int iOrder = (int)row.Cells["print_order"].Value;
