@@ -231,13 +231,19 @@ namespace ra.ce.fin.finMaster
                                         ref MasterAdapter.adQuo_Info,
                                         ref MasterAdapter.ds);
                 if (!bRet)
+                {
                     StdMsgBox.UpdateError(MasterTBName.Quo_Info, sqlFinance.GetErrorMsg);
+                    return bRet;
+                }
 
                 bRet = sqlFinance.UpdateTable(MasterTBName.Quo_Hdr,
                                         ref MasterAdapter.adQuo_Hdr,
                                         ref MasterAdapter.ds);
                 if (!bRet)
+                {
                     StdMsgBox.UpdateError(MasterTBName.Quo_Hdr, sqlFinance.GetErrorMsg);
+                    return bRet;
+                }
 
                 bRet = sqlFinance.UpdateTable(MasterTBName.Quo_Itm,
                                         ref MasterAdapter.adQuo_Itm,

@@ -389,10 +389,6 @@ namespace ra.ce.fin.finMaster
                 status = ceSqlMethod.sqlWorkRef.UpdateTable(MasterTBName.CustSales_Info, ref MasterAdapter.adCustSales_Info, ref MasterAdapter.ds);
                 if (!status)
                     StdMsgBox.UpdateError(MasterTBName.CustSales_Info, ceSqlMethod.sqlWorkRef.GetErrorMsg);
-
-                // The method returns true after any UpdateTable result that does not throw; a
-                // failed update shows its own message but does not make the return false.
-                status = true;
             }
             catch (Exception err)
             {
