@@ -879,6 +879,8 @@ namespace ra.ce.fin.finMaster
 				{
 					ugPurchase.ActiveRow=ugPurchase.Rows[0];
 					ugPurchase.Rows[0].Selected=true;
+					AddMode(false);
+					lblMode.Text=StdLblMode.Deleted;
 				}
 				else
 				{
@@ -1005,12 +1007,12 @@ namespace ra.ce.fin.finMaster
 			if(!sqlFinance.UpdateTable(MasterTBName.PurchaseCode, ref MasterAdapter.adPurchaseCode,ref MasterAdapter.ds))
 			{
 					StandardMsgBox.UpdateError(MasterTBName.PurchaseCode, sqlFinance.GetErrorMsg);
+					drPurchase.RejectChanges();
+					return;
 			}
-			// Runs even when the update fails, so the form returns to edit mode either way.
 			AddMode(false);
 			lblMode.Text=StdLblMode.Saved;
 			StandardMsgBox.GeneralInformation("Record successfully saved","Information");
-			Infragistics.Win.UltraWinGrid.UltraGridRow uRow=ugPurchase.Rows[ugPurchase.Rows.Count-1];
 		}
 
 		/// <summary>
