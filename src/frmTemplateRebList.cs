@@ -499,9 +499,8 @@ namespace ra.ce.fin.finMaster
                     MasterAdapter.adTemplateRebate.Update(MasterAdapter.ds, "TemplateRebateDtl");
                     StdMsgBox.GeneralInformation("Record has been deleted.", "Record Deleted");
                     MasterAdapter.ds.AcceptChanges();
-                    // From here the grid is bound to the raw table instead of dvFilter, so the
-                    // search filter has no effect until the table is loaded again.
-                    ultraGrid1.DataSource = MasterAdapter.ds.Tables["TemplateRebate"];
+                    // The grid is bound to dvFilter again, so the search filter keeps applying.
+                    ultraGrid1.DataSource = dvFilter;
                     CountRec();
                 
 
