@@ -892,6 +892,8 @@ namespace ra.ce.fin.finMaster
 			if(!ceSqlMethod.sqlFinance.UpdateTable(MasterTBName.PurchaseCode,ref MasterAdapter.adPurchaseCode,ref MasterAdapter.ds))
 			{
 				StandardMsgBox.UpdateError(MasterTBName.PurchaseCode,ceSqlMethod.sqlFinance.GetErrorMsg);
+				oRow.RejectChanges();
+				return;
 			}
 			AddMode(false);
 			lblMode.Text = StdLblMode.Saved;
