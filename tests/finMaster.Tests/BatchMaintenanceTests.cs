@@ -58,4 +58,23 @@ public class BatchMaintenanceTests
 		});
 		Assert.Equal(new[] { "B8", "B9" }, Db.Query("TableDB", "SELECT BatchNo FROM ARBatch ORDER BY BatchNo").Rows.Cast<DataRow>().Select(r => r[0].ToString().Trim()));
 	}
+	[Fact]
+	public void TheBatchTickedInASortedListIsTheOneDeleted()
+	{
+		Db.Exec("TableDB", "DELETE FROM ARBatch");
+		Db.Exec("TableDB", "INSERT INTO ARBatch (BranchID, BatchNo, FinancePeriod, Description, TotalTrx, PostedYN) VALUES ('HQ', 'B2', 'P01', 'February', 0, 'N'), ('HQ', 'B3', 'P01', 'March', 0, 'N')");
+		Ui.Run(() =>
+		{
+			Ui.Menu("Batch", "Batch Maintenance ARBatch");
+			NewBatchForm frm = Ui.Open<NewBatchForm>();
+			GridControl grid = Ui.Find<GridControl>(frm, "gridListing");
+			DataGridView view = Ui.Descendants(grid).OfType<DataGridView>().First();
+			view.Sort(view.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "BatchNo"), System.ComponentModel.ListSortDirection.Descending);
+			Ui.ClickCheckCell(grid, 0, "gridSelect");
+			Ui.Find<SimpleButton>(frm, "DeleteButton").PerformClick();
+			Assert.Contains("Record Deleted", Ui.LastMessage);
+			frm.Close();
+		});
+		Assert.Equal(new[] { "B2" }, Db.Query("TableDB", "SELECT BatchNo FROM ARBatch").Rows.Cast<DataRow>().Select(r => r[0].ToString().Trim()));
+	}
 }

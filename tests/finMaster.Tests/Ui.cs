@@ -166,7 +166,7 @@ public static class Ui
 		}
 	}
 
-	static IEnumerable<Control> Descendants(Control c)
+	public static IEnumerable<Control> Descendants(Control c)
 	{
 		foreach (Control child in c.Controls)
 		{
