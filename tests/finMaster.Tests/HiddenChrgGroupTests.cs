@@ -86,4 +86,27 @@ public class HiddenChrgGroupTests
 		Assert.Empty(Db.Query("Finance", "SELECT * FROM HiddenChrgGroup").Rows);
 		Assert.Empty(Db.Query("Finance", "SELECT * FROM HiddenChrgRelation").Rows);
 	}
+	[Fact]
+	public void ASalesCodeRemovedFromOneGroupStaysInTheOtherAndADeletedGroupMakesWayForTheNext()
+	{
+		Db.Exec("Finance", "DELETE FROM HiddenChrgGroup; DELETE FROM HiddenChrgRelation; DELETE FROM SaleCode");
+		Db.Exec("Finance", "INSERT INTO SaleCode (branch, code, descr, hidden) VALUES ('HQ', 'THC', 'Terminal handling', 1), ('HQ', 'SEAL', 'Container seal', 1)");
+		Db.Exec("Finance", "INSERT INTO HiddenChrgGroup (branch, code, descr) VALUES ('HQ', 'OC', 'Other charges'), ('HQ', 'PC', 'Port charges')");
+		Db.Exec("Finance", "INSERT INTO HiddenChrgRelation (branch, hidden_group, sales_code) VALUES ('HQ', 'OC', 'SEAL'), ('HQ', 'PC', 'SEAL'), ('HQ', 'PC', 'THC')");
+		Ui.Run(() =>
+		{
+			Ui.Menu("Codes", "Hidden Charge Groups");
+			frmHiddenChrgGroup frm = Ui.Open<frmHiddenChrgGroup>();
+			UltraGrid members = Ui.Find<UltraGrid>(frm, "ultraGrid2");
+			ClickGroup(frm, "PC");
+			members.ActiveRow = CodeScreens.Row(members, "sales_code", "SEAL");
+			Ui.Click(frm, "butRemove");
+			Assert.Equal("OC", Db.Query("Finance", "SELECT hidden_group FROM HiddenChrgRelation WHERE sales_code = 'SEAL'").Rows.Cast<DataRow>().Single()[0]);
+
+			Ui.Click(frm, "butDelete");
+			Assert.Equal("OC", Ui.Find<TextBox>(frm, "txtCode").Text);
+			Assert.Equal("SEAL", members.Rows.Cast<UltraGridRow>().Single().Cells["sales_code"].Value);
+			frm.Close();
+		});
+	}
 }
