@@ -69,4 +69,19 @@ public class ProductCatTests
 		});
 		Assert.Single(Db.Query("Finance", "SELECT * FROM ProductCat").Rows);
 	}
+	[Fact]
+	public void AnEditedDescriptionReplacesTheStoredOneAndLeavesOtherBranchesAlone()
+	{
+		Db.Exec("Finance", "DELETE FROM Product; DELETE FROM ProductCat");
+		Db.Exec("Finance", "INSERT INTO Product (branch, code, descr, gl_code) VALUES ('HQ', 'CTR20', '20ft container', '')");
+		Db.Exec("Finance", "INSERT INTO ProductCat (code, branch, dtlDescr) VALUES ('CTR20', 'HQ', 'Dry'), ('CTR20', 'PG', 'Dry')");
+		Ui.Run(() =>
+		{
+			frmProductCat frm = OpenOn("CTR20");
+			Ui.Find<UltraGrid>(frm, "ug").Rows[0].Cells["dtlDescr"].Value = "Dry van";
+			Ui.Click(frm, "butSave");
+			frm.Close();
+		});
+		Assert.Equal(new[] { "HQ Dry van", "PG Dry" }, Db.Query("Finance", "SELECT branch, dtlDescr FROM ProductCat ORDER BY branch").Rows.Cast<DataRow>().Select(r => r["branch"] + " " + r["dtlDescr"]).ToArray());
+	}
 }
