@@ -180,4 +180,34 @@ public class TemplateChargeTests
 			frm.Close();
 		});
 	}
+	[Fact]
+	public void ARemovedLineStaysRemovedAfterADetailIsAddedAndARenamedLineTakesItsDetailsAlong()
+	{
+		Arrange();
+		Db.Exec("Finance", "INSERT INTO Inv_Template_charge (code, sales_code, sales_descr, type, cont20, port) VALUES ('GEN', 'DOC', 'Documentation', 'F', 50, ''), ('GEN', 'THC', 'Terminal handling', 'I', 100, 'PKG')");
+		Ui.Run(() =>
+		{
+			Ui.Menu("Templates", "Charge Templates");
+			frmTemplateChgr frm = Ui.Open<frmTemplateChgr>();
+			UltraGrid ug = Ui.Find<UltraGrid>(frm, "ug");
+			UltraGridRow doc = CodeScreens.Row(ug, "sales_code", "DOC");
+			Ui.ClickRow(ug, doc);
+			doc.Selected = true;
+			Ui.Click(frm, "butRemove");
+			UltraGridRow thc = CodeScreens.Row(ug, "sales_code", "THC");
+			CellList.RightClick(ug, thc);
+			ug.ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Add Charge Detail").PerformClick();
+			thc.ChildBands[0].Rows[0].Cells["frmNo"].Value = 1;
+			thc.ChildBands[0].Rows[0].Cells["toNo"].Value = 5;
+			Ui.Click(frm, "butSave");
+			Assert.Equal("THC", Db.Query("Finance", "SELECT sales_code FROM Inv_Template_charge").Rows.Cast<DataRow>().Single()[0]);
+
+			thc.Cells["port"].Value = "";
+			CellList.Pick(ug, thc.Cells["sales_code"], Ui.Find<UltraDropDown>(frm, "uddSales"), "code", "SEAL");
+			Ui.Click(frm, "butSave");
+			frm.Close();
+		});
+		Assert.Equal("SEAL", Db.Query("Finance", "SELECT sales_code FROM Inv_Template_charge").Rows.Cast<DataRow>().Single()[0]);
+		Assert.Equal("SEAL", Db.Query("Finance", "SELECT sales_code FROM Inv_Template_Dtl").Rows.Cast<DataRow>().Single()[0]);
+	}
 }
