@@ -48,6 +48,10 @@ public class SalesCodeTests
 			UltraGrid grid = Ui.Find<UltraGrid>(frm, "ugSaleCode");
 			Ui.Click(frm, "butSave");
 			Assert.Equal(2, grid.Rows.Count);
+			// Cancelled and saved again, the non-direct code stays non-direct.
+			Ui.ClickRow(grid, CodeScreens.Row(grid, "code", "HDL"));
+			Ui.Click(frm, "butCancel");
+			Ui.Click(frm, "butSave");
 
 			Ui.ClickRow(grid, CodeScreens.Row(grid, "code", "FRT"));
 			Assert.Equal("Freight", Ui.Find<TextBox>(frm, "txtDesc").Text);
