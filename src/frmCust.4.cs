@@ -117,9 +117,9 @@ namespace ra.ce.fin.finMaster
 
         private void RefreshLst() 
         {
-            // ag is an optional callback, and nothing happens when it is null.
-            if(ag != null)
-                ag(); 
+            // onChange is an optional callback, and nothing happens when it is null.
+            if(onChange != null)
+                onChange(); 
         }
 
         private bool SaveRec()

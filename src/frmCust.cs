@@ -19,7 +19,7 @@ namespace ra.ce.fin.finMaster
         /// Backing delegate for OnChange. It is null while nothing is subscribed, so any code
         /// raising it must copy it to a local and test that copy for null first.
         /// </summary>
-        private RefreshCustList ag;
+        private RefreshCustList onChange;
 
         public event RefreshCustList OnChange
         {
@@ -29,7 +29,7 @@ namespace ra.ce.fin.finMaster
             // lost.
             add
             {
-                RefreshCustList current = ag;
+                RefreshCustList current = onChange;
                 RefreshCustList original;
                 do
                 {
@@ -39,7 +39,7 @@ namespace ra.ce.fin.finMaster
                     RefreshCustList combined = (RefreshCustList)Delegate.Combine(original, value);
                     // CompareExchange returns the value the field held before the call. If that
                     // value is the snapshot, the write took effect and the loop ends.
-                    current = System.Threading.Interlocked.CompareExchange<RefreshCustList>(ref ag, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange<RefreshCustList>(ref onChange, combined, original);
                 }
                 while ((object)current != (object)original);
             }
@@ -48,7 +48,7 @@ namespace ra.ce.fin.finMaster
             // same value.
             remove
             {
-                RefreshCustList current = ag;
+                RefreshCustList current = onChange;
                 RefreshCustList original;
                 do
                 {
@@ -56,7 +56,7 @@ namespace ra.ce.fin.finMaster
                     // When the last handler is removed, Delegate.Remove yields null, and the field
                     // returns to its empty state.
                     RefreshCustList combined = (RefreshCustList)Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange<RefreshCustList>(ref ag, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange<RefreshCustList>(ref onChange, combined, original);
                 }
                 while ((object)current != (object)original);
             }
