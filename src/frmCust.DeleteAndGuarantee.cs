@@ -589,65 +589,65 @@ namespace ra.ce.fin.finMaster
 		private void ugQuo_InitializeLayout(object sender, InitializeLayoutEventArgs e)
 		{
 			// hide column in header
-			((UltraGrid) ugQuo).DisplayLayout.Bands[0].Columns["cust_code"].Hidden = true;
+			ugQuo.DisplayLayout.Bands[0].Columns["cust_code"].Hidden = true;
 			
-			((UltraGrid) ugQuo).DisplayLayout.Bands[0].Columns["quo_code"].Header.Caption = "Quotation Code";
-			((UltraGrid) ugQuo).DisplayLayout.Bands[0].Columns["quo_code"].Width = 100;
+			ugQuo.DisplayLayout.Bands[0].Columns["quo_code"].Header.Caption = "Quotation Code";
+			ugQuo.DisplayLayout.Bands[0].Columns["quo_code"].Width = 100;
 
-			((UltraGrid) ugQuo).DisplayLayout.Bands[0].Columns [ "std_fr" ].Header.Caption = "From";
-			((UltraGrid) ugQuo).DisplayLayout.Bands[0].Columns [ "std_fr" ].Width = 100;
+			ugQuo.DisplayLayout.Bands[0].Columns [ "std_fr" ].Header.Caption = "From";
+			ugQuo.DisplayLayout.Bands[0].Columns [ "std_fr" ].Width = 100;
 
-			((UltraGrid) ugQuo).DisplayLayout.Bands[0].Columns [ "std_to" ].Header.Caption = "To";
-			((UltraGrid) ugQuo).DisplayLayout.Bands[0].Columns [ "std_to" ].Width = 100;
+			ugQuo.DisplayLayout.Bands[0].Columns [ "std_to" ].Header.Caption = "To";
+			ugQuo.DisplayLayout.Bands[0].Columns [ "std_to" ].Width = 100;
 
-			((UltraGrid) ugQuo).DisplayLayout.Bands[0].Columns["remark"].Header.Caption = "Remark";
-			((UltraGrid) ugQuo).DisplayLayout.Bands[0].Columns[ "remark" ].Width = 300;
+			ugQuo.DisplayLayout.Bands[0].Columns["remark"].Header.Caption = "Remark";
+			ugQuo.DisplayLayout.Bands[0].Columns[ "remark" ].Width = 300;
 			
 			// hide column in 2nd band
-			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["quo_code"].Hidden = true;
-			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cust_code"].Hidden = true;
-			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["sales_code"].Header.Caption = "Sales Code";
-			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["sales_code"].Width = 40;
+			ugQuo.DisplayLayout.Bands[1].Columns["quo_code"].Hidden = true;
+			ugQuo.DisplayLayout.Bands[1].Columns["cust_code"].Hidden = true;
+			ugQuo.DisplayLayout.Bands[1].Columns["sales_code"].Header.Caption = "Sales Code";
+			ugQuo.DisplayLayout.Bands[1].Columns["sales_code"].Width = 40;
 
-			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["sales_descr"].Header.Caption = "Descrption";
-			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["sales_descr"].Width = 110;
+			ugQuo.DisplayLayout.Bands[1].Columns["sales_descr"].Header.Caption = "Descrption";
+			ugQuo.DisplayLayout.Bands[1].Columns["sales_descr"].Width = 110;
 
 			// Amount columns get a default of zero so that new child rows start numeric rather
 			// than empty.
-			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont20"], "Cont 20", 30);
-			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont40"], "Cont 40", 30);
-			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont45"], "Cont 45", 30);
-			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont20"].DefaultCellValue = 0d;
-			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont40"].DefaultCellValue = 0d;
-			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["cont45"].DefaultCellValue = 0d;
+			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ugQuo.DisplayLayout.Bands[1].Columns["cont20"], "Cont 20", 30);
+			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ugQuo.DisplayLayout.Bands[1].Columns["cont40"], "Cont 40", 30);
+			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ugQuo.DisplayLayout.Bands[1].Columns["cont45"], "Cont 45", 30);
+			ugQuo.DisplayLayout.Bands[1].Columns["cont20"].DefaultCellValue = 0d;
+			ugQuo.DisplayLayout.Bands[1].Columns["cont40"].DefaultCellValue = 0d;
+			ugQuo.DisplayLayout.Bands[1].Columns["cont45"].DefaultCellValue = 0d;
 					
 
-			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["optional"].Header.Caption = "Optional";
-			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["optional"].Width = 30;
+			ugQuo.DisplayLayout.Bands[1].Columns["optional"].Header.Caption = "Optional";
+			ugQuo.DisplayLayout.Bands[1].Columns["optional"].Width = 30;
 
-			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["type"].Header.Caption = "Charges";
-			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["type"].Width = 40;
-			((UltraGrid) ugQuo).DisplayLayout.Bands[1].Columns["type"].ValueList = objValueList;
+			ugQuo.DisplayLayout.Bands[1].Columns["type"].Header.Caption = "Charges";
+			ugQuo.DisplayLayout.Bands[1].Columns["type"].Width = 40;
+			ugQuo.DisplayLayout.Bands[1].Columns["type"].ValueList = objValueList;
 
 
 			// hide column in 3rd band
-			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["quo_code"].Hidden = true;
-			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["sales_code"].Hidden = true;
+			ugQuo.DisplayLayout.Bands[2].Columns["quo_code"].Hidden = true;
+			ugQuo.DisplayLayout.Bands[2].Columns["sales_code"].Hidden = true;
 
-			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["frmNo"].DefaultCellValue = 0;
-			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns[ "frmNo" ].Header.Caption = "From";
-			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns[ "frmNo" ].Width = 20;
+			ugQuo.DisplayLayout.Bands[2].Columns["frmNo"].DefaultCellValue = 0;
+			ugQuo.DisplayLayout.Bands[2].Columns[ "frmNo" ].Header.Caption = "From";
+			ugQuo.DisplayLayout.Bands[2].Columns[ "frmNo" ].Width = 20;
 
-			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["toNo"].DefaultCellValue = 0;
-			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns[ "toNo" ].Header.Caption = "To";
-			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns[ "toNo" ].Width = 20;
+			ugQuo.DisplayLayout.Bands[2].Columns["toNo"].DefaultCellValue = 0;
+			ugQuo.DisplayLayout.Bands[2].Columns[ "toNo" ].Header.Caption = "To";
+			ugQuo.DisplayLayout.Bands[2].Columns[ "toNo" ].Width = 20;
 
-			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont20"], "Cont 20", 30);
-			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont40"], "Cont 40", 30);
-			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont45"], "Cont 45", 30);
-			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont20"].DefaultCellValue = 0d;
-			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont40"].DefaultCellValue = 0d;
-			((UltraGrid) ugQuo).DisplayLayout.Bands[2].Columns["cont45"].DefaultCellValue = 0d;
+			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ugQuo.DisplayLayout.Bands[2].Columns["cont20"], "Cont 20", 30);
+			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ugQuo.DisplayLayout.Bands[2].Columns["cont40"], "Cont 40", 30);
+			ra.ce.common.UWinGridUtil.SetUColAmtFormat( ugQuo.DisplayLayout.Bands[2].Columns["cont45"], "Cont 45", 30);
+			ugQuo.DisplayLayout.Bands[2].Columns["cont20"].DefaultCellValue = 0d;
+			ugQuo.DisplayLayout.Bands[2].Columns["cont40"].DefaultCellValue = 0d;
+			ugQuo.DisplayLayout.Bands[2].Columns["cont45"].DefaultCellValue = 0d;
 		}
 	}
 }
