@@ -93,7 +93,6 @@ namespace ra.ce.fin.finMaster
         private void NewBatchForm_Load(object sender, EventArgs e)
         {
             this.Text = "Batch No Maintenance";
-            string text = "     Batch No Maintenance";
             this.EnableControlButton(true);
             // The listing is loaded only after the period lookup succeeds, so a failed lookup
             // leaves the grid empty.
@@ -133,7 +132,7 @@ namespace ra.ce.fin.finMaster
             SetInputFieldValue();
             if (this.SaveDBTable(this.EntryMode))
             {
-                int num = (int)MessageBox.Show("Successfully save!", "Save");
+                MessageBox.Show("Successfully save!", "Save");
                 this.InitControl();
                 this.InitFieldsValue();
                 this.LoadTable();
@@ -198,7 +197,7 @@ namespace ra.ce.fin.finMaster
             CommandStr = " Select * from " + DBTable;
             if (!this.TableDBAccess.GetTableRecords(DBTable, CommandStr, ref this.TableDBDataset))
             {
-                int num = (int)MessageBox.Show("Fail to open" + DBTable + " table!", "Open Table");
+                MessageBox.Show("Fail to open" + DBTable + " table!", "Open Table");
             }
             else
             {
@@ -248,7 +247,7 @@ namespace ra.ce.fin.finMaster
             flag = this.TableDBAccess.FetchRecord(str);
             if (flag)
             {
-                int num = (int)MessageBox.Show("The Batch No is already exist! \nPlease enter new Code.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("The Batch No is already exist! \nPlease enter new Code.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.txtBatchID.Text = "";
                 this.txtBatchID.Focus();
             }
@@ -326,7 +325,7 @@ namespace ra.ce.fin.finMaster
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Source + "\n" + ex.Message, "SaveDBTable");
+                MessageBox.Show(ex.Source + "\n" + ex.Message, "SaveDBTable");
                 flag = false;
             }
             return flag;
@@ -347,7 +346,7 @@ namespace ra.ce.fin.finMaster
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Source + "\n" + ex.Message, "UpdateDBTable");
+                MessageBox.Show(ex.Source + "\n" + ex.Message, "UpdateDBTable");
             }
             return flag;
         }
@@ -413,7 +412,7 @@ namespace ra.ce.fin.finMaster
         {
             if (this.TableDBDataset.Tables[this.DBTable].Select("SELECT ='true'").Length == 0)
             {
-                int num = (int)MessageBox.Show("No Record Selected", "Edit");
+                MessageBox.Show("No Record Selected", "Edit");
             }
             else
             {
@@ -501,7 +500,7 @@ namespace ra.ce.fin.finMaster
         {
             if (this.TableDBDataset.Tables[this.DBTable].Select("Select = 'true'").Length == 0)
             {
-                int num = (int)MessageBox.Show("No record to delete.\nPlease select a record to delete.", "Delete Action");
+                MessageBox.Show("No record to delete.\nPlease select a record to delete.", "Delete Action");
             }
             else
             {
@@ -527,7 +526,7 @@ namespace ra.ce.fin.finMaster
                     this.EntryMode = "DELETE";
                     if (!this.UpdateDBTable())
                         return;
-                    int num = (int)MessageBox.Show("Record Deleted! ", "Delete Record");
+                    MessageBox.Show("Record Deleted! ", "Delete Record");
                     this.InitControl();
                     this.InitFieldsValue();
                     this.EnableControlButton(true);
@@ -535,7 +534,7 @@ namespace ra.ce.fin.finMaster
                 }
                 catch (Exception ex)
                 {
-                    int num = (int)MessageBox.Show(ex.Message, "Delete");
+                    MessageBox.Show(ex.Message, "Delete");
                     return;
                 }
             }
