@@ -76,12 +76,10 @@ namespace ra.ce.fin.finMaster
             {
                 // Every batch table for the BL, AR, AP, CB and GL modules must exist, not only the
                 // one named by ModuleID.
-                string[] parastriTableSysSource;
                 string[] strTableSysSource = {
                      TableName_Batch.BLBatch, TableName_Batch.ARBatch, TableName_Batch.APBatch, TableName_Batch.CBBatch, TableName_Batch.GLBatch
                      };
-                parastriTableSysSource = strTableSysSource;
-                if (!this.TableDBAccess.CheckDBTable(parastriTableSysSource))
+                if (!this.TableDBAccess.CheckDBTable(strTableSysSource))
                 {
                     lTrue = false;
                 }
@@ -337,10 +335,9 @@ namespace ra.ce.fin.finMaster
             try
             {
                 this.SetDBCommand();
-                string dbType;
                 // The adapter writes only when DBType is "MSSQL". For any other DBType nothing is
                 // sent, and true is still returned.
-                if ((dbType = DBPara.DBType) != null && (dbType == "MSSQL"))
+                if (DBPara.DBType == "MSSQL")
                     this.DBAdapter.Update(this.TableDBDataset, this.DBTable);
                 flag = true;
             }
@@ -446,7 +443,7 @@ namespace ra.ce.fin.finMaster
         {
             // mPointer holds the index of the last selected row. Clearing that row's SELECT when
             // the focus moves keeps at most one row ticked.
-            int focusedRowHandle = (int)this.gridViewListing.FocusedRowHandle;
+            int focusedRowHandle = this.gridViewListing.FocusedRowHandle;
             if (this.mPointer.Length > 0)
             {
                 if (this.mPointer[0] != focusedRowHandle)
@@ -476,7 +473,7 @@ namespace ra.ce.fin.finMaster
         }
         private void repositoryItemSelect_Click(object sender, EventArgs e)
         {
-            int focusedRowHandle = (int)this.gridViewListing.FocusedRowHandle;
+            int focusedRowHandle = this.gridViewListing.FocusedRowHandle;
             if (this.mPointer.Length > 0)
             {
                 if (this.mPointer[0] != focusedRowHandle)
