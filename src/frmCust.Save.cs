@@ -17,7 +17,7 @@ namespace ra.ce.fin.finMaster
 	{
         private bool ChkMainValidation()
         {
-            string sCustCode = "";
+            string sSalesCode = "";
             string sCustDescr = "";
 
             if (txtTerms.Text.Trim() != "")
@@ -58,11 +58,11 @@ namespace ra.ce.fin.finMaster
             {
                 ugRow = ugRowLoop;
 
-                sCustCode = ugRow.Cells["sales_code"].Value.ToString(); 
-                drRows = MasterAdapter.ds.Tables["CustSales_Info_Clone"].Select("sales_code='" + sCustCode + "' ");
+                sSalesCode = ugRow.Cells["sales_code"].Value.ToString(); 
+                drRows = MasterAdapter.ds.Tables["CustSales_Info_Clone"].Select("sales_code='" + sSalesCode + "' ");
                 if (drRows.Length > 1)
                 {
-                    StdMsgBox.RecExist("Sales Code :" + sCustCode);
+                    StdMsgBox.RecExist("Sales Code :" + sSalesCode);
                     return false;
                 }
             }
@@ -71,14 +71,14 @@ namespace ra.ce.fin.finMaster
             {
                 ugRow = ugRowLoop;
 
-                sCustCode = ugRow.Cells["sales_code"].Value.ToString();
+                sSalesCode = ugRow.Cells["sales_code"].Value.ToString();
                 sCustDescr = ugRow.Cells["cust_descr"].Value.ToString();
                 // This rejects a save only when more than one row with this sales code has an
                 // empty or null cust_descr.
-                drRows = MasterAdapter.ds.Tables["CustSales_Info_Clone"].Select("sales_code='" + sCustCode + "' and (cust_descr ='' or cust_descr is null)");
+                drRows = MasterAdapter.ds.Tables["CustSales_Info_Clone"].Select("sales_code='" + sSalesCode + "' and (cust_descr ='' or cust_descr is null)");
                 if (drRows.Length > 1)
                 {
-                    StdMsgBox.RecExist("Sales Code :" + sCustCode + "'s Cust Description not allow empty .");
+                    StdMsgBox.RecExist("Sales Code :" + sSalesCode + "'s Cust Description not allow empty .");
                     return false;
                 }
             }
