@@ -89,8 +89,8 @@ namespace ra.ce.fin.finMaster
                 {
                     object objElement = ugQuo.DisplayLayout.UIElement.ElementFromPoint(new Point(e.X, e.Y));
 
-                    UltraGridRow rEffDate = (UltraGridRow)((UIElement)objElement).GetContext(typeof(UltraGridRow));
-                    if (rEffDate == null) return;
+                    UltraGridRow quoRow = (UltraGridRow)((UIElement)objElement).GetContext(typeof(UltraGridRow));
+                    if (quoRow == null) return;
                     ugQuo.ContextMenu = cMnuList;
                 }
             }
@@ -171,11 +171,11 @@ namespace ra.ce.fin.finMaster
             {
                 // ActiveRow may be null when the menu is opened with no active row; the exception
                 // then goes to the catch below.
-                UltraGridRow rEffDate = ugQuo.ActiveRow;
+                UltraGridRow quoRow = ugQuo.ActiveRow;
 
                 string sQuo = "";
 
-                sQuo = rEffDate.Cells["quo_code"].Value.ToString();
+                sQuo = quoRow.Cells["quo_code"].Value.ToString();
                 if (sQuo == "")
                 {
                     StdMsgBox.GeneralErr("Please key in the quotation code . ", "Error insert Charge Detail");
@@ -184,15 +184,15 @@ namespace ra.ce.fin.finMaster
 
                 // A click on a quotation row (band 0) adds a charge line in band 1 with rates of
                 // zero, not optional, and type "F".
-                if (rEffDate.Band.Index == 0)
+                if (quoRow.Band.Index == 0)
                 {
-                    ugQuo.ActiveRow = rEffDate;
+                    ugQuo.ActiveRow = quoRow;
                     UltraGridRow row = ugQuo.DisplayLayout.Bands[1].AddNew();
                     // This row is created but never added to a table, so the line exists only
                     // through the grid's AddNew on band 1.
                     DataRow dNewRow = MasterAdapter.ds.Tables[MasterTBName.Quo_Hdr].NewRow();
 
-                    row.Cells["quo_code"].Value = rEffDate.Cells["quo_code"].Value.ToString().Trim();
+                    row.Cells["quo_code"].Value = quoRow.Cells["quo_code"].Value.ToString().Trim();
                     row.Cells["cust_code"].Value = txtCode.Text;
                     row.Cells["sales_code"].Value = "";
                     row.Cells["sales_descr"].Value = "";
@@ -205,14 +205,14 @@ namespace ra.ce.fin.finMaster
 
                 // A click on a charge line (band 1) adds a range row in band 2 only when its type
                 // is not "F"; type "F" lines get no ranges. The new range starts at 0 to 0.
-                if (rEffDate.Band.Index == 1)
+                if (quoRow.Band.Index == 1)
                 {
-                    if (!rEffDate.Cells["type"].Value.ToString().Equals("F"))
+                    if (!quoRow.Cells["type"].Value.ToString().Equals("F"))
                     {
-                        ugQuo.ActiveRow = rEffDate;
+                        ugQuo.ActiveRow = quoRow;
                         UltraGridRow row = ugQuo.DisplayLayout.Bands[2].AddNew();
-                        row.Cells["quo_code"].Value = rEffDate.Cells["quo_code"].Value.ToString().Trim();
-                        row.Cells["sales_code"].Value = rEffDate.Cells["sales_code"].Value.ToString().Trim();
+                        row.Cells["quo_code"].Value = quoRow.Cells["quo_code"].Value.ToString().Trim();
+                        row.Cells["sales_code"].Value = quoRow.Cells["sales_code"].Value.ToString().Trim();
                         row.Cells["cont20"].Value = 0.0;
                         row.Cells["cont40"].Value = 0.0;
                         row.Cells["cont45"].Value = 0.0;
@@ -225,7 +225,7 @@ namespace ra.ce.fin.finMaster
 
                 // Setting the row active again puts the focus back on the row that was clicked,
                 // instead of on the row just added.
-                ugQuo.ActiveRow = rEffDate;
+                ugQuo.ActiveRow = quoRow;
                 // Accepting changes here turns the newly added band rows into Unchanged rows, so
                 // the clone tables hold no pending inserts for them; the save methods copy every
                 // clone row that is not Deleted, whatever its state. Only the clones: the rows
