@@ -1086,7 +1086,7 @@ namespace ra.ce.fin.finMaster
             string sZero = "";
             string sTempDate = "";
             string sSample = "";
-            string sAllZero = "";
+            string sAllNine = "";
             int iLenDate = 0;
             if (txtDateFormat.Text != "")
             {
@@ -1134,15 +1134,15 @@ namespace ra.ce.fin.finMaster
                 }
                 sSample = sPrefix + sDate + sZero + sInc;
 
-                int iAllZero = iLeMW - (iLeP + iLenDate);
-                for (int j = 0; j < iAllZero; j++)
+                int iAllNine = iLeMW - (iLeP + iLenDate);
+                for (int j = 0; j < iAllNine; j++)
                 {
-                    sAllZero += "9";
+                    sAllNine += "9";
                 }
             }
 
             lblFormatSample.Text = sSample;
-            txtMaxDocNo.Text = sAllZero;
+            txtMaxDocNo.Text = sAllNine;
         }
 
         private void butNew_Click(object sender, System.EventArgs e)
