@@ -547,33 +547,33 @@ namespace ra.ce.fin.finMaster
 		private bool ChkMandatory()
 		{
 			UltraGridRow curRow = ugDraftTemp.GetRow(ChildRow.First);
-			bool exist = false;
+			bool missing = false;
 			while (curRow != null)
 			{
 				if(curRow.Cells["line_no"].Text == "" )
 				{
 					MessageBox.Show("line_no is mandatory...", "Invalid Entry");
 					ugDraftTemp.ActiveCell = curRow.Cells["line_no"];
-					exist = true;
+					missing = true;
 					break;
 				}
 				if(curRow.Cells["sales_Code"].Text == "" )
 				{
 					MessageBox.Show("Invalid Code...", "Invalid Entry");
 					ugDraftTemp.ActiveCell = curRow.Cells["sales_Code"];
-					exist = true;
+					missing = true;
 					break;
 				}
 				if(curRow.Cells["Sales_descr"].Text == "")
 				{
 					MessageBox.Show("Sales descr is mandatory...", "Invalid Entry");
 					ugDraftTemp.ActiveCell = curRow.Cells["Sales_descr"];
-					exist = true;
+					missing = true;
 					break;
 				}
 				curRow = curRow.GetSibling(SiblingRow.Next);
 			}
-			if(exist)
+			if(missing)
 			{
 				this.ugDraftTemp.Focus();
 				ugDraftTemp.PerformAction(UltraGridAction.EnterEditMode , false, false);
