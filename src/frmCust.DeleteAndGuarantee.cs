@@ -68,9 +68,9 @@ namespace ra.ce.fin.finMaster
 			try
 			{
 				DataTable dt = MasterAdapter.ds.Tables[MasterTBName.BankGuarantee];
-				DataRow [] dRowAdd = dt.Select ( "branch = '" + sBranch + "' and roc_no = '" + txtROC.Text + "'" );
-				for ( int i = 0; i < dRowAdd.Length; i++ )
-					dRowAdd[i].Delete ();
+				DataRow [] dRowDel = dt.Select ( "branch = '" + sBranch + "' and roc_no = '" + txtROC.Text + "'" );
+				for ( int i = 0; i < dRowDel.Length; i++ )
+					dRowDel[i].Delete ();
 
 				// UpdateTable sends every pending change in the BankGuarantee table, including any
 				// rows added or removed earlier in the grid and not yet saved.
@@ -98,9 +98,9 @@ namespace ra.ce.fin.finMaster
 			try
 			{
 				// delete quotaion info in ds
-				DataRow[] dRowAdd = MasterAdapter.ds.Tables[MasterTBName.Quo_Info].Select("cust_code = '" + txtCode.Text + "'");
-				for ( int i = 0 ; i < dRowAdd.Length ; i++ )
-					dRowAdd[i].Delete ();
+				DataRow[] dRowDel = MasterAdapter.ds.Tables[MasterTBName.Quo_Info].Select("cust_code = '" + txtCode.Text + "'");
+				for ( int i = 0 ; i < dRowDel.Length ; i++ )
+					dRowDel[i].Delete ();
 
 				// update and set ds to DbTable
 				result = ceSqlMethod.sqlFinance.UpdateTable ( MasterTBName.Quo_Info , ref MasterAdapter.adQuo_Info, ref MasterAdapter.ds );
@@ -113,11 +113,11 @@ namespace ra.ce.fin.finMaster
 				}
 
 				// delete quotaion header in ds
-				dRowAdd = MasterAdapter.ds.Tables[MasterTBName.Quo_Hdr].Select("cust_code = '" + txtCode.Text + "'");
+				dRowDel = MasterAdapter.ds.Tables[MasterTBName.Quo_Hdr].Select("cust_code = '" + txtCode.Text + "'");
 				// The header delete runs only after the detail update succeeded, so a detail
 				// failure shows a message and ends in false.
-				for ( int i = 0 ; i < dRowAdd.Length ; i++ )
-					dRowAdd[i].Delete ();
+				for ( int i = 0 ; i < dRowDel.Length ; i++ )
+					dRowDel[i].Delete ();
 				
 				// update and set ds to DbTable
 				result = ceSqlMethod.sqlFinance.UpdateTable ( MasterTBName.Quo_Hdr , ref MasterAdapter.adQuo_Hdr, ref MasterAdapter.ds );
@@ -143,9 +143,9 @@ namespace ra.ce.fin.finMaster
 			try
 			{
 				DataTable dt = MasterAdapter.ds.Tables[MasterTBName.Contact];
-				DataRow [] dRowAdd = dt.Select ( "branch = '" + sBranch + "' AND type = '" + MasterTbContact.customerType + "' and roc_no = '" + txtROC.Text + "'" );
-				for ( int i = 0; i < dRowAdd.Length; i++ )
-					dRowAdd[i].Delete ();
+				DataRow [] dRowDel = dt.Select ( "branch = '" + sBranch + "' AND type = '" + MasterTbContact.customerType + "' and roc_no = '" + txtROC.Text + "'" );
+				for ( int i = 0; i < dRowDel.Length; i++ )
+					dRowDel[i].Delete ();
 
 				result = ceSqlMethod.sqlWorkRef.UpdateTable ( MasterTBName.Contact, ref MasterAdapter.adContact, ref MasterAdapter.ds );
 
