@@ -254,7 +254,7 @@ namespace ra.ce.fin.finMaster
 		private bool ChkUGridMandatory()
 		{
 			
-			int roww=0;
+			int iPrintOrder=0;
             if (this.rbFixed.Checked)
             {
                 DataView dvRate = new DataView(ds.Tables["TempChgCust"],
@@ -264,11 +264,11 @@ namespace ra.ce.fin.finMaster
                 {
                     // The next print order is one past the number of current rows for this
                     // customer and type, for example 3 rows give 4 and none gives 1.
-                    roww = dvRate.Count+1;
+                    iPrintOrder = dvRate.Count+1;
                 }
                 else
                 {
-                    roww = 1;
+                    iPrintOrder = 1;
                 }
                 DataRow oDRow = null;
                
@@ -317,7 +317,7 @@ namespace ra.ce.fin.finMaster
                     oDRow["sale_code"] = this.txtSaleCode.Text.Trim();
                     oDRow["fixed_rate"] = this.txtFixRate.Text;
                     oDRow["rate_option"] = "F";
-                    oDRow["print_order"] = roww;                                       
+                    oDRow["print_order"] = iPrintOrder;                                       
                     // A fixed rate does not depend on container size, so Contsize is stored as 0.
                     oDRow["Contsize"] = 0;
                     // An empty string is stored if no transaction type is selected.
