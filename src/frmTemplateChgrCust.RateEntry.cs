@@ -431,9 +431,9 @@ namespace ra.ce.fin.finMaster
 
                                     // The tonnage grid gets a filtered view, so MR and TM rows
                                     // from the same table are not listed as tonnage ranges.
-                                    DataView dvTonnKcg = new DataView(ds.Tables["ContInfo"], "discount_type='TON'", "", DataViewRowState.CurrentRows);
+                                    DataView dvTonnage = new DataView(ds.Tables["ContInfo"], "discount_type='TON'", "", DataViewRowState.CurrentRows);
 
-                                    ugTonnage.DataSource = dvTonnKcg;
+                                    ugTonnage.DataSource = dvTonnage;
                                     set_ugTonnage_DisplayLayout();
                                 }
                             }
