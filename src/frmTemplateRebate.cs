@@ -470,15 +470,9 @@ namespace ra.ce.fin.finMaster
 					if(ds.Tables["Inv_ChgDtl_Clone"].Rows[i].RowState != System.Data.DataRowState.Deleted)
 					{
 						System.Data.DataRow dr;
-						string scode,sSaleCode,frmport, toport;
 
 		
 						dr = ds.Tables["Inv_ChgDtl_Clone"].Rows[i];
-						
-						scode = dr["code"].ToString();
-						sSaleCode = dr["sales_code"].ToString();
-						frmport = dr["frmNo"].ToString();
-						toport = dr["toNo"].ToString();
 		
 						System.Data.DataRow drNew;
 						drNew = ds.Tables["Inv_Template_Dtl"].NewRow();
