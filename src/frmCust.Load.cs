@@ -202,15 +202,13 @@ namespace ra.ce.fin.finMaster
 				}
 			}
             
-			DataTable dtax = new DataTable();
-			dtax = MasterAdapter.ds.Tables["Quo_Info"].Copy();
+			DataTable dtax = MasterAdapter.ds.Tables["Quo_Info"].Copy();
 			dtax.TableName = "Quo_Info_Clone";
 			// Tables.Add throws if a table with this name is already in the shared DataSet, so the
 			// Quo_* clones must be removed (butExit_Click does it) before the form loads again.
 			MasterAdapter.ds.Tables.Add(dtax);
 
-			DataTable dtahdr = new DataTable();
-			dtahdr = MasterAdapter.ds.Tables["Quo_Hdr"].Copy();
+			DataTable dtahdr = MasterAdapter.ds.Tables["Quo_Hdr"].Copy();
 			dtahdr.TableName = "Quo_Hdr_Clone";
 			MasterAdapter.ds.Tables.Add(dtahdr);
 
@@ -252,8 +250,7 @@ namespace ra.ce.fin.finMaster
 					return false;
 				}
 			}
-			DataTable dta = new DataTable();
-			dta = MasterAdapter.ds.Tables["Quo_Itm"].Copy();
+			DataTable dta = MasterAdapter.ds.Tables["Quo_Itm"].Copy();
 			dta.TableName = "Quo_Itm_Clone";
 			MasterAdapter.ds.Tables.Add(dta);
 
