@@ -251,7 +251,7 @@ namespace ra.ce.fin.finMasterLib
 				"ctrl_acct,main_ctrl,open_bf,owe,total_out,status,closed,close_descr1,close_descr2,update_by,update_on");
 		}
 
-		/// <summary>The contacts of the vendors, in the Master database.</summary>
+		/// <summary>The direct costs of the vendors' service codes, in the Finance database.</summary>
 		public static void SetVendDirectCostAdapter()
 		{
 			adVendDirectCost = Adapter(sqlFinance.GetConnection, "vendor_direct_cost", "vendor_code,code", "cont20,cont40,cont45,GL_code");

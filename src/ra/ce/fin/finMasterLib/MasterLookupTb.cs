@@ -133,6 +133,7 @@ namespace ra.ce.fin.finMasterLib
 			sReturn = picked[0];
 			return true;
 		}
+		/// <summary>
 		/// A bank of the open Bank (MasterOpenTb.Bank). allBank asks for every bank; Bank keeps
 		/// nothing to narrow the list by, so it does not narrow it.
 		/// </summary>
