@@ -618,9 +618,9 @@ namespace ra.ce.fin.finMaster
 			StandardUI.SetLblUsrPro(ref this.lblUser);
 			StandardUI.SetLblModePro(ref this.lblMode);
 
-			StandardUI.SetBtnPro(ref this.butNew, ref frmImage.ImgLst32, 0, StandardUI.LargeBtnSize);
-			StandardUI.SetBtnPro(ref this.butSave, ref frmImage.ImgLst32, 1, StandardUI.LargeBtnSize);
-			StandardUI.SetBtnPro(ref this.butExit, ref frmImage.ImgLst32, 4, StandardUI.LargeBtnSize);
+			StandardUI.SetBtnPro(ref this.butNew, ref frmImage.ImgLst32, (int)StdBtnImg32.New, StandardUI.LargeBtnSize);
+			StandardUI.SetBtnPro(ref this.butSave, ref frmImage.ImgLst32, (int)StdBtnImg32.Save, StandardUI.LargeBtnSize);
+			StandardUI.SetBtnPro(ref this.butExit, ref frmImage.ImgLst32, (int)StdBtnImg32.Exit, StandardUI.LargeBtnSize);
 
 			Control[] ctlArr = {this.groupBox1, this.groupBox2, this.groupBox3};
 			StandardUI.SetGBPro(ref ctlArr);

@@ -287,11 +287,11 @@ namespace ra.ce.fin.finMaster
 			StandardUI.SetLblUsrPro(ref this.lblTitle);
 			StandardUI.SetLblUsrPro(ref this.lblUser);
 
-			StandardUI.SetBtnPro(ref this.butNew, ref frmImage.ImgLst32, 0);
-			StandardUI.SetBtnPro(ref this.butDelete, ref frmImage.ImgLst32, 2);
-			StandardUI.SetBtnPro(ref this.butExit, ref frmImage.ImgLst32, 4);
-			StandardUI.SetHorizonBtn(ref this.butSearch, ref frmImage.ImgLstHorizont, 1);
-			StandardUI.SetHorizonBtn(ref this.butPrint, ref frmImage.ImgLstHorizont, 0);
+			StandardUI.SetBtnPro(ref this.butNew, ref frmImage.ImgLst32, (int)StdBtnImg32.New);
+			StandardUI.SetBtnPro(ref this.butDelete, ref frmImage.ImgLst32, (int)StdBtnImg32.Delete);
+			StandardUI.SetBtnPro(ref this.butExit, ref frmImage.ImgLst32, (int)StdBtnImg32.Exit);
+			StandardUI.SetHorizonBtn(ref this.butSearch, ref frmImage.ImgLstHorizont, (int)StdBtnImgHor.Filter);
+			StandardUI.SetHorizonBtn(ref this.butPrint, ref frmImage.ImgLstHorizont, (int)StdBtnImgHor.Printer);
 
 			Control[] ctlArr = {this.groupBox1, this.groupBox2};
 			StandardUI.SetGBPro(ref ctlArr);

@@ -198,8 +198,8 @@ namespace ra.ce.fin.finMaster
 			StandardUI.SetUGrid(ref ugList);
 
 			//Button
-			StandardUI.SetBtnPro(ref butSave, ref frmImage.ImgLst32, 1);
-			StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, 4);
+			StandardUI.SetBtnPro(ref butSave, ref frmImage.ImgLst32, (int)StdBtnImg32.Save);
+			StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, (int)StdBtnImg32.Exit);
 
 		}
 

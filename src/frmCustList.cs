@@ -268,11 +268,11 @@ namespace ra.ce.fin.finMaster
 			StandardUI.SetLblUsrPro(ref lblTitle);
 			StandardUI.SetLblUsrPro(ref lblUser); 
 			StandardUI.SetUGrid(ref ugCust);
-			StandardUI.SetBtnPro(ref butNew, ref frmImage.ImgLst32,0);
-			StandardUI.SetBtnPro(ref butDelete, ref frmImage.ImgLst32,2);
-			StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32,4);
-			StandardUI.SetHorizonBtn(ref butSearch, ref frmImage.ImgLstHorizont,1);
-			StandardUI.SetHorizonBtn(ref butPrint, ref frmImage.ImgLstHorizont,0);
+			StandardUI.SetBtnPro(ref butNew, ref frmImage.ImgLst32,(int)StdBtnImg32.New);
+			StandardUI.SetBtnPro(ref butDelete, ref frmImage.ImgLst32,(int)StdBtnImg32.Delete);
+			StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32,(int)StdBtnImg32.Exit);
+			StandardUI.SetHorizonBtn(ref butSearch, ref frmImage.ImgLstHorizont,(int)StdBtnImgHor.Filter);
+			StandardUI.SetHorizonBtn(ref butPrint, ref frmImage.ImgLstHorizont,(int)StdBtnImgHor.Printer);
 			// Index 0 is "Code", so the search starts in code mode.
 			cboSearch.SelectedIndex=0;
 		}

@@ -563,13 +563,13 @@ namespace ra.ce.fin.finMaster
 
 			StandardUI.SetBtnPro(ref butPeriod, ref imgLst36x28, 0, StandardUI.LargeBtnSize) ;
 
-			StandardUI.SetBtnPro(ref butCode, ref frmImage.ImgLst16, 0, StandardUI.SmallBtnSize) ;
+			StandardUI.SetBtnPro(ref butCode, ref frmImage.ImgLst16, (int)StdBtnImgNo16.butSearch, StandardUI.SmallBtnSize) ;
 
-			StandardUI.SetBtnPro(ref butNew, ref frmImage.ImgLst32, 0, StandardUI.LargeBtnSize) ;
-			StandardUI.SetBtnPro(ref butSave, ref frmImage.ImgLst32, 1, StandardUI.LargeBtnSize) ;
-			StandardUI.SetBtnPro(ref butDelete, ref frmImage.ImgLst32, 2, StandardUI.LargeBtnSize) ;
-			StandardUI.SetBtnPro(ref butCancel, ref frmImage.ImgLst32, 3, StandardUI.LargeBtnSize) ;
-			StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, 4, StandardUI.LargeBtnSize) ;
+			StandardUI.SetBtnPro(ref butNew, ref frmImage.ImgLst32, (int)StdBtnImg32.New, StandardUI.LargeBtnSize) ;
+			StandardUI.SetBtnPro(ref butSave, ref frmImage.ImgLst32, (int)StdBtnImg32.Save, StandardUI.LargeBtnSize) ;
+			StandardUI.SetBtnPro(ref butDelete, ref frmImage.ImgLst32, (int)StdBtnImg32.Delete, StandardUI.LargeBtnSize) ;
+			StandardUI.SetBtnPro(ref butCancel, ref frmImage.ImgLst32, (int)StdBtnImg32.Cancel, StandardUI.LargeBtnSize) ;
+			StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, (int)StdBtnImg32.Exit, StandardUI.LargeBtnSize) ;
 
 			Control[] objGBArr = null ;
 			objGBArr = new Control[3] {groupBox1,groupBox2,groupBox3} ;

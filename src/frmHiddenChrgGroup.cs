@@ -514,17 +514,17 @@ namespace ra.ce.fin.finMaster
 		private void SetUI()
 		{
 			StandardUI.SetFrmPro(this);
-			StandardUI.SetBtnPro(ref this.butNew,ref frmImage.ImgLst32,0);
-			StandardUI.SetBtnPro(ref this.butSave,ref frmImage.ImgLst32,1);
-			StandardUI.SetBtnPro(ref this.butDelete,ref frmImage.ImgLst32,2);
-			StandardUI.SetBtnPro(ref this.butCancel,ref frmImage.ImgLst32,3);
-			StandardUI.SetBtnPro(ref this.butExit,ref frmImage.ImgLst32,4);
-			StandardUI.SetBtnPro(ref this.butLookup,ref frmImage.ImgLst16,0);
-			StandardUI.SetBtnPro(ref this.butAdd,ref frmImage.ImgLst32,16);
-			StandardUI.SetBtnPro(ref this.butRemove,ref frmImage.ImgLst32,18);
-			StandardUI.SetBtnPro(ref this.butExit,ref frmImage.ImgLst32,4);
-			StandardUI.SetHorizonBtn(ref this.butFillter,ref frmImage.ImgLstHorizont,1);
-			StandardUI.SetHorizonBtn(ref this.butPrintF,ref frmImage.ImgLstHorizont,0);
+			StandardUI.SetBtnPro(ref this.butNew,ref frmImage.ImgLst32,(int)StdBtnImg32.New);
+			StandardUI.SetBtnPro(ref this.butSave,ref frmImage.ImgLst32,(int)StdBtnImg32.Save);
+			StandardUI.SetBtnPro(ref this.butDelete,ref frmImage.ImgLst32,(int)StdBtnImg32.Delete);
+			StandardUI.SetBtnPro(ref this.butCancel,ref frmImage.ImgLst32,(int)StdBtnImg32.Cancel);
+			StandardUI.SetBtnPro(ref this.butExit,ref frmImage.ImgLst32,(int)StdBtnImg32.Exit);
+			StandardUI.SetBtnPro(ref this.butLookup,ref frmImage.ImgLst16,(int)StdBtnImgNo16.butSearch);
+			StandardUI.SetBtnPro(ref this.butAdd,ref frmImage.ImgLst32,(int)StdBtnImgNo32.butCopyAttachment);
+			StandardUI.SetBtnPro(ref this.butRemove,ref frmImage.ImgLst32,(int)StdBtnImgNo32.butRemove);
+			StandardUI.SetBtnPro(ref this.butExit,ref frmImage.ImgLst32,(int)StdBtnImg32.Exit);
+			StandardUI.SetHorizonBtn(ref this.butFillter,ref frmImage.ImgLstHorizont,(int)StdBtnImgHor.Filter);
+			StandardUI.SetHorizonBtn(ref this.butPrintF,ref frmImage.ImgLstHorizont,(int)StdBtnImgHor.Printer);
 			Control[] c ={this.txtCode,this.txtDescr};
 			StandardUI.SetMandatoryField(ref c,StandardUI.clrMand);
 			c = new Control[]{this.groupBox1,this.groupBox2,this.groupBox3, this.groupBox4,this.groupBox5};

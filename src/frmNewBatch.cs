@@ -176,8 +176,8 @@ namespace ra.ce.fin.finMaster
 
 		private void frmNewBatch_Load(object sender, System.EventArgs e)
 		{
-			StandardUI.SetBtnPro(ref butSave, ref frmImage.ImgLst32, 1, StandardUI.LargeBtnSize);
-			StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, 4, StandardUI.LargeBtnSize);
+			StandardUI.SetBtnPro(ref butSave, ref frmImage.ImgLst32, (int)StdBtnImg32.Save, StandardUI.LargeBtnSize);
+			StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, (int)StdBtnImg32.Exit, StandardUI.LargeBtnSize);
 
 			// If the setting table fails to load, auto numbering stays off and the batch number
 			// must be typed.

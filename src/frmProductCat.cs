@@ -490,10 +490,10 @@ namespace ra.ce.fin.finMaster
 			StandardUI.SetFrmPro(this);
 			StandardUI.SetLblUsrPro(ref lblTitle);
 			StandardUI.SetLblUsrPro(ref lblUser);
-			StandardUI.SetBtnPro(ref butSave,ref frmImage.ImgLst32,1);		
-			StandardUI.SetBtnPro(ref butExit,ref frmImage.ImgLst32,4);		
-			StandardUI.SetBtnPro(ref butAdd,ref frmImage.ImgLst32,16);		
-			StandardUI.SetBtnPro(ref butRemove,ref frmImage.ImgLst32,18);		
+			StandardUI.SetBtnPro(ref butSave,ref frmImage.ImgLst32,(int)StdBtnImg32.Save);		
+			StandardUI.SetBtnPro(ref butExit,ref frmImage.ImgLst32,(int)StdBtnImg32.Exit);		
+			StandardUI.SetBtnPro(ref butAdd,ref frmImage.ImgLst32,(int)StdBtnImgNo32.butCopyAttachment);		
+			StandardUI.SetBtnPro(ref butRemove,ref frmImage.ImgLst32,(int)StdBtnImgNo32.butRemove);		
 			StandardUI.SetUGrid(ref ug);
 			StandardUI.SetLblPro(ref lblDesc);
 		}

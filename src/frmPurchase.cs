@@ -532,16 +532,16 @@ namespace ra.ce.fin.finMaster
 			StandardUI.SetLblUsrPro(ref lblUser);
 			StandardUI.SetLblModePro(ref lblMode);
 			
-			StandardUI.SetBtnPro(ref butNew ,ref frmImage.ImgLst32,0,StandardUI.LargeBtnSize); 
-			StandardUI.SetBtnPro(ref butSave ,ref frmImage.ImgLst32,1,StandardUI.LargeBtnSize); 
-			StandardUI.SetBtnPro(ref butDelete ,ref frmImage.ImgLst32,2,StandardUI.LargeBtnSize); 
-			StandardUI.SetBtnPro(ref butPrint ,ref frmImage.ImgLst32,5,StandardUI.LargeBtnSize); 
-			StandardUI.SetBtnPro(ref butCancel ,ref frmImage.ImgLst32,3,StandardUI.LargeBtnSize); 
-			StandardUI.SetBtnPro(ref butExit ,ref frmImage.ImgLst32,4,StandardUI.LargeBtnSize); 
-			StandardUI.SetBtnPro(ref butPGC ,ref frmImage.ImgLst16,0,StandardUI.SmallBtnSize); 
-			StandardUI.SetBtnPro(ref butWGC ,ref frmImage.ImgLst16,0,StandardUI.SmallBtnSize); 
-			StandardUI.SetHorizonBtn(ref butFillter,ref frmImage.ImgLstHorizont,1); 
-			StandardUI.SetHorizonBtn(ref butPrintF,ref frmImage.ImgLstHorizont,0);
+			StandardUI.SetBtnPro(ref butNew ,ref frmImage.ImgLst32,(int)StdBtnImg32.New,StandardUI.LargeBtnSize); 
+			StandardUI.SetBtnPro(ref butSave ,ref frmImage.ImgLst32,(int)StdBtnImg32.Save,StandardUI.LargeBtnSize); 
+			StandardUI.SetBtnPro(ref butDelete ,ref frmImage.ImgLst32,(int)StdBtnImg32.Delete,StandardUI.LargeBtnSize); 
+			StandardUI.SetBtnPro(ref butPrint ,ref frmImage.ImgLst32,(int)StdBtnImg32.Preview,StandardUI.LargeBtnSize); 
+			StandardUI.SetBtnPro(ref butCancel ,ref frmImage.ImgLst32,(int)StdBtnImg32.Cancel,StandardUI.LargeBtnSize); 
+			StandardUI.SetBtnPro(ref butExit ,ref frmImage.ImgLst32,(int)StdBtnImg32.Exit,StandardUI.LargeBtnSize); 
+			StandardUI.SetBtnPro(ref butPGC ,ref frmImage.ImgLst16,(int)StdBtnImgNo16.butSearch,StandardUI.SmallBtnSize); 
+			StandardUI.SetBtnPro(ref butWGC ,ref frmImage.ImgLst16,(int)StdBtnImgNo16.butSearch,StandardUI.SmallBtnSize); 
+			StandardUI.SetHorizonBtn(ref butFillter,ref frmImage.ImgLstHorizont,(int)StdBtnImgHor.Filter); 
+			StandardUI.SetHorizonBtn(ref butPrintF,ref frmImage.ImgLstHorizont,(int)StdBtnImgHor.Printer);
 			// Required fields get the mandatory colour; the code box is coloured separately in
 			// AddMode because its state changes with the mode.
 			Control[] cMand = {txtDesc,txtPGC};

@@ -832,16 +832,16 @@ namespace ra.ce.fin.finMaster
         {
             StandardUI.SetFrmPro(this);
             //setButton
-            StandardUI.SetBtnPro(ref  this.butNew, ref frmImage.ImgLst32, 0);
-            StandardUI.SetBtnPro(ref  this.butSave, ref frmImage.ImgLst32, 1);
-            StandardUI.SetBtnPro(ref  this.butDelete, ref frmImage.ImgLst32, 2);
-            StandardUI.SetBtnPro(ref  this.butPrint, ref frmImage.ImgLst32, 5);
-            StandardUI.SetBtnPro(ref  this.butCancel, ref frmImage.ImgLst32, 3);
-            StandardUI.SetBtnPro(ref  this.butExit, ref frmImage.ImgLst32, 4);
+            StandardUI.SetBtnPro(ref  this.butNew, ref frmImage.ImgLst32, (int)StdBtnImg32.New);
+            StandardUI.SetBtnPro(ref  this.butSave, ref frmImage.ImgLst32, (int)StdBtnImg32.Save);
+            StandardUI.SetBtnPro(ref  this.butDelete, ref frmImage.ImgLst32, (int)StdBtnImg32.Delete);
+            StandardUI.SetBtnPro(ref  this.butPrint, ref frmImage.ImgLst32, (int)StdBtnImg32.Preview);
+            StandardUI.SetBtnPro(ref  this.butCancel, ref frmImage.ImgLst32, (int)StdBtnImg32.Cancel);
+            StandardUI.SetBtnPro(ref  this.butExit, ref frmImage.ImgLst32, (int)StdBtnImg32.Exit);
 
             // Button Horizon
-            StandardUI.SetHorizonBtn(ref this.butFillter, ref frmImage.ImgLstHorizont, 1);
-            StandardUI.SetHorizonBtn(ref this.butPrintF, ref frmImage.ImgLstHorizont, 0);
+            StandardUI.SetHorizonBtn(ref this.butFillter, ref frmImage.ImgLstHorizont, (int)StdBtnImgHor.Filter);
+            StandardUI.SetHorizonBtn(ref this.butPrintF, ref frmImage.ImgLstHorizont, (int)StdBtnImgHor.Printer);
 
             //Set mandatory fields
             Control[] Mand = new Control[]{this.txtSource,

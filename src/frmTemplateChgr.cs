@@ -672,10 +672,10 @@ namespace ra.ce.fin.finMaster
 			ra.ce.common.StandardUI.SetFrmPro(this);
 			ra.ce.common.StandardUI.SetLblUsrPro(ref lblTitle);
 			ra.ce.common.StandardUI.SetLblUsrPro(ref lblUser);
-			ra.ce.common.StandardUI.SetBtnPro(ref butSave, ref ra.ce.common.frmImage.ImgLst32, 1);
-			ra.ce.common.StandardUI.SetBtnPro(ref butExit, ref ra.ce.common.frmImage.ImgLst32, 4);
-			ra.ce.common.StandardUI.SetBtnPro(ref butAdd, ref ra.ce.common.frmImage.ImgLst32, 16);
-			ra.ce.common.StandardUI.SetBtnPro(ref butRemove, ref ra.ce.common.frmImage.ImgLst32, 18);
+			ra.ce.common.StandardUI.SetBtnPro(ref butSave, ref ra.ce.common.frmImage.ImgLst32, (int)ra.ce.common.StdBtnImg32.Save);
+			ra.ce.common.StandardUI.SetBtnPro(ref butExit, ref ra.ce.common.frmImage.ImgLst32, (int)ra.ce.common.StdBtnImg32.Exit);
+			ra.ce.common.StandardUI.SetBtnPro(ref butAdd, ref ra.ce.common.frmImage.ImgLst32, (int)ra.ce.common.StdBtnImgNo32.butCopyAttachment);
+			ra.ce.common.StandardUI.SetBtnPro(ref butRemove, ref ra.ce.common.frmImage.ImgLst32, (int)ra.ce.common.StdBtnImgNo32.butRemove);
 			ra.ce.common.StandardUI.SetUGrid(ref ug);
 			ra.ce.common.StandardUI.SetUDropDown(ref uddSales);
 			ra.ce.common.StandardUI.SetUDropDown(ref uddPort);

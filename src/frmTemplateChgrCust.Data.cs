@@ -230,17 +230,17 @@ namespace ra.ce.fin.finMaster
             StandardUI.SetLblUsrPro(ref lblTitle);
             StandardUI.SetLblUsrPro(ref lblUser);
 
-            StandardUI.SetBtnPro(ref butSave, ref ra.ce.common.frmImage.ImgLst32, 1);
-            StandardUI.SetBtnPro(ref butExit, ref ra.ce.common.frmImage.ImgLst32, 4);
-            StandardUI.SetBtnPro(ref butPrint, ref ra.ce.common.frmImage.ImgLst32, 5);
-            StandardUI.SetBtnPro(ref butAdd, ref ra.ce.common.frmImage.ImgLst32, 16);
-            StandardUI.SetBtnPro(ref butRemove, ref ra.ce.common.frmImage.ImgLst32, 18);
-            StandardUI.SetBtnPro(ref butLkpCust, ref ra.ce.common.frmImage.ImgLst16, 0);
+            StandardUI.SetBtnPro(ref butSave, ref ra.ce.common.frmImage.ImgLst32, (int)StdBtnImg32.Save);
+            StandardUI.SetBtnPro(ref butExit, ref ra.ce.common.frmImage.ImgLst32, (int)StdBtnImg32.Exit);
+            StandardUI.SetBtnPro(ref butPrint, ref ra.ce.common.frmImage.ImgLst32, (int)StdBtnImg32.Preview);
+            StandardUI.SetBtnPro(ref butAdd, ref ra.ce.common.frmImage.ImgLst32, (int)StdBtnImgNo32.butCopyAttachment);
+            StandardUI.SetBtnPro(ref butRemove, ref ra.ce.common.frmImage.ImgLst32, (int)StdBtnImgNo32.butRemove);
+            StandardUI.SetBtnPro(ref butLkpCust, ref ra.ce.common.frmImage.ImgLst16, (int)StdBtnImgNo16.butSearch);
 
-            StandardUI.SetBtnPro(ref btnLkpCode, ref ra.ce.common.frmImage.ImgLst16, 0);
-            StandardUI.SetBtnPro(ref butNew, ref ra.ce.common.frmImage.ImgLst32, 0);
-            StandardUI.SetBtnPro(ref butDelete, ref ra.ce.common.frmImage.ImgLst32, 2);
-            StandardUI.SetBtnPro(ref btnLkpSaleCode, ref ra.ce.common.frmImage.ImgLst16, 0);
+            StandardUI.SetBtnPro(ref btnLkpCode, ref ra.ce.common.frmImage.ImgLst16, (int)StdBtnImgNo16.butSearch);
+            StandardUI.SetBtnPro(ref butNew, ref ra.ce.common.frmImage.ImgLst32, (int)StdBtnImg32.New);
+            StandardUI.SetBtnPro(ref butDelete, ref ra.ce.common.frmImage.ImgLst32, (int)StdBtnImg32.Delete);
+            StandardUI.SetBtnPro(ref btnLkpSaleCode, ref ra.ce.common.frmImage.ImgLst16, (int)StdBtnImgNo16.butSearch);
 
             StandardUI.SetUGrid(ref ug);
             StandardUI.SetUGrid(ref ugContInfo);

@@ -346,12 +346,12 @@ namespace ra.ce.fin.finMaster
             StandardUI.SetFrmPro(this);
             StandardUI.SetLblUsrPro(ref lblTitle);
             StandardUI.SetLblUsrPro(ref lblUser);
-            StandardUI.SetBtnPro(ref butNew, ref frmImage.ImgLst32, 0);
-            StandardUI.SetBtnPro(ref butDelete, ref frmImage.ImgLst32, 2);
-            StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, 4);
-            StandardUI.SetHorizonBtn(ref butSearch, ref frmImage.ImgLstHorizont, 1);
-            StandardUI.SetHorizonBtn(ref butPrint, ref frmImage.ImgLstHorizont, 0);
-            StandardUI.SetHorizonBtn(ref butRefresh, ref frmImage.ImgLstHorizont, 2);
+            StandardUI.SetBtnPro(ref butNew, ref frmImage.ImgLst32, (int)StdBtnImg32.New);
+            StandardUI.SetBtnPro(ref butDelete, ref frmImage.ImgLst32, (int)StdBtnImg32.Delete);
+            StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, (int)StdBtnImg32.Exit);
+            StandardUI.SetHorizonBtn(ref butSearch, ref frmImage.ImgLstHorizont, (int)StdBtnImgHor.Filter);
+            StandardUI.SetHorizonBtn(ref butPrint, ref frmImage.ImgLstHorizont, (int)StdBtnImgHor.Printer);
+            StandardUI.SetHorizonBtn(ref butRefresh, ref frmImage.ImgLstHorizont, (int)StandardUI.ImagesHorizont.Refresh);
             System.Windows.Forms.Control[] crl = {this.txtSearch, this.cboSearch};
             StandardUI.SetMandatoryField(ref crl, StandardUI.clrMand);
             crl = new Control[] { this.groupBox1, this.groupBox2};

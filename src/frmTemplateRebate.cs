@@ -681,15 +681,15 @@ namespace ra.ce.fin.finMaster
 			StandardUI.SetLblUsrPro(ref lblTitle);
 			StandardUI.SetLblUsrPro(ref lblUser);
 
-			StandardUI.SetBtnPro(ref butSave, ref frmImage.ImgLst32, 1);
-			StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, 4);
+			StandardUI.SetBtnPro(ref butSave, ref frmImage.ImgLst32, (int)StdBtnImg32.Save);
+			StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, (int)StdBtnImg32.Exit);
 			StandardUI.SetBtnPro(ref butLookup, ref frmImage.ImgLst32, 13);
-			StandardUI.SetBtnPro(ref butNew, ref frmImage.ImgLst32, 0);
-			StandardUI.SetBtnPro(ref butDelete,ref frmImage.ImgLst32,2);
-			StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, 4);
-			StandardUI.SetBtnPro(ref butCancel, ref frmImage.ImgLst32, 3);
-			StandardUI.SetBtnPro(ref butAdd,ref frmImage.ImgLst32,16); 
-			StandardUI.SetBtnPro(ref butRemove,ref frmImage.ImgLst32,18); 
+			StandardUI.SetBtnPro(ref butNew, ref frmImage.ImgLst32, (int)StdBtnImg32.New);
+			StandardUI.SetBtnPro(ref butDelete,ref frmImage.ImgLst32,(int)StdBtnImg32.Delete);
+			StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, (int)StdBtnImg32.Exit);
+			StandardUI.SetBtnPro(ref butCancel, ref frmImage.ImgLst32, (int)StdBtnImg32.Cancel);
+			StandardUI.SetBtnPro(ref butAdd,ref frmImage.ImgLst32,(int)StdBtnImgNo32.butCopyAttachment); 
+			StandardUI.SetBtnPro(ref butRemove,ref frmImage.ImgLst32,(int)StdBtnImgNo32.butRemove); 
 			
 
 			StandardUI.SetUGrid(ref ug);

@@ -371,16 +371,16 @@ namespace ra.ce.fin.finMaster
 
             StandardUI.SetFrmPro(this);
 
-            StandardUI.SetBtnPro(ref butNew, ref frmImage.ImgLst32, 0, StandardUI.LargeBtnSize);
-            StandardUI.SetBtnPro(ref butSave, ref frmImage.ImgLst32, 1, StandardUI.LargeBtnSize);
-            StandardUI.SetBtnPro(ref butDelete, ref frmImage.ImgLst32, 2, StandardUI.LargeBtnSize);
-            StandardUI.SetBtnPro(ref butCancel, ref frmImage.ImgLst32, 3, StandardUI.LargeBtnSize);
-            StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, 4, StandardUI.LargeBtnSize);
+            StandardUI.SetBtnPro(ref butNew, ref frmImage.ImgLst32, (int)StdBtnImg32.New, StandardUI.LargeBtnSize);
+            StandardUI.SetBtnPro(ref butSave, ref frmImage.ImgLst32, (int)StdBtnImg32.Save, StandardUI.LargeBtnSize);
+            StandardUI.SetBtnPro(ref butDelete, ref frmImage.ImgLst32, (int)StdBtnImg32.Delete, StandardUI.LargeBtnSize);
+            StandardUI.SetBtnPro(ref butCancel, ref frmImage.ImgLst32, (int)StdBtnImg32.Cancel, StandardUI.LargeBtnSize);
+            StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, (int)StdBtnImg32.Exit, StandardUI.LargeBtnSize);
 
-            StandardUI.SetBtnPro(ref this.butLkpCode, ref frmImage.ImgLst16, 0);
+            StandardUI.SetBtnPro(ref this.butLkpCode, ref frmImage.ImgLst16, (int)StdBtnImgNo16.butSearch);
 
-            StandardUI.SetBtnPro(ref butAdd, ref frmImage.ImgLst32, 16);
-            StandardUI.SetBtnPro(ref butRemove, ref frmImage.ImgLst32, 18);
+            StandardUI.SetBtnPro(ref butAdd, ref frmImage.ImgLst32, (int)StdBtnImgNo32.butCopyAttachment);
+            StandardUI.SetBtnPro(ref butRemove, ref frmImage.ImgLst32, (int)StdBtnImgNo32.butRemove);
 
             Control[] CtrlSetup = { this.txtVendCode };
             StandardUI.SetMandatoryField(ref CtrlSetup, StandardUI.clrMand);

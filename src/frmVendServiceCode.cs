@@ -304,13 +304,13 @@ namespace ra.ce.fin.finMaster
 
 			common.StandardUI.SetFrmPro(this);
 
-			common.StandardUI.SetBtnPro(ref butNew, ref common.frmImage.ImgLst32, 0, common.StandardUI.LargeBtnSize);
-			common.StandardUI.SetBtnPro(ref butSave, ref common.frmImage.ImgLst32, 1, common.StandardUI.LargeBtnSize);
-			common.StandardUI.SetBtnPro(ref butDelete, ref common.frmImage.ImgLst32, 2, common.StandardUI.LargeBtnSize);
-			common.StandardUI.SetBtnPro(ref butCancel, ref common.frmImage.ImgLst32, 3, common.StandardUI.LargeBtnSize);
-			common.StandardUI.SetBtnPro(ref butExit, ref common.frmImage.ImgLst32, 4, common.StandardUI.LargeBtnSize);
+			common.StandardUI.SetBtnPro(ref butNew, ref common.frmImage.ImgLst32, (int)common.StdBtnImg32.New, common.StandardUI.LargeBtnSize);
+			common.StandardUI.SetBtnPro(ref butSave, ref common.frmImage.ImgLst32, (int)common.StdBtnImg32.Save, common.StandardUI.LargeBtnSize);
+			common.StandardUI.SetBtnPro(ref butDelete, ref common.frmImage.ImgLst32, (int)common.StdBtnImg32.Delete, common.StandardUI.LargeBtnSize);
+			common.StandardUI.SetBtnPro(ref butCancel, ref common.frmImage.ImgLst32, (int)common.StdBtnImg32.Cancel, common.StandardUI.LargeBtnSize);
+			common.StandardUI.SetBtnPro(ref butExit, ref common.frmImage.ImgLst32, (int)common.StdBtnImg32.Exit, common.StandardUI.LargeBtnSize);
 
-			common.StandardUI.SetHorizonBtn(ref butFillter, ref common.frmImage.ImgLstHorizont, 1);
+			common.StandardUI.SetHorizonBtn(ref butFillter, ref common.frmImage.ImgLstHorizont, (int)common.StdBtnImgHor.Filter);
 
 			Control[] ctls = { txtPCode, txtDesc};
 			common.StandardUI.SetMandatoryField(ref ctls, common.StandardUI.clrMand);

@@ -478,9 +478,9 @@ namespace ra.ce.fin.finMaster
 			StandardUI.SetLblUsrPro(ref lblUser);
 			StandardUI.SetLblModePro(ref lblMode);
 
-			StandardUI.SetBtnPro(ref butNew, ref frmImage.ImgLst32, 0);
-			StandardUI.SetBtnPro(ref butSave, ref frmImage.ImgLst32, 1);
-			StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, 4);
+			StandardUI.SetBtnPro(ref butNew, ref frmImage.ImgLst32, (int)StdBtnImg32.New);
+			StandardUI.SetBtnPro(ref butSave, ref frmImage.ImgLst32, (int)StdBtnImg32.Save);
+			StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, (int)StdBtnImg32.Exit);
 
 			Control[] arrControl = { txtName };
 			StandardUI.SetMandatoryField(ref arrControl, StandardUI.clrMand);

@@ -329,11 +329,11 @@ namespace ra.ce.fin.finMaster
             StandardUI.SetLblUsrPro(ref lblTitle);
             StandardUI.SetLblUsrPro(ref lblUser);
 
-            StandardUI.SetBtnPro(ref butNew, ref frmImage.ImgLst32, 0);
-            StandardUI.SetBtnPro(ref butDelete, ref frmImage.ImgLst32, 2);
-            StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, 4);
-            StandardUI.SetHorizonBtn(ref butSearch, ref frmImage.ImgLstHorizont, 1);
-            StandardUI.SetHorizonBtn(ref butPrint, ref frmImage.ImgLstHorizont, 0);
+            StandardUI.SetBtnPro(ref butNew, ref frmImage.ImgLst32, (int)StdBtnImg32.New);
+            StandardUI.SetBtnPro(ref butDelete, ref frmImage.ImgLst32, (int)StdBtnImg32.Delete);
+            StandardUI.SetBtnPro(ref butExit, ref frmImage.ImgLst32, (int)StdBtnImg32.Exit);
+            StandardUI.SetHorizonBtn(ref butSearch, ref frmImage.ImgLstHorizont, (int)StdBtnImgHor.Filter);
+            StandardUI.SetHorizonBtn(ref butPrint, ref frmImage.ImgLstHorizont, (int)StdBtnImgHor.Printer);
 
             Control[] arrControl = { txtSearch, cboSearch };
             StandardUI.SetMandatoryField(ref arrControl, StandardUI.clrMand);
