@@ -88,7 +88,7 @@ namespace ra.ce.fin.finMaster
 							// contacts get 1, 2, 3 in the order the CRM returns them.
 							newRow["line_no"]=UpdateRecNo++;
 							newRow["roc_no"]= txtROC.Text;
-							newRow["module_id"]="FI";
+							newRow["module_id"]=MasterTbContact.finModule;
 							newRow["contact_name"]= rowCRMCustContact["ContactName"].ToString();
 							newRow["department"]= rowCRMCustContact["Department"].ToString();
 							newRow["post"]= rowCRMCustContact["Designation"].ToString();
