@@ -140,11 +140,7 @@ namespace ra.ce.fin.finMaster
 			{
 				return;
 			}
-			// remove from mother band
-			if (ug.ActiveRow.Band == ug.DisplayLayout.Bands[0])
-				this.removeRecord(true);
-			else
-				this.removeRecord(true);
+			this.removeRecord(true);
 		}
 		/// <summary>
 		/// Every branch requires pBlnMain, so a call with false deletes nothing and only saves and
