@@ -694,34 +694,34 @@ namespace ra.ce.fin.finMaster
 
 				for(int k = 0; k < nSel; k++)
 				{
-				if (selRows[k].RowState != DataRowState.Deleted && selRows[k].RowState != DataRowState.Detached)
-					continue;
-				drows = ds.Tables["ProductCat"].Select(catFilters[k]);
-				drowsTemp = ds.Tables["ProductCate_Clone"].Select(filters[k]);
+					if (selRows[k].RowState != DataRowState.Deleted && selRows[k].RowState != DataRowState.Detached)
+						continue;
+					drows = ds.Tables["ProductCat"].Select(catFilters[k]);
+					drowsTemp = ds.Tables["ProductCate_Clone"].Select(filters[k]);
 
-				if(drows!=null){
-					if (drows.Length >0)
-					{
-						DataRow	row = null;
-						for(int i = 0; i < drows.Length; i++)
+					if(drows!=null){
+						if (drows.Length >0)
 						{
-							row = drows[i];
-							row.Delete();
+							DataRow	row = null;
+							for(int i = 0; i < drows.Length; i++)
+							{
+								row = drows[i];
+								row.Delete();
+							}
 						}
 					}
-				}
 					
-				if(drowsTemp!=null){
-					if (drowsTemp.Length >0)
-					{
-						DataRow	rowTemp = null;
-						for(int i = 0; i < drowsTemp.Length; i++)
+					if(drowsTemp!=null){
+						if (drowsTemp.Length >0)
 						{
-							rowTemp = drowsTemp[i];
-							rowTemp.Delete();
+							DataRow	rowTemp = null;
+							for(int i = 0; i < drowsTemp.Length; i++)
+							{
+								rowTemp = drowsTemp[i];
+								rowTemp.Delete();
+							}
 						}
 					}
-				}
 				}
 				isOk = true;
 			}
