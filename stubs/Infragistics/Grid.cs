@@ -495,6 +495,8 @@ namespace Infragistics.Win.UltraWinGrid
                 row = GetRow(band, drv.Row);
                 row.PendingView = drv;
             }
+            // A child pane draws a row added to its table only once it is rebuilt from its view.
+            if (parent != null) ResetPanes();
             ActiveRow = row;
             return row;
         }

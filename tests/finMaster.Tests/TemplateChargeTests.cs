@@ -90,6 +90,7 @@ public class TemplateChargeTests
 			CellList.RightClick(ug, thc);
 			ug.ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Add Charge Detail").PerformClick();
 			UltraGridRow range = thc.ChildBands[0].Rows[0];
+			Ui.ClickRow(ug, range);
 			range.Cells["frmNo"].Value = 1;
 			range.Cells["toNo"].Value = 5;
 			range.Cells["cont20"].Value = 70m;
