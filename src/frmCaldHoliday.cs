@@ -546,6 +546,9 @@ namespace ra.ce.fin.finMaster
 				if(!ra.ce.common.ceSqlMethod.sqlFinance.UpdateTable("CaldHoliday",ref MasterAdapter.adCaldHoliday,ref MasterAdapter.ds))
 				{
 					StandardMsgBox.UpdateError("CaldHoliday",ra.ce.common.ceSqlMethod.sqlFinance.GetErrorMsg);
+					// The rows not written go back to their loaded state; the list on screen stays.
+					MasterAdapter.ds.Tables["CaldHoliday"].RejectChanges();
+					return;
 				}
 				StandardMsgBox.GeneralInformation("Record successfully saved","Information");
 				// Accepting the changes makes the next save start from the saved state instead of

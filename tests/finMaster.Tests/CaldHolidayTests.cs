@@ -92,9 +92,18 @@ public class CaldHolidayTests
 			Type(grid, grid.ActiveRow, "T_Date", "2031-03-03");
 			Type(grid, grid.ActiveRow, "T_Desc", "Moved");
 			Ui.Click(frm, "butSave");
+
+			Ui.Click(frm, "butNew");
+			Type(grid, grid.ActiveRow, "T_Date", "2031-03-03");
+			Type(grid, grid.ActiveRow, "T_Desc", "Twice");
+			Ui.Click(frm, "butSave");
+			Assert.StartsWith("Update CaldHoliday", Ui.LastMessage);
+			Type(grid, grid.ActiveRow, "T_Date", "2031-03-04");
+			Ui.Click(frm, "butSave");
+			Assert.Equal("Information: Record successfully saved", Ui.LastMessage);
 			frm.Close();
 		});
 		Assert.Equal("2031", Db.Query("Finance", "SELECT T_Year FROM CaldHoliday WHERE T_Desc = 'Moved'").Rows[0][0]);
-		Assert.Equal(3, Db.Query("Finance", "SELECT * FROM CaldHoliday").Rows.Count);
+		Assert.Equal(4, Db.Query("Finance", "SELECT * FROM CaldHoliday").Rows.Count);
 	}
 }
