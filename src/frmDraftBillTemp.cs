@@ -745,16 +745,16 @@ namespace ra.ce.fin.finMaster
 			}
 			try
 			{
-				// The loop walks the DraftBillTemplate rows in line order. While Y is still
-				// 1 it takes the current row's line number as its starting value. Each row that is
+				// The loop walks the DraftBillTemplate rows in line order. Y takes the first
+				// row's line number as its starting value. Each row that is
 				// still in DraftTb gets the next consecutive number in both tables. For example,
 				// deleting line 3 of 1 to 5 leaves 1, 2, 3, 4. Rows no longer in DraftTb are
 				// deleted. Each row is sent to the database at once, so a line moves up only once
 				// the line above it is free.
-				int Y=1;
+				int Y=0;
 				foreach(DataRow rws1 in MasterAdapter.ds.Tables["DraftBillTemplate"].Select("", "line_no ASC"))
 				{
-					if(Y.Equals(1)) Y=(int)rws1["Line_no"];
+					if(Y.Equals(0)) Y=(int)rws1["Line_no"];
 					DataRow [] searchRows = ds.Tables["DraftTb"].Select("line_no ='"+ rws1["Line_no"].ToString()  + "'");
 					if(searchRows.Length > 0)
 					{

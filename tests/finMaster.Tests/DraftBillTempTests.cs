@@ -145,8 +145,10 @@ public class DraftBillTempTests
 			Press(frm, "butDelete");
 			Assert.Equal(new[] { "1 HAUL Haulage", "2 STOR Storage", "3 WASH Container wash" }, Lines(grid).OrderBy(l => l).ToArray());
 			Assert.EndsWith("Delete the selected record?", Ui.LastMessage);
+			Ui.ClickRow(grid, grid.Rows.Cast<UltraGridRow>().Single(r => r.Cells["line_no"].Value.Equals(1)));
+			Press(frm, "butDelete");
 			frm.Close();
 		});
-		Assert.Equal(new[] { "1 HAUL Haulage", "2 STOR Storage", "3 WASH Container wash" }, Stored());
+		Assert.Equal(new[] { "1 STOR Storage", "2 WASH Container wash" }, Stored());
 	}
 }
