@@ -371,12 +371,11 @@ namespace ra.ce.fin.finMaster
             e.Layout.Override.HeaderClickAction = HeaderClickAction.SortMulti;
         }
         /// <summary>
-        /// This fills the parent table through the detail adapter, so the parent table also gets
-        /// detail columns and rows. It does not reload TemplateRebateDtl.
+        /// This reloads the codes and their range rows through LoadTable, as the refresh button does.
         /// </summary>
         public void RefreshFrm()
         {
-            MasterAdapter.adTemplateRebate.Fill(MasterAdapter.ds, "TemplateRebate");
+            LoadTable();
             ultraGrid1.DataSource = dvFilter; 
             ultraGrid1.DataBind();
             CountRec();

@@ -348,7 +348,17 @@ namespace ra.ce.fin.finMaster
 
 		private void butSave_Click(object sender, System.EventArgs e)
 		{
-			
+			if (txtSCode.Text == "")
+			{
+				MessageBox.Show("Invalid Template Rebate Code...","Invalid Entry");
+				txtSCode.Focus();
+				return;
+			}
+			// The rows of a new template take the code in the box at save, whenever Add was pressed.
+			if (bAdd)
+				foreach (System.Data.DataRow dr in ds.Tables["templateRebate"].Select())
+					dr["code"] = txtSCode.Text;
+
 			// The blank-cell check runs first, so the duplicate check never sees rows with an
 			// empty from or to code.
 			if (!ChkUGridMandatory())
@@ -360,12 +370,11 @@ namespace ra.ce.fin.finMaster
 				return;
 			}
 
-          // The form resets to add mode even when SaveRec fails. Unsaved rows are then dropped
-          // when SetDataTable reloads the empty table.
-          if(SaveRec())
-          {
+          // The form resets to add mode only once SaveRec succeeds; a failed save keeps the rows
+          // on screen.
+          if(!SaveRec())
+              return;
           StdMsgBox.SaveSuccess();
-          }
 		  bAdd = true;
 		  txtSCode.Enabled = true;
 		  txtSCode.Text = "";	
@@ -869,7 +878,7 @@ namespace ra.ce.fin.finMaster
 			System.Data.DataRow ndr;
 	
 			// The new row takes the branch and the code typed in the box at the time Add is
-			// pressed. Changing the box afterwards does not update rows already added.
+			// pressed. In a new template, Save gives the rows the code in the box again.
 			ndr = ds.Tables["templateRebate"].NewRow();
 
 			ndr["branch"] = Profile.pBranch.ToString();

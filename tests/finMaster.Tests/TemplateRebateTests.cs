@@ -53,8 +53,8 @@ public class TemplateRebateTests
 			Ui.Click(frm, "butSave");
 			Assert.Equal("Save: Record saved.", Ui.LastMessage);
 			Assert.Equal("", Ui.Find<TextBox>(frm, "txtSCode").Text);
-			Ui.Find<TextBox>(frm, "txtSCode").Text = "RB2";
 			AddRange(frm, "A05", "B01");
+			Ui.Find<TextBox>(frm, "txtSCode").Text = "RB2";
 			Ui.Click(frm, "butSave");
 			frm.Close();
 
@@ -154,8 +154,10 @@ public class TemplateRebateTests
 
 			Ui.Click(frm, "butNew");
 			Assert.Equal(0, ug.Rows.Count);
-			code.Text = "RB3";
 			AddRange(frm, "B01", "B09");
+			Ui.Click(frm, "butSave");
+			Assert.Equal("Invalid Entry: Invalid Template Rebate Code...", Ui.LastMessage);
+			code.Text = "RB3";
 			AddRange(frm, "B01", "B09");
 			Ui.Click(frm, "butSave");
 			Assert.Equal("Record Exists: Sales Code :B01 already exists.", Ui.LastMessage);
@@ -170,6 +172,11 @@ public class TemplateRebateTests
 			UltraGrid grid = Ui.Find<UltraGrid>(list, "ultraGrid1");
 			Ui.ClickRow(grid, Listed(grid, "RB1"), 2);
 			frmTemplateRebate frm = Ui.Open<frmTemplateRebate>();
+			AddRange(frm, "A01", "B09");
+			Ui.Click(frm, "butSave");
+			Assert.StartsWith("Update templateRebate", Ui.LastMessage);
+			Assert.Equal(2, Ui.Find<UltraGrid>(frm, "ug").Rows.Count);
+			Assert.Equal("RB1", Ui.Find<TextBox>(frm, "txtSCode").Text);
 			Ui.Click(frm, "butDelete");
 			Assert.Equal("Message: Template Rebate Code has been used. Delete Aborted.", Ui.LastMessage);
 			Db.Exec("Finance", "DELETE FROM Rebate_Sales");
