@@ -33,13 +33,16 @@ namespace ra.ce.fin.finMaster
                         // ChartRow is set only when a row is picked in the sales drop-down, so
                         // this case does nothing until the user has selected a row there.
                         if (ChartRow == null) return;
-                        // When the code is not yet used in this quotation, the code and
-                        // description of the picked drop-down row are copied into the line.
-                        if (checkCodeExist(e.Cell.Row.Cells["sales_code"].Text, e.Cell.Row.Cells["quo_code"].Text, "Quo_Hdr"))
+                        // When the code is not yet used in this quotation, saved or not, the code and
+                        // description of the picked drop-down row are copied into the line. A
+                        // duplicate code is cleared back to empty.
+                        if (checkCodeExist(e.Cell.Row.Cells["sales_code"].Text, e.Cell.Row.Cells["quo_code"].Text, "Quo_Hdr_Clone"))
                         {
                             e.Cell.Row.Cells["sales_code"].Value = ChartRow.Cells["code"].Value.ToString();
                             e.Cell.Row.Cells["sales_descr"].Value = ChartRow.Cells["descr"].Value.ToString();
                         }
+                        else
+                            e.Cell.Row.Cells["sales_code"].Value = "";
                     }
                     break;
             }
@@ -251,12 +254,11 @@ namespace ra.ce.fin.finMaster
                 // rows, so a save always replaces the rows instead of editing them.
                 for (int iCntr = 0; iCntr < MasterAdapter.ds.Tables["Quo_Info_Clone"].Rows.Count; iCntr++)
                 {
-                    if (MasterAdapter.ds.Tables["Quo_Info_Clone"].Rows[iCntr].RowState == DataRowState.Deleted)
-                        continue;
-
                     DataRow dR = MasterAdapter.ds.Tables["Quo_Info_Clone"].Rows[iCntr];
-                    string quoCode = dR["quo_code"].ToString();
-                    string custCode = dR["cust_code"].ToString();
+                    // A row deleted in the grid is matched on the values it was loaded with.
+                    DataRowVersion version = dR.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+                    string quoCode = dR["quo_code", version].ToString();
+                    string custCode = dR["cust_code", version].ToString();
 
                     DataRow[] drFind = MasterAdapter.ds.Tables["Quo_Info"].Select("quo_code ='" + quoCode + "' and cust_code ='" + custCode + "' ");
                     if (drFind.Length > 0)
@@ -297,13 +299,12 @@ namespace ra.ce.fin.finMaster
                 // duplicates reach the master table.
                 for (int iCntr = 0; iCntr < MasterAdapter.ds.Tables["Quo_Hdr_Clone"].Rows.Count; iCntr++)
                 {
-                    if (MasterAdapter.ds.Tables["Quo_Hdr_Clone"].Rows[iCntr].RowState == DataRowState.Deleted)
-                        continue;
-
                     DataRow dR = MasterAdapter.ds.Tables["Quo_Hdr_Clone"].Rows[iCntr];
-                    string quoCode = dR["quo_code"].ToString();
-                    string custCode = dR["cust_code"].ToString();
-                    string salesCode = dR["sales_code"].ToString();
+                    // A row deleted in the grid is matched on the values it was loaded with.
+                    DataRowVersion version = dR.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+                    string quoCode = dR["quo_code", version].ToString();
+                    string custCode = dR["cust_code", version].ToString();
+                    string salesCode = dR["sales_code", version].ToString();
 
                     // Values are put straight into the filter text, so a code that contains a
                     // single quote breaks the expression, and the catch below turns that into a
@@ -406,14 +407,13 @@ namespace ra.ce.fin.finMaster
                 #region preprocess
                 for (int iCntr = 0; iCntr < MasterAdapter.ds.Tables["Quo_Itm_Clone"].Rows.Count; iCntr++)
                 {
-                    if (MasterAdapter.ds.Tables["Quo_Itm_Clone"].Rows[iCntr].RowState == DataRowState.Deleted)
-                        continue;
-
                     DataRow dR = MasterAdapter.ds.Tables["Quo_Itm_Clone"].Rows[iCntr];
-                    string quoCode = dR["quo_code"].ToString();
-                    string salesCode = dR["sales_code"].ToString();
-                    string frmNo = dR["frmNo"].ToString();
-                    string toNo = dR["toNo"].ToString();
+                    // A row deleted in the grid is matched on the values it was loaded with.
+                    DataRowVersion version = dR.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+                    string quoCode = dR["quo_code", version].ToString();
+                    string salesCode = dR["sales_code", version].ToString();
+                    string frmNo = dR["frmNo", version].ToString();
+                    string toNo = dR["toNo", version].ToString();
 
 
                     // frmNo and toNo are compared as quoted text, so a range row is found only

@@ -249,7 +249,16 @@ namespace ra.ce.fin.finMaster
                                         ref MasterAdapter.adQuo_Itm,
                                         ref MasterAdapter.ds);
                 if (!bRet)
+                {
                     StdMsgBox.UpdateError(MasterTBName.Quo_Itm, sqlFinance.GetErrorMsg);
+                    return bRet;
+                }
+
+                // The clones now hold what is stored, so a line removed after this save is still
+                // found by the values it was saved with.
+                MasterAdapter.ds.Tables["Quo_Info_Clone"].AcceptChanges();
+                MasterAdapter.ds.Tables["Quo_Hdr_Clone"].AcceptChanges();
+                MasterAdapter.ds.Tables["Quo_Itm_Clone"].AcceptChanges();
             }
             catch (Exception e)
             {
@@ -360,9 +369,9 @@ namespace ra.ce.fin.finMaster
                 // A checked rbActiveN stores "C". Any other state stores "A".
                 drTrader["status"]         = rbActiveN.Checked ? "C" : "A";
                 drTrader["closed_desc"]    = txtCloseRemark.Text;
-                // update_on is written as text in the form "dd/MMM/yyyy hh:mm:ss", which uses the
-                // 12-hour clock with no AM/PM marker.
-                drTrader["update_on"]      = DateTime.Now.ToString("dd/MMM/yyyy hh:mm:ss"); 
+                // update_on is written as text in the form "dd/MMM/yyyy HH:mm:ss", on the 24-hour
+                // clock.
+                drTrader["update_on"]      = DateTime.Now.ToString("dd/MMM/yyyy HH:mm:ss"); 
                 drTrader["update_by"]      = Profile.pUser;  
                 drTrader["salesman"]       = txtSalesman.Text;
                 drTrader["emailAdd"]       = txtEmailAdd.Text; 
@@ -479,7 +488,7 @@ namespace ra.ce.fin.finMaster
 	            drCustAcct["add2"]         = txtBillAdd2.Text;
 	            drCustAcct["add3"]         = txtBillAdd3.Text;
 	            drCustAcct["add4"]         = txtBillAdd4.Text;
-	            drCustAcct["update_on"]    = DateTime.Now.ToString("dd/MMM/yyyy hh:mm:ss");	
+	            drCustAcct["update_on"]    = DateTime.Now.ToString("dd/MMM/yyyy HH:mm:ss");	
 	            drCustAcct["update_by"]    = Profile.pUser;  
                 drCustAcct["show_ref"]     = rbBilSumY.Checked;
                 drCustAcct["used_bill_addr"] = rbOwnAddY.Checked;

@@ -204,6 +204,13 @@ public class CustomerTests
 				line.Cells["sales_code"].Value = "FRT";
 				line.Cells["sales_descr"].Value = "Freight";
 				line.Cells["cont20"].Value = 350.0;
+				RightClickRow(quo, quo.Rows[0]);
+				quo.ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text.Contains("Charge")).PerformClick();
+				UltraGridRow second = quo.Rows[0].ChildBands[0].Rows[1];
+				CellList.Pick(quo, second.Cells["sales_code"], Ui.Find<UltraDropDown>(cust, "uddSales"), "code", "FRT");
+				Assert.Contains("Sales Code already exists", Ui.LastMessage);
+				Assert.Equal("", second.Cells["sales_code"].Value);
+				CellList.Pick(quo, second.Cells["sales_code"], Ui.Find<UltraDropDown>(cust, "uddSales"), "code", "THC");
 
 				Tab(cust, 5);
 				UltraGrid wording = Ui.Find<UltraGrid>(cust, "ugCustSales");
@@ -213,6 +220,10 @@ public class CustomerTests
 
 				Ui.Click(cust, "butSave");
 				Assert.Contains("Record saved", Ui.LastMessage);
+				Tab(cust, 4);
+				quo.Rows[0].ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => r.Cells["sales_code"].Value.ToString() == "THC").Selected = true;
+				Ui.Click(cust, "butQuoRemove");
+				Ui.Click(cust, "butSave");
 				Ui.Click(cust, "butExit");
 
 				Ui.ClickRow(custs, Row(custs, "ACME"), 2);
@@ -236,6 +247,9 @@ public class CustomerTests
 		});
 		Assert.Equal(2, Db.Query("WorkRef", "SELECT * FROM Contact WHERE type_code = 'ACME' AND type = 'C'").Rows.Count);
 		Assert.Equal(350m, Db.Query("Finance", "SELECT cont20 FROM Quo_Hdr WHERE quo_code = 'Q2024' AND cust_code = 'ACME' AND sales_code = 'FRT'").Rows[0][0]);
+		Assert.Single(Db.Query("Finance", "SELECT * FROM Quo_Hdr WHERE quo_code = 'Q2024'").Rows);
+		Assert.InRange(Convert.ToDateTime(Db.Query("WorkRef", "SELECT update_on FROM Traders WHERE trader = 'ACME'").Rows[0][0]), DateTime.Now.AddMinutes(-5), DateTime.Now);
+		Assert.InRange(Convert.ToDateTime(Db.Query("Finance", "SELECT update_on FROM CustAcct WHERE code = 'ACME'").Rows[0][0]), DateTime.Now.AddMinutes(-5), DateTime.Now);
 		Assert.Equal("acme@mail.test", Db.Query("WorkRef", "SELECT emailAdd FROM Traders WHERE trader = 'ACME'").Rows[0][0]);
 	}
 
