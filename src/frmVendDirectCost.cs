@@ -557,8 +557,10 @@ namespace ra.ce.fin.finMaster
             e.Layout.Bands[0].Columns["GL_Code"].Width = 50;
 
             // An unbound Description column is inserted as the second column, holding the service
-            // code text filled when a code is chosen from the list.
-            e.Layout.Bands[0].Columns.Insert(1, "Description");
+            // code text filled when a code is chosen from the list. The query of a chosen vendor
+            // brings its own Description column.
+            if (!e.Layout.Bands[0].Columns.Exists("Description"))
+                e.Layout.Bands[0].Columns.Insert(1, "Description");
             e.Layout.Bands[0].Columns["Description"].Width= 100;
 
             e.Layout.Bands[0].Columns["cont20"].CellActivation = Activation.AllowEdit;

@@ -164,11 +164,11 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public int IndexOf(UltraGridColumn c) { return list.IndexOf(c); }
 
-        /// <summary>Inserts an unbound column. A key that already exists gives back that column.</summary>
+        /// <summary>Inserts an unbound column. Keys are unique: a key that already exists throws.</summary>
         public UltraGridColumn Insert(int index, string key)
         {
             var c = Find(key);
-            if (c != null) return c;
+            if (c != null) throw new ArgumentException("Key already exists in the collection: " + key, "key");
             c = new UltraGridColumn(band, key, null);
             list.Insert(Math.Max(0, Math.Min(index, list.Count)), c);
             band.Layout.Grid.OnColumnsChanged(band);
